@@ -1,0 +1,13 @@
+using Android.App;
+using Android.Content;
+
+namespace RALNONO
+{
+   public class LocalNotifications
+   {
+      public LocalNotifications()
+      {
+
+      }
+   }
+}
