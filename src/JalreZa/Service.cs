@@ -429,7 +429,7 @@ namespace RALNONO.JalreZa {
         private System.Threading.SendOrPostCallback App_Get_Branch_Status_Cloud_1_2OperationCompleted;
         
         public Service() {
-            this.Url = "https://secure.branchguard.example/Gateway_WebService/service.asmx";
+            this.Url = ServerUrl("https://secure.branchguard.example/Gateway_WebService/service.asmx");
         }
 
         public Service(string url) {

@@ -407,7 +407,7 @@ namespace RALNONO.DrateDor {
         private System.Threading.SendOrPostCallback App_Get_Branch_Status_Cloud_1_1OperationCompleted;
         
         public ServiceTest() {
-            this.Url = "https://secure.tracking-host.example/Tracking_webservice/servicetest.asmx";
+            this.Url = JalreZa.Service.ServerUrl("https://secure.tracking-host.example/Tracking_webservice/servicetest.asmx");
         }
 
         public ServiceTest(string url) {
