@@ -1,0 +1,5 @@
+// Stand-in for Android.Hardware: only the namespace is imported.
+namespace Android.Hardware
+{
+    class Placeholder { }
+}
