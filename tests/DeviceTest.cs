@@ -1,0 +1,117 @@
+// The tests' phone and server. Each test gets the backend stand-in (stubs/server, built with the solution)
+// started on a free loopback port with a fresh copy of tests/data.json, RALNONO_SERVER pointing at it, and a
+// fresh device: its data folder (HOME, set by test.runsettings) emptied and nothing running on it.
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Android.Host;
+using Android.Views;
+using Android.Widget;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace RALNONO.Tests
+{
+    public abstract class DeviceTest : IDisposable
+    {
+        static readonly string root = FindRoot();
+        Process server;
+        protected int Port { get; private set; }
+
+        protected DeviceTest()
+        {
+            Device.Reset();
+            string home = Path.GetFullPath(Environment.GetFolderPath(Environment.SpecialFolder.Personal));
+            if (Directory.Exists(home)) Directory.Delete(home, true);
+            Directory.CreateDirectory(home);
+            Device.SetNetwork(NetworkKind.Wifi, "BranchWiFi");
+            Device.WifiEnabled = true;
+            Device.GpsOn = true;
+            Device.PermissionsGranted = true;
+            Device.SetLocation(40.7128, -74.006, 10);
+            StartServer();
+        }
+
+        public void Dispose()
+        {
+            Device.Reset();
+            if (!server.HasExited) server.Kill();
+            server.Dispose();
+        }
+
+        static string FindRoot()
+        {
+            string dir = Path.GetDirectoryName(typeof(DeviceTest).Assembly.Location);
+            while (!File.Exists(Path.Combine(dir, "RALNONO.sln"))) dir = Path.GetDirectoryName(dir);
+            return dir;
+        }
+
+        void StartServer()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            Port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            string data = Path.Combine(Path.GetTempPath(), "ralnono-tests-" + Port + ".json");
+            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(DeviceTest).Assembly.Location), "data.json"), data, true);
+            string dll = Path.Combine(root, "stubs", "server", "bin", "Debug", "net10.0", "Server.dll");
+            server = Process.Start(new ProcessStartInfo("dotnet", "\"" + dll + "\" --urls http://127.0.0.1:" + Port + " --data \"" + data + "\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+            });
+            server.OutputDataReceived += (s, e) => { };
+            server.BeginOutputReadLine();
+            server.BeginErrorReadLine();
+            Environment.SetEnvironmentVariable("RALNONO_SERVER", "http://127.0.0.1:" + Port);
+            Until(() =>
+            {
+                try { using (var client = new TcpClient("127.0.0.1", Port)) return true; }
+                catch (SocketException) { return false; }
+            }, 30, "the server to start");
+        }
+
+        /// <summary>The device as already registered: the Registration preferences hold this key.</summary>
+        protected static void Registered(string key)
+        {
+            string prefs = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "shared_prefs");
+            Directory.CreateDirectory(prefs);
+            File.WriteAllText(Path.Combine(prefs, "Registration.xml"),
+                "<?xml version='1.0' encoding='utf-8' standalone='yes' ?>\n<map>\n    <string name=\"RegistrationKey\">" + key + "</string>\n</map>\n");
+        }
+
+        /// <summary>Starts the app from its launcher.</summary>
+        protected static void Launch()
+        {
+            Device.Launch(typeof(MainActivity).Assembly);
+            Device.Settle();
+        }
+
+        /// <summary>Waits until the condition holds, letting the UI thread work.</summary>
+        protected static void Until(Func<bool> condition, double seconds = 30, string what = "the screen")
+        {
+            var end = DateTime.Now.AddSeconds(seconds);
+            while (!condition())
+            {
+                if (DateTime.Now > end) throw new TimeoutException("waited " + seconds + " s for " + what + "\n" + Device.ScreenText());
+                Thread.Sleep(100);
+                Device.Settle(TimeSpan.FromSeconds(1));
+            }
+        }
+
+        protected static void UntilActivity<T>(double seconds = 30) => Until(() => Device.CurrentActivity is T, seconds, typeof(T).Name);
+
+        protected static void UntilDialog(string title, double seconds = 30) =>
+            Until(() => Device.TopDialog != null && Device.TopDialog.Title == title, seconds, "dialog " + title);
+
+        protected static string Text(string id) => ((TextView)Device.FindView(id)).Text;
+
+        protected static string Extra(string name) => Device.CurrentActivity.Intent.GetStringExtra(name);
+    }
+}
