@@ -23,6 +23,7 @@ namespace Android.Host
         {
             NewCommand();
             Load(app);
+            if (LauncherActivityType == null) throw new InvalidOperationException(app.GetName().Name + " has no [Activity(MainLauncher = true)]");
             var intent = new Intent(null, LauncherActivityType).SetAction(Intent.ActionMain).AddCategory(Intent.CategoryLauncher);
             Post(() => Launch(null, intent, -1));
         }
@@ -194,8 +195,7 @@ namespace Android.Host
         /// <summary>True for a view of the activity while a dialog shows (dialogs are modal).</summary>
         static bool Behind(View view)
         {
-            var root = view;
-            while (root.Parent != null) root = root.Parent;
+            var root = Root(view);
             var front = Front();
             return front.Count > 0 && !front.Any(d => d.View == root);
         }

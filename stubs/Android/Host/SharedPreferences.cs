@@ -1,5 +1,6 @@
 // Stand-in for Android's shared preferences store: one map per name, shared by every activity,
-// kept as HOME/shared_prefs/NAME.xml in Android's map format and written at once on Commit.
+// kept as HOME/shared_prefs/NAME.xml in Android's map format and written at once on Commit
+// (read again if the file was changed or removed from outside, e.g. by a test).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -15,6 +16,7 @@ namespace Android.Host
 
         readonly string file;
         readonly Dictionary<string, string> values = new Dictionary<string, string>();
+        DateTime stamp;
 
         SharedPreferences(string name)
         {
@@ -22,6 +24,7 @@ namespace Android.Host
             if (File.Exists(file))
                 foreach (var e in XElement.Load(file).Elements("string"))
                     values[(string)e.Attribute("name")] = e.Value;
+            stamp = File.GetLastWriteTimeUtc(file);
         }
 
         public static SharedPreferences Get(string name)
@@ -29,7 +32,8 @@ namespace Android.Host
             lock (open)
             {
                 SharedPreferences prefs;
-                if (!open.TryGetValue(name, out prefs)) open[name] = prefs = new SharedPreferences(name);
+                if (!open.TryGetValue(name, out prefs) || File.GetLastWriteTimeUtc(prefs.file) != prefs.stamp)
+                    open[name] = prefs = new SharedPreferences(name);
                 return prefs;
             }
         }
@@ -72,8 +76,9 @@ namespace Android.Host
                         changes.Clear();
                     }
                     Directory.CreateDirectory(Path.GetDirectoryName(prefs.file));
-                    new XDocument(new XDeclaration("1.0", "utf-8", "yes"),
-                        new XElement("map", prefs.values.Select(v => new XElement("string", new XAttribute("name", v.Key), v.Value)))).Save(prefs.file);
+                    var map = new XElement("map", prefs.values.Select(v => new XElement("string", new XAttribute("name", v.Key), v.Value)));
+                    File.WriteAllText(prefs.file, "<?xml version='1.0' encoding='utf-8' standalone='yes' ?>\n" + map + "\n");
+                    prefs.stamp = File.GetLastWriteTimeUtc(prefs.file);
                 }
                 return true;
             }
