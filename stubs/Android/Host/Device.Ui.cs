@@ -214,7 +214,8 @@ namespace Android.Host
 
         /// <summary>
         /// An intent for another app (e-mail, settings, camera): recorded. For a result, the caller is
-        /// paused and resumed; the camera hands back Ok with a photo in the extra "data", others Canceled.
+        /// paused and resumed; the camera hands back Ok with a blank thumbnail photo in the extra "data" (what a
+        /// phone's camera does when the intent names no "output" file), others Canceled.
         /// </summary>
         static void Outside(Activity caller, Intent intent, int requestCode)
         {
@@ -226,7 +227,7 @@ namespace Android.Host
                 if (caller.Destroyed) return;
                 bool onTop = caller == CurrentActivity && caller.Resumed;
                 if (onTop) Safely(caller.GetType().Name + ".OnPause", caller.Pause);
-                var data = camera ? new Intent().Put("data", new Android.Graphics.Bitmap(640, 480)) : null;
+                var data = camera ? new Intent().Put("data", new Android.Graphics.Bitmap(160, 120)) : null;
                 Safely(caller.GetType().Name + ".OnActivityResult", () => caller.ActivityResult(requestCode, camera ? Result.Ok : Result.Canceled, data));
                 if (onTop && !caller.IsFinished) Safely(caller.GetType().Name + ".OnResume", caller.Resume);
             });

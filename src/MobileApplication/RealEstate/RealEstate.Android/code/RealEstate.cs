@@ -197,7 +197,7 @@ namespace RALNONO
         public Android.Locations.Location mCurrentLocation;
         public bool mRequestingLocationUpdates;
         public string mLastUpdateTime;
-        public int RequestCheckSettings = 1;
+        public int RequestCheckSettings = 4;
         public static long UpdateIntervalInMilliseconds = 10000; //Rate that you get the locaiton
         public readonly long FastestUpdateIntervalInMilliseconds = UpdateIntervalInMilliseconds / 2; //Rate that you get the locaiton
         public readonly string KeyRequestingLocationUpdates = "requesting-location-updates";
