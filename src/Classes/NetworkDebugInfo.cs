@@ -57,6 +57,7 @@ namespace RALNONO
 
          var service = new JalreZa.Service();
          diagInf = new DiagInfo(service, DiagnosticsKey, ViewNetworkDiagnostics);
+         diagInf.InitDiagEntries();
          DebugInfo.Text = FormatDiagInfoForView(diagInf);
          TimeViewLoaded = DateTime.Now;
 

@@ -1,6 +1,7 @@
 // Stand-in for Android.Webkit: a WebView loads nothing; it records what it loads or posts and
-// calls its client's page callbacks (posted, in pairs). The driver's Navigate acts as the page
-// moving to a URL (ShouldOverrideUrlLoading, then a load unless the client took it over).
+// calls its client's page callbacks (posted: started at once, finished a second later, as a page
+// takes a moment to load). The driver's Navigate acts as the page moving to a URL
+// (ShouldOverrideUrlLoading, then a load unless the client took it over).
 using Android.Content;
 using Android.Graphics;
 using Android.Host;
@@ -41,7 +42,7 @@ namespace Android.Webkit
             var c = client;
             if (c == null) return;
             Device.Post(() => c.OnPageStarted(this, url, null));
-            Device.Post(() => c.OnPageFinished(this, url));
+            System.Threading.Tasks.Task.Delay(1000).ContinueWith(t => Device.Post(() => c.OnPageFinished(this, url)));
         }
 
         /// <summary>The page moves to url: the client may take it over, else the view loads it.</summary>
