@@ -58,7 +58,7 @@ namespace RALNONO.Tests
             Port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
             string data = Path.Combine(Path.GetTempPath(), "ralnono-tests-" + Port + ".json");
-            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(DeviceTest).Assembly.Location), "data.json"), data, true);
+            File.WriteAllBytes(data, File.ReadAllBytes(Path.Combine(Path.GetDirectoryName(typeof(DeviceTest).Assembly.Location), "data.json")));
             string dll = Path.Combine(root, "stubs", "server", "bin", "Debug", "net10.0", "Server.dll");
             server = Process.Start(new ProcessStartInfo("dotnet", "\"" + dll + "\" --urls http://127.0.0.1:" + Port + " --data \"" + data + "\"")
             {
@@ -105,7 +105,11 @@ namespace RALNONO.Tests
             }
         }
 
-        protected static void UntilActivity<T>(double seconds = 30) => Until(() => Device.CurrentActivity is T, seconds, typeof(T).Name);
+        protected static void UntilActivity<T>(double seconds = 30)
+        {
+            Until(() => Device.CurrentActivity is T, seconds, typeof(T).Name);
+            Device.Settle();
+        }
 
         protected static void UntilDialog(string title, double seconds = 30) =>
             Until(() => Device.TopDialog != null && Device.TopDialog.Title == title, seconds, "dialog " + title);

@@ -35,6 +35,7 @@ namespace RALNONO.Tests
             Launch();
             UntilDialog("Cannot connect to the Internet");
             Device.Press("Ok");
+            Device.Settle();
             Device.SetNetwork(NetworkKind.Wifi, "BranchWiFi");
             Assert.True(Device.Tap("connectButton"));
             UntilActivity<SignIn>();
