@@ -430,7 +430,7 @@ namespace RALNONO
                     AckEventAgreeVal = Intent.GetStringExtra("AckEventAgreeVal");
                     AckEventDisagreeVal = Intent.GetStringExtra("AckEventDisagreeVal");
 
-                    string[] stringAll = Intent.GetStringArrayExtra("instInRangeBranches");
+                    string[] stringAll = Intent.GetStringArrayExtra("instInRangeBranches") ?? new string[0];
 
                     string excluded = Intent.GetStringExtra("empExcluded") ?? "";
                     if (excluded == "Exclude")

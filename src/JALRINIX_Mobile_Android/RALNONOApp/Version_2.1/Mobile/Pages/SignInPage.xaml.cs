@@ -668,6 +668,10 @@ namespace RALNONO
                                 string gpsRange = reader.ReadString();
                                 instInRangeBranches.Add(branchID + ";" + branchName + ";" + branchLat + ";" + branchLong + ";" + gpsRange);
                             }
+                            else if (reader.Name == "ActivityLogType")
+                            {
+                                instInRangeBranches[instInRangeBranches.Count - 1] += ";" + reader.ReadString();
+                            }
                             else
                             {
                                 haveMoreToRead = reader.Read();
