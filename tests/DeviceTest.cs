@@ -41,6 +41,7 @@ namespace RALNONO.Tests
         {
             Device.Reset();
             if (!server.HasExited) server.Kill();
+            server.WaitForExit();
             server.Dispose();
         }
 
