@@ -2139,6 +2139,7 @@ namespace RALNONO
                         if (x != 0)
                         {
                             _secondCounter = 60;
+                            alarmDelay = Int32.Parse(x.ToString());
                         }
                     }
                     _timerDisplay.Text = alarmDelay.ToString() + " Minute(s)";
@@ -2235,6 +2236,7 @@ namespace RALNONO
                     if (x != 0)
                     {
                         _secondCounter = 60;
+                        alarmDelay = Int32.Parse(x.ToString());
                     }
                 }
                 RunOnUiThread(() =>

@@ -267,6 +267,8 @@ namespace Android.Host
             if (picker != null) line.Append("  " + picker.Value + " (" + picker.MinValue + ".." + picker.MaxValue + ")");
             else if (view is TextView) line.Append("  " + Quote(((TextView)view).Text));
             else if (web != null && web.Url != null) line.Append("  " + web.Url);
+            var colour = (view as TextView)?.TextColor;
+            if (colour != null) line.Append("  (colour #" + colour.Value.R.ToString("X2") + colour.Value.G.ToString("X2") + colour.Value.B.ToString("X2") + ")");
             if (view.Visibility != ViewStates.Visible) line.Append("  (" + view.Visibility.ToString().ToLowerInvariant() + ")");
             if (!view.Enabled) line.Append("  (disabled)");
             if (!view.Clickable && view is Button) line.Append("  (not clickable)");

@@ -1,4 +1,4 @@
-// Stand-in for Android.Widget.TextView, Button and EditText: views with a text (never null).
+// Stand-in for Android.Widget.TextView, Button and EditText: views with a text (never null) and a text colour.
 using Android.Content;
 using Android.Graphics;
 using Android.Views;
@@ -17,7 +17,10 @@ namespace Android.Widget
 
         public GravityFlags Gravity { get; set; }
 
-        public void SetTextColor(Color color) { }
+        /// <summary>The colour last set, or null for the layout's own.</summary>
+        public Color? TextColor { get; private set; }
+
+        public void SetTextColor(Color color) { TextColor = color; }
     }
 
     public class Button : TextView
