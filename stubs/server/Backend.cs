@@ -313,6 +313,7 @@ public class Backend : IService, IServiceTest
                 ("Latitude", Coord(b.Latitude)), ("Longitude", Coord(b.Longitude)), ("GPS_Range", b.GpsRange), ("ActivityLogType", b.ActivityLogType) })).ToArray());
         });
 
+    // While this device closes the branch its report code is CL, not AC: MenuActivity takes AC for a Safe Entry.
     string Report(string key, string Branch, decimal longitude, decimal latitude)
     {
         Where(longitude, latitude);
@@ -320,7 +321,7 @@ public class Backend : IService, IServiceTest
         var b = err == null ? FindBranch(d, Branch) ?? FindBranch(d, d.Timer?.BranchId) : null;
         if (err != null || b == null) return Err(err ?? "NO_BRANCH");
         var kind = d.Timer?.BranchId == b.Id ? d.Timer.Kind : null;
-        return Reply(("Status", Reports[b.ClearCode]), ("Branch_Name", b.Name), ("BranchID", b.Id), ("Latitude", Coord(b.Latitude)),
+        return Reply(("Status", kind == "CLOSE" ? "CL" : Reports[b.ClearCode]), ("Branch_Name", b.Name), ("BranchID", b.Id), ("Latitude", Coord(b.Latitude)),
             ("Longitude", Coord(b.Longitude)), ("Change_Time", b.ChangeTime.ToString("yyyy-MM-dd HH:mm:ss")), ("GPS_Range", b.GpsRange),
             ("Clear_Code", b.ClearCode), ("Entry_Type", kind != null && EntryTypes.TryGetValue(kind, out var t) ? t : "NONE"));
     }

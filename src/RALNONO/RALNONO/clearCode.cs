@@ -77,7 +77,7 @@ namespace RALNONO
             clearActivity = Intent.GetStringExtra("clear") ?? "";
             status = Intent.GetStringExtra("status") ?? "";
             dlyCode = Intent.GetStringExtra("dlyCode") ?? "";
-            branchName = Intent.GetStringExtra("branchName") ?? "";
+            branchName = Intent.GetStringExtra("BranchName") ?? "";
             isActiveShooter = Intent.GetBooleanExtra("ActiveShooter", false);
             _bandwidths = Intent.GetStringExtra("bandwidths") ?? "";
             _connections = Intent.GetStringExtra("connections") ?? "";
