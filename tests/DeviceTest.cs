@@ -106,11 +106,7 @@ namespace RALNONO.Tests
             }
         }
 
-        protected static void UntilActivity<T>(double seconds = 30)
-        {
-            Until(() => Device.CurrentActivity is T, seconds, typeof(T).Name);
-            Device.Settle();
-        }
+        protected static void UntilActivity<T>(double seconds = 30) => Until(() => Device.CurrentActivity is T, seconds, typeof(T).Name);
 
         protected static void UntilDialog(string title, double seconds = 30) =>
             Until(() => Device.TopDialog != null && Device.TopDialog.Title == title, seconds, "dialog " + title);
