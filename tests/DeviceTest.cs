@@ -21,6 +21,7 @@ namespace RALNONO.Tests
     {
         static readonly string root = FindRoot();
         Process server;
+        string data;
         protected int Port { get; private set; }
 
         protected DeviceTest()
@@ -43,6 +44,7 @@ namespace RALNONO.Tests
             if (!server.HasExited) server.Kill();
             server.WaitForExit();
             server.Dispose();
+            File.Delete(data);
         }
 
         static string FindRoot()
@@ -58,7 +60,7 @@ namespace RALNONO.Tests
             listener.Start();
             Port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
-            string data = Path.Combine(Path.GetTempPath(), "ralnono-tests-" + Port + ".json");
+            data = Path.Combine(Path.GetTempPath(), "ralnono-tests-" + Port + ".json");
             File.WriteAllBytes(data, File.ReadAllBytes(Path.Combine(Path.GetDirectoryName(typeof(DeviceTest).Assembly.Location), "data.json")));
             string dll = Path.Combine(root, "stubs", "server", "bin", "Debug", "net10.0", "Server.dll");
             server = Process.Start(new ProcessStartInfo("dotnet", "\"" + dll + "\" --urls http://127.0.0.1:" + Port + " --data \"" + data + "\"")
