@@ -38,6 +38,7 @@ namespace RALNONO.Tests
         static void EnterCode(string code)
         {
             UntilActivity<realEstateClearCode>();
+            Until(() => Device.FindView("clearCode") != null, 10, "the clear code field");
             Device.TypeText("clearCode", code);
             Assert.True(Device.Tap("btnSignIn"));
             Device.Settle();
