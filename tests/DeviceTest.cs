@@ -108,7 +108,16 @@ namespace RALNONO.Tests
             }
         }
 
-        protected static void UntilActivity<T>(double seconds = 30) => Until(() => Device.CurrentActivity is T, seconds, typeof(T).Name);
+        /// <summary>Waits until T is on top and the UI thread has finished creating it.</summary>
+        protected static void UntilActivity<T>(double seconds = 30)
+        {
+            Until(() => Device.CurrentActivity is T, seconds, typeof(T).Name);
+            using (var created = new ManualResetEventSlim())
+            {
+                Device.Post(created.Set);
+                created.Wait(TimeSpan.FromSeconds(seconds));
+            }
+        }
 
         protected static void UntilDialog(string title, double seconds = 30) =>
             Until(() => Device.TopDialog != null && Device.TopDialog.Title == title, seconds, "dialog " + title);
