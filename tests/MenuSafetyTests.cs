@@ -16,7 +16,8 @@ namespace RALNONO.Tests
 
         // Where the phone stands: one branch in range at each, except CanalStreet (Lispenard Square too) and Nowhere.
         static readonly double[] MainStreet = { 40.7128, -74.006 }, Broadway = { 40.7163, -74.0021 }, BatteryPark = { 40.7033, -74.017 },
-            CanalStreet = { 40.719, -74.001 }, GrandStreet = { 40.723, -73.996 }, Nowhere = { 40.8, -73.95 };
+            CanalStreet = { 40.719, -74.001 }, GrandStreet = { 40.723, -73.996 }, Nowhere = { 40.8, -73.95 },
+            Car = { 40.7152, -74.006 }, CanalStreetOnly = { 40.718, -73.9995 };
 
         /// <summary>The menu as the launcher starts it for key with the phone at place, once its start is over.</summary>
         protected static void Menu(string key, double[] place)
@@ -301,6 +302,37 @@ namespace RALNONO.Tests
             UntilText("checkStatusBtn", "Safe");
             Flush();
             Assert.Null(Device.TopDialog);
+        }
+
+        [Fact]
+        public void SafeOutOfRangeAfterALeaveAsksTheBranchsSopPromptAsInRange()
+        {
+            Menu(Ann, MainStreet);
+            Leave();
+            UntilButtonBack("Safe");
+            Device.SetLocation(Car[0], Car[1], 10);
+            Until(() => Text("gpscoords").Contains("40.7152"), 30, "the car");
+            Assert.True(Device.Tap("checkStatusBtn"));
+            AssertPrompt("Is the vault closed?", "Yes", "No");
+            Assert.Equal("Safe Exit Complete", Text("resultTextView"));
+        }
+
+        [Fact]
+        public void EnterFacilityAfterAnOpenTimerRanOutStartsAtTheBranchWhereThePhoneIs()
+        {
+            Menu(Kim, GrandStreet);
+            EnterToOpen();
+            AssertPrompt("I have reviewed the branch log.", "Reviewed", "Later");
+            Device.Press("Later");
+            UntilButtonBack("Safe");
+            Assert.True(Device.Tap("checkStatusBtn"));
+            UntilText("resultTextView", "Timer Expired");
+            UntilButtonBack("Enter Facility");
+            Device.SetLocation(CanalStreetOnly[0], CanalStreetOnly[1], 10);
+            Until(() => Text("gpscoords").Contains("40.718"), 30, "the new location");
+            EnterToOpen();
+            UntilText("resultTextView", "Opening");
+            Assert.Equal("Canal Street", Text("branchName").Trim());
         }
 
         [Fact]

@@ -2783,6 +2783,7 @@ namespace RALNONO
                                         switchScreens = true;
                                         launchActivity = false;
                                         openReturn = false;
+                                        openBtnClick = false;
 
                                         status = "Timer Expired";
                                         resultTextView.Text = status;
@@ -6561,7 +6562,7 @@ namespace RALNONO
             try
             {
 
-                if (dtResult.Rows[0]["BranchID"].ToString().Equals(_BranchID))
+                if (dtResult.Rows.Count > 0 && dtResult.Rows[0]["BranchID"].ToString().Equals(_BranchID))
                 {
                     return dtResult.Rows[0]["BranchLogType"].ToString();
                 }
