@@ -53,6 +53,7 @@ namespace RALNONO.Tests
 
             TapWhenReady("checkStatusBtn");
             UntilActivity<clearCode>();
+            Thread.Sleep(1500);   // the menu's resume restarts its timer only after more than a second away
             Assert.True(Device.Tap("cancelButtonCC"));
             UntilActivity<MenuActivity>();
             Until(() => Text("checkStatusBtn") == "Safe", 10, "Safe again");
