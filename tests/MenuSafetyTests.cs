@@ -14,7 +14,7 @@ namespace RALNONO.Tests
         const string Ann = "K3F9C2A7E1B04D6";   // bank 1001, clear code 2468
         const string Kim = "K8D2E4F6A8B0C13";   // bank 1008: timers of 5 s
 
-        // Where the phone stands: one branch in range at each, except CanalStreet (Lispenard Square too) and Nowhere.
+        // Where the phone stands: one branch in range at each, except CanalStreet (Lispenard Square too), Nowhere and Car (none).
         static readonly double[] MainStreet = { 40.7128, -74.006 }, Broadway = { 40.7163, -74.0021 }, BatteryPark = { 40.7033, -74.017 },
             CanalStreet = { 40.719, -74.001 }, GrandStreet = { 40.723, -73.996 }, Nowhere = { 40.8, -73.95 },
             Car = { 40.7152, -74.006 }, CanalStreetOnly = { 40.718, -73.9995 };
