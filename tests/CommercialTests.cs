@@ -140,9 +140,7 @@ namespace RALNONO.Tests
             Device.Reset();
             Launch();
             UntilActivity<commercialApplication>();
-            UntilText("EnterBtn", "Safe");
-            Assert.Equal("Please Enter", Text("selectTime"));
-            Assert.Equal("3 Minute(s)", Text("timerDisplayCA"));
+            UntilShown("EnterBtn", "Safe", "selectTime", "Please Enter", "timerDisplayCA", "3 Minute(s)");
             Assert.Equal("Panic", Text("PanicBtn"));
             Assert.False(Device.FindView("ExitBtn").Clickable);
         }

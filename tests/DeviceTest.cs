@@ -120,7 +120,7 @@ namespace RALNONO.Tests
         }
 
         protected static void UntilDialog(string title, double seconds = 30) =>
-            Until(() => Device.TopDialog != null && Device.TopDialog.Title == title, seconds, "dialog " + title);
+            Until(() => Device.TopDialog?.Title == title, seconds, "dialog " + title);
 
         protected static string Text(string id) => ((TextView)Device.FindView(id)).Text;
 
