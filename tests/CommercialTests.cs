@@ -58,7 +58,7 @@ namespace RALNONO.Tests
             Until(() =>
             {
                 for (int i = 0; i < idsAndTexts.Length; i += 2)
-                    if (Text(idsAndTexts[i]) != idsAndTexts[i + 1]) return false;
+                    if ((Device.FindView(idsAndTexts[i]) as TextView)?.Text != idsAndTexts[i + 1]) return false;
                 return true;
             }, 30, string.Join(" ", idsAndTexts));
         }
@@ -138,10 +138,8 @@ namespace RALNONO.Tests
             StartAtPier17();
             EnterAtPier17();
             Device.Reset();
-            Launch();
-            UntilActivity<commercialApplication>();
-            UntilShown("EnterBtn", "Safe", "selectTime", "Please Enter", "timerDisplayCA", "3 Minute(s)");
-            Assert.Equal("Panic", Text("PanicBtn"));
+            Device.Launch(typeof(MainActivity).Assembly); // no settling: "Please Enter" shows for only 10 s
+            UntilShown("EnterBtn", "Safe", "selectTime", "Please Enter", "timerDisplayCA", "3 Minute(s)", "PanicBtn", "Panic");
             Assert.False(Device.FindView("ExitBtn").Clickable);
         }
 
