@@ -124,6 +124,15 @@ namespace RALNONO.Tests
 
         protected static string Text(string id) => ((TextView)Device.FindView(id)).Text;
 
+        /// <summary>Waits, and asserts the test process (app and phone) stayed mostly idle meanwhile.</summary>
+        protected static void AssertIdleFor(double seconds)
+        {
+            var before = Process.GetCurrentProcess().TotalProcessorTime;
+            Thread.Sleep(TimeSpan.FromSeconds(seconds));
+            var used = Process.GetCurrentProcess().TotalProcessorTime - before;
+            Assert.True(used.TotalSeconds < seconds / 2, "used " + used.TotalSeconds + " CPU seconds in " + seconds + " s");
+        }
+
         protected static string Extra(string name) => Device.CurrentActivity.Intent.GetStringExtra(name);
     }
 }

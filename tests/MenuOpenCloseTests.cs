@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using Android.Host;
 using Android.Views;
@@ -273,6 +274,18 @@ namespace RALNONO.Tests
         }
 
         [Fact]
+        public void WaitForAFixShowsFetchingWithoutSpinningAndAGoodFixEndsIt()
+        {
+            StartMenu(Ann);
+            Device.SetLocation(MainStreet[0], MainStreet[1], 0);
+            TapWhenReady("checkStatusBtn");
+            Until(() => Fetching(), 30, "Fetching GPS Coordinates...");
+            AssertIdleFor(6);
+            Device.SetLocation(MainStreet[0], MainStreet[1], 10);
+            Until(() => !Fetching(), 15, "the wait to end");
+        }
+
+        [Fact]
         public void WifiOffAndPoorAccuracyAsksToEnableWifi()
         {
             Device.WifiEnabled = false;
@@ -299,6 +312,9 @@ namespace RALNONO.Tests
         }
 
         // ---- helpers ----
+
+        /// <summary>Whether the GPS wait shows (under Ann's acknowledge prompt, if that came first).</summary>
+        static bool Fetching() => Device.Dialogs.Any(d => d.Title == "Fetching GPS Coordinates...");
 
         void StartMenu(string key, double[] at = null, float accuracy = 10)
         {

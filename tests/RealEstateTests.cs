@@ -137,6 +137,22 @@ namespace RALNONO.Tests
         }
 
         [Fact]
+        public void WaitForAFixShowsFetchingWithoutSpinningAndAGoodFixEndsIt()
+        {
+            Start();
+            StartShowing(0, 20);
+            Device.SetLocation(40.7128, -74.006, 0);
+            Assert.True(Device.Tap("showAProperty"));
+            UntilActivity<realEstateClearCode>();
+            Assert.True(Device.Tap("btnCancel"));
+            UntilActivity<RealEstate>();
+            UntilDialog("Fetching GPS Coordinates...");
+            AssertIdleFor(6);
+            Device.SetLocation(40.7128, -74.006, 10);
+            Until(() => Device.TopDialog == null, 15, "the wait to end");
+        }
+
+        [Fact]
         public void ExtendTimeAddsTheMinutesAfterTheClearCode()
         {
             Start();

@@ -5006,8 +5006,9 @@ namespace RALNONO
                                 loadingOverlay.SetTitle("Fetching GPS Coordinates...");
                             });
                             launchedWaitingForGps = true;
-                            waitForGPS++;
                         }
+                        System.Threading.Thread.Sleep(1000);
+                        waitForGPS++;
                     }
                     waitForGPS = 0;
                     if(loadingOverlay != null) {

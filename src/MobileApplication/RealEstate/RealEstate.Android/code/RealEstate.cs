@@ -2815,11 +2815,11 @@ namespace RALNONO
                                 loadingOverlay.SetTitle("Fetching GPS Coordinates...");
                             });
                             decided = true;
-
-                            System.Threading.Thread.Sleep(1000);
-
-                            runningTime += 1;
                         }
+
+                        System.Threading.Thread.Sleep(1000);
+
+                        runningTime += 1;
 
                     }
 
