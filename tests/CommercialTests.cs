@@ -376,8 +376,7 @@ namespace RALNONO.Tests
             StartAtPier17();
             EnterAtPier17();
             TapWhenReady("EnterBtn");
-            UntilText("selectTime", "Complete");
-            Assert.Equal("Panic", Text("PanicBtn"));
+            UntilShown("selectTime", "Complete", "PanicBtn", "Panic"); // Panic stays only 10 s after the entry completes
             Device.SetLocation(40.7128, -74.006, 10);
             Thread.Sleep(1000); // the screen ignores a Panic press within 1 s of the last button press
             TwoPresses("PanicBtn");
