@@ -1,5 +1,6 @@
 using System;
 using System.Net.Sockets;
+using System.Threading;
 using Android.App;
 using Android.Content;
 using Android.Net;
@@ -22,7 +23,16 @@ namespace RALNONO
             {
                 using (TcpClient client = new TcpClient())
                 {
-                    bool connected = client.ConnectAsync(server.Host, server.Port).Wait(5000) && client.Connected;
+                    // A thread of its own, so that the check waits for no thread-pool thread.
+                    Exception refused = null;
+                    Thread connecting = new Thread(() =>
+                    {
+                        try { client.Connect(server.Host, server.Port); }
+                        catch (Exception ex) { refused = ex; }
+                    }) { IsBackground = true };
+                    connecting.Start();
+                    bool connected = connecting.Join(5000) && client.Connected;
+                    if (refused != null) throw refused;
                     showInfo((connected ? "Connected to " : "Cannot connect to ") + server.Host + ":" + server.Port);
                     return connected;
                 }

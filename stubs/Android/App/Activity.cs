@@ -81,7 +81,8 @@ namespace Android.App
 
         public void RunOnUiThread(Action action)
         {
-            if (Device.IsUiThread) action(); else Device.Post(action);
+            if (!Device.IsCurrent(this)) return;  // its app was ended by a Reset
+            if (Device.IsUiThread) action(); else Device.Post(() => { if (Device.IsCurrent(this)) action(); });
         }
 
         public void StartActivityForResult(Intent intent, int requestCode) { Device.StartActivity(this, intent, requestCode); }

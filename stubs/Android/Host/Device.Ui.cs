@@ -151,6 +151,9 @@ namespace Android.Host
             lock (stack) return stack.Count > 0 && stack[0] == activity;
         }
 
+        /// <summary>False for an activity of an app ended by a Reset: what it still asks of the phone is dropped.</summary>
+        internal static bool IsCurrent(Activity activity) { return activity.Generation == generation; }
+
         /// <summary>Context.StartActivity and Activity.StartActivityForResult (requestCode &lt; 0: no result).</summary>
         internal static void StartActivity(Context from, Intent intent, int requestCode)
         {
