@@ -12,7 +12,11 @@ namespace Android.Content
 
         public virtual void StartActivity(Intent intent) { Device.StartActivity(this, intent, -1); }
 
-        public ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode) { return SharedPreferences.Get(name); }
+        public ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode)
+        {
+            var activity = this as Activity;
+            return activity != null && !Device.IsCurrent(activity) ? SharedPreferences.Ended(name) : SharedPreferences.Get(name);
+        }
 
         public string GetString(int resId) { return AppResources.String(resId); }
     }

@@ -17,6 +17,7 @@ namespace Android.Host
         readonly string file;
         readonly Dictionary<string, string> values = new Dictionary<string, string>();
         DateTime stamp;
+        bool ended;  // read by an app that a Reset ended: its commits are dropped
 
         SharedPreferences(string name)
         {
@@ -38,8 +39,18 @@ namespace Android.Host
             }
         }
 
-        /// <summary>Forgets the maps read so far (the files stay), so that they are read again.</summary>
-        public static void Forget() { lock (open) open.Clear(); }
+        /// <summary>Forgets the maps read so far (the files stay), so that they are read again; the old ones no longer write.</summary>
+        public static void Forget()
+        {
+            lock (open)
+            {
+                foreach (var prefs in open.Values) prefs.ended = true;
+                open.Clear();
+            }
+        }
+
+        /// <summary>A map for an activity of an app ended by a Reset: read, never written.</summary>
+        public static SharedPreferences Ended(string name) { return new SharedPreferences(name) { ended = true }; }
 
         public string GetString(string key, string defValue)
         {
@@ -67,6 +78,7 @@ namespace Android.Host
 
             public bool Commit()
             {
+                if (prefs.ended) return true;
                 lock (prefs.values)
                 {
                     lock (changes)
