@@ -158,7 +158,7 @@ namespace Android.Host
         internal static void StartActivity(Context from, Intent intent, int requestCode)
         {
             var caller = from as Activity;
-            if (caller != null && caller.Generation != generation) return;  // from before a Reset
+            if (caller != null && !IsCurrent(caller)) return;  // from before a Reset
             if (intent.Component == null) Outside(caller, intent, requestCode);
             else Post(() => Launch(caller, intent, requestCode));
         }
