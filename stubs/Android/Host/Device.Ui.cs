@@ -115,6 +115,9 @@ namespace Android.Host
 
         static readonly List<Activity> stack = new List<Activity>();
         static int generation;
+        // The generation whose app work runs on this thread: set on the UI thread at a Reset, it flows into the
+        // tasks, timers and threads started from there; 0 on threads that are not the app's (a test's).
+        static readonly AsyncLocal<int> workGeneration = new AsyncLocal<int>();
 
         /// <summary>The app assembly (set by Load or Launch).</summary>
         public static Assembly App { get; private set; }
@@ -153,6 +156,9 @@ namespace Android.Host
 
         /// <summary>False for an activity of an app ended by a Reset: what it still asks of the phone is dropped.</summary>
         internal static bool IsCurrent(Activity activity) { return activity.Generation == generation; }
+
+        /// <summary>False on a thread doing the work of an app ended by a Reset: its tasks, timers and threads.</summary>
+        internal static bool IsCurrentWork { get { return workGeneration.Value == 0 || workGeneration.Value == generation; } }
 
         /// <summary>Context.StartActivity and Activity.StartActivityForResult (requestCode &lt; 0: no result).</summary>
         internal static void StartActivity(Context from, Intent intent, int requestCode)
@@ -320,6 +326,7 @@ namespace Android.Host
                         if (activity.Resumed) Safely(activity.GetType().Name + ".OnPause", activity.Pause);
                         Safely(activity.GetType().Name + ".OnDestroy", activity.Destroy);
                     }
+                    workGeneration.Value = generation;  // what the old activities started stays theirs
                     done.Set();
                 });
                 done.Wait(TimeSpan.FromSeconds(30));

@@ -11,6 +11,7 @@ namespace Android.Net
         {
             get
             {
+                if (!Device.IsCurrentWork) return null;  // work of an app ended by a Reset: a killed app reaches no network
                 switch (Device.Network)
                 {
                     case NetworkKind.Wifi: return new NetworkInfo(ConnectivityType.Wifi, "WIFI", 0, "", "\"" + Device.Ssid + "\"");
