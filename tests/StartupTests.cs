@@ -28,6 +28,28 @@ namespace RALNONO.Tests
             Assert.True(System.IO.File.Exists(System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), "myfile.txt")));
         }
 
+        // Android's launcher can start MainActivity on top of the running app (after the app was first opened from
+        // its installer): it only brings the app forward, and what was on top stays as it was.
+        [Fact]
+        public void MainActivityStartedOverTheRunningAppStartsNoSecondMenu()
+        {
+            Device.SetLocation(40.7395, -74.0, 10);   // between the two branches of Twin Rivers Bank
+            Registered("K7C1B2D3E4F5A60");
+            Launch();
+            UntilActivity<MenuActivity>();
+            Until(() => Device.TopDialog == null && Device.FindView("checkStatusBtn").Clickable, 30, "the menu");
+            Assert.True(Device.Tap("checkStatusBtn"));
+            UntilActivity<BranchListActivity>();
+            var branchList = Device.CurrentActivity;
+
+            Device.Start("MainActivity");
+            Device.Settle();
+            Until(() => !(Device.CurrentActivity is MainActivity), 10, "MainActivity to go");
+            Device.Settle();
+            Assert.Same(branchList, Device.CurrentActivity);
+            Assert.Equal(2, Device.Activities.Count);
+        }
+
         [Fact]
         public void NoNetworkShowsCannotConnectAndConnectTriesAgain()
         {

@@ -129,6 +129,8 @@ namespace RALNONO
                 intent.AddCategory(Intent.CategoryLauncher);
                 StartActivity(intent);
                 Finish();
+                base.OnCreate(bundle);
+                return;
             }
 
             obj = new JalreZa.Service();
