@@ -158,6 +158,26 @@ namespace RALNONO.Tests
         }
 
         [Fact]
+        public void UnreachableServerAtValidationShowsTheTimeoutDialogAndTheEmployeeTriesAgain()
+        {
+            Registered("K14A2B3C4D5E6F7");
+            Launch();
+            UntilScreen<SignInShort>("signInBtn");
+            string server = Environment.GetEnvironmentVariable("RALNONO_SERVER");
+            Environment.SetEnvironmentVariable("RALNONO_SERVER", "http://127.0.0.1:9");
+            Device.TypeText("employeeIDedit", "1401");
+            Assert.True(Device.Tap("signInBtn"));
+            UntilDialog("Attention! Code:027");
+            Device.Press("OK");
+            Until(() => Device.TopDialog == null, 10, "the dialog to close");
+
+            Environment.SetEnvironmentVariable("RALNONO_SERVER", server);
+            Assert.True(Device.Tap("signInBtn"));
+            UntilActivity<MenuActivity>();
+            Assert.Equal("Harbor Savings", Extra("institutionName"));
+        }
+
+        [Fact]
         public void OtherEmployeeShowsValidationErrorWhoseOkClosesTheApp()
         {
             Registered("K14A2B3C4D5E6F7");

@@ -84,9 +84,16 @@ namespace RALNONO
 			if (activeConnection != null && activeConnection.IsConnected) 
 			{
 				RALNONO.JalreZa.Service wsClass = new RALNONO.JalreZa.Service ();
-				string valResult = wsClass.App_Validate (keyStr, _EmployeeID);
+				try
+				{
+					string valResult = wsClass.App_Validate (keyStr, _EmployeeID);
 
-				xmlParserValidate (valResult);
+					xmlParserValidate (valResult);
+				}
+				catch (Exception)
+				{
+					displayMessageForTimeout();
+				}
             }
             else
             {
@@ -166,6 +173,7 @@ namespace RALNONO
                 catch
                 {
                     Console.WriteLine("Error reading xml");
+                    displayMessageForTimeout();
                 }
             }
             else
