@@ -524,8 +524,8 @@ namespace RALNONO
                 {
                     //reset the app
                     Intent errorSignIn = new Intent(this, typeof(SignIn));
-                    StartActivity(errorSignIn);
                     Finish();
+                    StartActivity(errorSignIn);
                 });
                 string details = "Please verify the information you have entered or check with your coordinator.";
                 switch (val)
