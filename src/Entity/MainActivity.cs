@@ -393,6 +393,11 @@ namespace RALNONO
                                 else
                                 {
                                     result = reader.Read();
+                                    continue;
+                                }
+                                if (reader.IsEmptyElement)
+                                {
+                                    result = reader.Read();
                                 }
                             }
                             else
@@ -908,6 +913,11 @@ namespace RALNONO
                                 instInRangeBranches.Add(Branch_ID + ";" + Branch_Name + ";" + Latitude + ";" + Longitude + ";" + GPS_Range + ";" + ActivityLogType);
                             }
                             else
+                            {
+                                result = reader.Read();
+                                continue;
+                            }
+                            if (reader.IsEmptyElement)
                             {
                                 result = reader.Read();
                             }

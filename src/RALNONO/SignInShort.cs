@@ -159,6 +159,11 @@ namespace RALNONO
                                 else
                                 {
                                     readStatus = reader.Read();
+                                    continue;
+                                }
+                                if (reader.IsEmptyElement)
+                                {
+                                    readStatus = reader.Read();
                                 }
                             }
                             else

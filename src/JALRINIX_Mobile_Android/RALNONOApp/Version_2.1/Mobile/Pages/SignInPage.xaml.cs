@@ -363,6 +363,11 @@ namespace RALNONO
                                 else
                                 {
                                     haveMoreToRead = reader.Read();
+                                    continue;
+                                }
+                                if (reader.IsEmptyElement)
+                                {
+                                    haveMoreToRead = reader.Read();
                                 }
                             }
                             else
@@ -475,6 +480,11 @@ namespace RALNONO
                                     }
                                 }
                                 else
+                                {
+                                    haveMoreToRead = reader.Read();
+                                    continue;
+                                }
+                                if (reader.IsEmptyElement)
                                 {
                                     haveMoreToRead = reader.Read();
                                 }
@@ -673,6 +683,11 @@ namespace RALNONO
                                 instInRangeBranches[instInRangeBranches.Count - 1] += ";" + reader.ReadString();
                             }
                             else
+                            {
+                                haveMoreToRead = reader.Read();
+                                continue;
+                            }
+                            if (reader.IsEmptyElement)
                             {
                                 haveMoreToRead = reader.Read();
                             }
