@@ -228,7 +228,7 @@ namespace RALNONO
             {
                 try
                 {
-                    XmlReader reader = XmlReader.Create(new MemoryStream(new ASCIIEncoding().GetBytes(val)));
+                    XmlReader reader = XmlReader.Create(new MemoryStream(new UTF8Encoding().GetBytes(val)));
 
                     using (reader)
                     {
@@ -869,7 +869,7 @@ namespace RALNONO
             try
             {
                 string Branch_ID = "", Branch_Name = "", Latitude = "", Longitude = "", GPS_Range = "", ActivityLogType = "";
-                XmlReader reader = XmlReader.Create(new MemoryStream(new ASCIIEncoding().GetBytes(val)));
+                XmlReader reader = XmlReader.Create(new MemoryStream(new UTF8Encoding().GetBytes(val)));
                 using (reader)
                 {
                     bool result = reader.Read();

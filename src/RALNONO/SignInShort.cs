@@ -109,7 +109,7 @@ namespace RALNONO
                 {
                     string currentCode = "";
 
-                    XmlReader reader = XmlReader.Create(new MemoryStream(Encoding.ASCII.GetBytes(val)));
+                    XmlReader reader = XmlReader.Create(new MemoryStream(Encoding.UTF8.GetBytes(val)));
                     using (reader)
                     {
                         bool readStatus = reader.Read();

@@ -257,7 +257,7 @@ namespace RALNONO
             {
                 try
                 {
-                    Stream xmlStream = new MemoryStream(Encoding.ASCII.GetBytes(val));
+                    Stream xmlStream = new MemoryStream(Encoding.UTF8.GetBytes(val));
                     using (XmlReader reader = XmlReader.Create(xmlStream))
                     {
                         bool haveMoreToRead = reader.Read();
@@ -427,7 +427,7 @@ namespace RALNONO
                 {
                     string regCode = "";
 
-                    Stream xmlStream = new MemoryStream(Encoding.ASCII.GetBytes(val));
+                    Stream xmlStream = new MemoryStream(Encoding.UTF8.GetBytes(val));
                     using (XmlReader reader = XmlReader.Create(xmlStream))
                     {
                         bool haveMoreToRead = reader.Read();
@@ -636,7 +636,7 @@ namespace RALNONO
                 string branchLat = "";
                 string branchLong = "";
 
-                Stream xmlStream = new MemoryStream(Encoding.ASCII.GetBytes(val));
+                Stream xmlStream = new MemoryStream(Encoding.UTF8.GetBytes(val));
                 using (XmlReader reader = XmlReader.Create(xmlStream))
                 {
                     bool haveMoreToRead = reader.Read();
