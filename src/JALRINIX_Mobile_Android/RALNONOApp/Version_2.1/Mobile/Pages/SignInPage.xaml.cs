@@ -408,6 +408,7 @@ namespace RALNONO
                 catch (Exception ex)
                 {
                     helper.LogOutput(_Key, ex.ToString());
+                    displayPopUp();
                 }
             }
             else
