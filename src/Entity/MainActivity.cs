@@ -856,6 +856,7 @@ namespace RALNONO
                         return true;
                     }
                 }
+                cannotConnectCheck();
             }
             catch (System.Exception e)
             {
