@@ -870,6 +870,7 @@ namespace RALNONO
             try
             {
                 string Branch_ID = "", Branch_Name = "", Latitude = "", Longitude = "", GPS_Range = "", ActivityLogType = "";
+                instInRangeBranches.Clear();
                 XmlReader reader = XmlReader.Create(new MemoryStream(new UTF8Encoding().GetBytes(val)));
                 using (reader)
                 {
