@@ -145,6 +145,23 @@ namespace RALNONO.Tests
             Assert.Equal("0", Report(Ivy, "71").ClearCode);
         }
 
+        [Fact]
+        public void ClearCodeWhenTheServiceFailsShowsUnableToConnectAndDecidesNothing()
+        {
+            StartMenu(Ann, Broadway);
+            // From here on the screens that open call a service that is not there (its host still answers).
+            Environment.SetEnvironmentVariable("RALNONO_SERVER", Environment.GetEnvironmentVariable("RALNONO_SERVER") + "/gone");
+            TapClose();
+            EnterCode("2468");
+            UntilDialog("Unable to Connect!", 60);
+            Assert.IsType<clearCode>(Device.CurrentActivity);
+            Assert.Equal("Enter your clear code:", Text("textViewClrCodeDesc"));
+            Device.Press("OK");
+            Device.Settle(TimeSpan.FromSeconds(2));
+            Assert.IsType<clearCode>(Device.CurrentActivity);
+            Assert.True(Device.FindView("signInButtonCC").Clickable);
+        }
+
         // ---- what the jobs rest on ----
 
         [Theory]

@@ -353,6 +353,10 @@ namespace RALNONO
                         {
                             System.Threading.Thread.Sleep(2000);
                         }
+                        else
+                        {
+                            throw;
+                        }
                     }
                     if (connDetailsResult != "")
                     {
@@ -368,6 +372,7 @@ namespace RALNONO
             {
                 displayMessageForTimeout();
                 GenerateNotification("checkClearCode error: " + e.ToString());
+                throw;
             }
         }
 
@@ -398,6 +403,10 @@ namespace RALNONO
                         {
                             System.Threading.Thread.Sleep(2000);
                         }
+                        else
+                        {
+                            throw;
+                        }
                     }
                     if (connDetailsResult != "")
                     {
@@ -411,6 +420,7 @@ namespace RALNONO
             {
                 displayMessageForTimeout();
                 GenerateNotification("beginClose error: " + e.ToString());
+                throw;
             }
         }
 
@@ -440,6 +450,10 @@ namespace RALNONO
                         {
                             System.Threading.Thread.Sleep(2000);
                         }
+                        else
+                        {
+                            throw;
+                        }
                     }
                     if (connDetailsResult != "")
                     {
@@ -453,6 +467,7 @@ namespace RALNONO
             {
                 displayMessageForTimeout();
                 GenerateNotification("sendClearCode error: " + e.ToString());
+                throw;
             }
         }
 
@@ -835,6 +850,10 @@ namespace RALNONO
                         {
                             System.Threading.Thread.Sleep(2000);
                         }
+                        else
+                        {
+                            throw;
+                        }
                     }
                     if (connDetailsResult != "")
                     {
@@ -848,6 +867,7 @@ namespace RALNONO
             {
                 displayMessageForTimeout();
                 GenerateNotification("appReport error: " + e.ToString());
+                throw;
             }
         }
 
