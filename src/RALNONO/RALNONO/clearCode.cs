@@ -249,8 +249,11 @@ namespace RALNONO
                                 {
                                     beginClose();
                                 }
-                                hideKeyboard();
-                                Finish();
+                                if (status != "NO_ALLCLEAR")
+                                {
+                                    hideKeyboard();
+                                    Finish();
+                                }
                             }
                             else
                             {
@@ -640,7 +643,7 @@ namespace RALNONO
                                                 reader.Close();
                                                 displayNoClose();
                                             }
-                                            if (inRange)
+                                            else if (inRange)
                                             {
                                                 status = "No Response";
                                             }
