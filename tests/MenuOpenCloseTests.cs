@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -160,6 +161,20 @@ namespace RALNONO.Tests
             Device.Settle(TimeSpan.FromSeconds(2));
             Assert.IsType<clearCode>(Device.CurrentActivity);
             Assert.True(Device.FindView("signInButtonCC").Clickable);
+        }
+
+        [Fact]
+        public void BranchListOnAPhoneWithoutTheCachedListGetsItFromTheServer()
+        {
+            Registered(Ivy);   // no myfile.txt yet, as on a first launch
+            Device.Load(typeof(MainActivity).Assembly);
+            Device.Start("BranchListActivity", new Dictionary<string, string>
+            {
+                { "institutionName", "Twin Rivers Bank" }, { "Latitude", BetweenGates[0].ToString() }, { "Longitude", BetweenGates[1].ToString() },
+                { "Activity", "Close" }, { "close", "close" }, { "branchesInRange", "2" },
+            });
+            UntilActivity<BranchListActivity>();
+            Assert.Equal(new[] { "North Gate", "South Gate" }, Device.ListItems("branchList"));
         }
 
         // ---- what the jobs rest on ----

@@ -142,10 +142,13 @@ namespace RALNONO
             {
                 string branchesFromFile = "";
                 //using streamreader for reading my file
-                using (StreamReader readerStream = new StreamReader(filename))
+                if (File.Exists(filename))
                 {
-                    // reading all text from it using function ReadToEnd()
-                    branchesFromFile = readerStream.ReadToEnd().ToString();
+                    using (StreamReader readerStream = new StreamReader(filename))
+                    {
+                        // reading all text from it using function ReadToEnd()
+                        branchesFromFile = readerStream.ReadToEnd().ToString();
+                    }
                 }
 
                 if(branchesFromFile != "")
