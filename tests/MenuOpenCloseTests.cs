@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -175,6 +176,24 @@ namespace RALNONO.Tests
             });
             UntilActivity<BranchListActivity>();
             Assert.Equal(new[] { "North Gate", "South Gate" }, Device.ListItems("branchList"));
+        }
+
+        [Fact]
+        public void WithACommaForTheDecimalPointSeveralInRangeStillGoThroughTheList()
+        {
+            var culture = CultureInfo.DefaultThreadCurrentCulture;
+            CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("de-DE");   // the phone's language: 40,7 for 40.7
+            try
+            {
+                StartMenu(Ivy, BetweenGates);
+                TapWhenReady("checkStatusBtn");
+                UntilActivity<BranchListActivity>();
+                Assert.Equal(new[] { "North Gate", "South Gate" }, Device.ListItems("branchList"));
+            }
+            finally
+            {
+                CultureInfo.DefaultThreadCurrentCulture = culture;
+            }
         }
 
         // ---- what the jobs rest on ----

@@ -4,6 +4,7 @@ using System.Xml;
 using System.Text;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using Android.App;
 using Android.Content;
 using Android.Content.PM;
@@ -176,9 +177,9 @@ namespace RALNONO
                 foreach (DataRow dr in dt.Rows)
                 {
                     float[] calculatedDiff = new float[1];
-                    Double bLat = double.Parse(dr["Latitude"].ToString());
-                    Double bLong = double.Parse(dr["Longitude"].ToString());
-                    Double bRange = double.Parse(dr["GPSRange"].ToString());
+                    Double bLat = double.Parse(dr["Latitude"].ToString(), CultureInfo.InvariantCulture);
+                    Double bLong = double.Parse(dr["Longitude"].ToString(), CultureInfo.InvariantCulture);
+                    Double bRange = double.Parse(dr["GPSRange"].ToString(), CultureInfo.InvariantCulture);
 
                     Location.DistanceBetween(bLat, bLong, phoneLat, phoneLong, calculatedDiff);
 

@@ -2093,9 +2093,9 @@ namespace RALNONO
                 foreach (DataRow row in dt.Rows)
                 {
                     float[] results = new float[1];
-                    System.Double latDbl = Double.Parse(row["Latitude"].ToString());
-                    System.Double longDbl = Double.Parse(row["Longitude"].ToString());
-                    double rangee = Double.Parse(row["GPSRange"].ToString());
+                    System.Double latDbl = Double.Parse(row["Latitude"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
+                    System.Double longDbl = Double.Parse(row["Longitude"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
+                    double rangee = Double.Parse(row["GPSRange"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
 
                     Android.Locations.Location.DistanceBetween(latDbl, longDbl, sendLat, sendLong, results);
 
@@ -4111,9 +4111,9 @@ namespace RALNONO
                 {
                     //  Container for result of calculation
                     float[] results = new float[1];
-                    System.Double latDbl = Double.Parse(row["Latitude"].ToString());
-                    System.Double longDbl = Double.Parse(row["Longitude"].ToString());
-                    double rangee = Double.Parse(row["GPSRange"].ToString());
+                    System.Double latDbl = Double.Parse(row["Latitude"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
+                    System.Double longDbl = Double.Parse(row["Longitude"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
+                    double rangee = Double.Parse(row["GPSRange"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
                     Android.Locations.Location.DistanceBetween(
                         latDbl, longDbl, (System.Convert.ToDouble(checkLat)), (System.Convert.ToDouble(checkLong)), results);
 
