@@ -337,6 +337,19 @@ namespace RALNONO.Tests
         }
 
         [Fact]
+        public void LocationPermissionDeniedEndsTheWaitForAFixAndOffersTheSettings()
+        {
+            Device.PermissionsGranted = false;
+            Registered(Ann);
+            Launch();
+            UntilActivity<MenuActivity>();
+            Until(() => Device.TopDialog == null && Device.SnackbarAction == "Enable", 30, "the menu and the permission's snackbar");
+            Device.TakeRecorded();
+            Assert.True(Device.Press("Enable"));
+            Until(() => Device.TakeRecorded().Any(r => r.Contains("APPLICATION_DETAILS_SETTINGS")), 10, "the app's settings");
+        }
+
+        [Fact]
         public void WifiOffAndPoorAccuracyAsksToEnableWifi()
         {
             Device.WifiEnabled = false;

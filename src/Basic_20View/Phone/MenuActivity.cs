@@ -4995,6 +4995,8 @@ namespace RALNONO
                             StopLocationUpdates();
                             if(CheckPermissions()) {
                                 StartLocationUpdates();
+                            } else {
+                                break;
                             }
                             waitForGPS = 0;
                         }
