@@ -4483,7 +4483,10 @@ namespace RALNONO
                             else if (reader.Name == "Branch_Name")
                             {
                                 branchName = reader.ReadString();
-                                branchNamed.Text = "  " + branchName;
+                                RunOnUiThread(() =>
+                                {
+                                    branchNamed.Text = "  " + branchName;
+                                });
                             }
                             else if (reader.Name == "AlarmDelay")
                             {
