@@ -409,7 +409,7 @@ namespace RALNONO
 	                string GPS_Range = "";
                     string activityLogType = "";
 
-                    XmlReader reader = XmlReader.Create(new MemoryStream(Encoding.ASCII.GetBytes(val)));
+                    XmlReader reader = XmlReader.Create(new MemoryStream(Encoding.UTF8.GetBytes(val)));
                     using (reader)
                     {
                         bool readStatus = reader.Read();

@@ -4231,7 +4231,7 @@ namespace RALNONO
                 string gpsRange = "";
                 string branchLogTypeIn = "";
 
-                XmlReader reader = XmlReader.Create(new MemoryStream(Encoding.ASCII.GetBytes(val)));
+                XmlReader reader = XmlReader.Create(new MemoryStream(Encoding.UTF8.GetBytes(val)));
                 using (reader)
                 {
                     bool reading = reader.Read();
