@@ -711,7 +711,7 @@ namespace RALNONO
         public void startTimer()
         {
             helper.LogOutput(_Key, "Start Timer");
-            _timer.Start();
+            _timer?.Start();
         }
 
         public void stopTimer()
@@ -1739,6 +1739,7 @@ namespace RALNONO
                         {
                             xmlParserGetInstitution(val);
                             helper.LogOutput(_Key, "webServiceGetInstitution, App_Get_Institution_1_6: " + val.ToString());
+                            retVal = true;
                             break;
                         }
                         else if(i == 2)
@@ -1758,7 +1759,7 @@ namespace RALNONO
             {
                 displayPopUps();
             }
-            return true;
+            return retVal;
         }
 
         //  Load Institution Name, Institution Code and EmpOpen/EmpClose
@@ -4432,7 +4433,7 @@ namespace RALNONO
             {
                 displayMessageForTimeout();
             }
-            if (_BranchID == "default")
+            if (_BranchID == "DEFAULT")
             {
                 _BranchID = "";
             }
@@ -4673,7 +4674,7 @@ namespace RALNONO
                 displayMessageForTimeout();
                 WriteDiagLog("Error ActiveShooterWebService: " + e.ToString(), "activeShooterWebService", true, false);
             }
-            if (_BranchID == "default")
+            if (_BranchID == "DEFAULT")
             {
                 _BranchID = "";
             }
@@ -5133,14 +5134,13 @@ namespace RALNONO
                     networkSSID = ssid;
                     maSSID.Text = networkSSID;
 
-                    DbgTxt += System.Environment.NewLine + "networkSSID: " + networkSSID;
-
                     connections = connectionTypes;
                 });
 
 
                 helper.LogOutput(_Key, "Bandwidths: " + connBandwidths + ", Connection Types: " + connectionTypes + ", SSID: " + ssid);
 
+                DbgTxt += System.Environment.NewLine + "networkSSID: " + ssid;
                 NetworkDebugText = DbgTxt;
             }
             catch (Exception e)
