@@ -957,6 +957,7 @@ namespace RALNONO
                     loadingOverlay.SetTitle("Processing...");
                     loadingOverlay.SetMessage("Please wait.");
                     loadingOverlay.SetCancelable(false);
+                    loadingOverlay.Show();
                 }
                 else if (!loadingOverlay.IsShowing)
                 {
@@ -988,7 +989,7 @@ namespace RALNONO
 
         public void GenerateNotification(string message)
         {
-            int num = int.Parse(DateTime.Now.ToString("HHmmssms"));
+            int num = int.Parse(DateTime.Now.ToString("HHmmssfff"));
             var bigTextStyle = new NotificationCompat.BigTextStyle();
             bigTextStyle.BigText(message);
             bigTextStyle.SetSummaryText(message);
