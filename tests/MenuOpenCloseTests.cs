@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -145,6 +147,55 @@ namespace RALNONO.Tests
             Assert.Equal("0", Report(Ivy, "71").ClearCode);
         }
 
+        [Fact]
+        public void ClearCodeWhenTheServiceFailsShowsUnableToConnectAndDecidesNothing()
+        {
+            StartMenu(Ann, Broadway);
+            // From here on the screens that open call a service that is not there (its host still answers).
+            Environment.SetEnvironmentVariable("RALNONO_SERVER", Environment.GetEnvironmentVariable("RALNONO_SERVER") + "/gone");
+            TapClose();
+            EnterCode("2468");
+            UntilDialog("Unable to Connect!", 60);
+            Assert.IsType<clearCode>(Device.CurrentActivity);
+            Assert.Equal("Enter your clear code:", Text("textViewClrCodeDesc"));
+            Device.Press("OK");
+            Device.Settle(TimeSpan.FromSeconds(2));
+            Assert.IsType<clearCode>(Device.CurrentActivity);
+            Assert.True(Device.FindView("signInButtonCC").Clickable);
+        }
+
+        [Fact]
+        public void BranchListOnAPhoneWithoutTheCachedListGetsItFromTheServer()
+        {
+            Registered(Ivy);   // no myfile.txt yet, as on a first launch
+            Device.Load(typeof(MainActivity).Assembly);
+            Device.Start("BranchListActivity", new Dictionary<string, string>
+            {
+                { "institutionName", "Twin Rivers Bank" }, { "Latitude", BetweenGates[0].ToString() }, { "Longitude", BetweenGates[1].ToString() },
+                { "Activity", "Close" }, { "close", "close" }, { "branchesInRange", "2" },
+            });
+            UntilActivity<BranchListActivity>();
+            Assert.Equal(new[] { "North Gate", "South Gate" }, Device.ListItems("branchList"));
+        }
+
+        [Fact]
+        public void WithACommaForTheDecimalPointSeveralInRangeStillGoThroughTheList()
+        {
+            var culture = CultureInfo.DefaultThreadCurrentCulture;
+            CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("de-DE");   // the phone's language: 40,7 for 40.7
+            try
+            {
+                StartMenu(Ivy, BetweenGates);
+                TapWhenReady("checkStatusBtn");
+                UntilActivity<BranchListActivity>();
+                Assert.Equal(new[] { "North Gate", "South Gate" }, Device.ListItems("branchList"));
+            }
+            finally
+            {
+                CultureInfo.DefaultThreadCurrentCulture = culture;
+            }
+        }
+
         // ---- what the jobs rest on ----
 
         [Theory]
@@ -283,6 +334,19 @@ namespace RALNONO.Tests
             AssertIdleFor(6);
             Device.SetLocation(MainStreet[0], MainStreet[1], 10);
             Until(() => !Fetching(), 15, "the wait to end");
+        }
+
+        [Fact]
+        public void LocationPermissionDeniedEndsTheWaitForAFixAndOffersTheSettings()
+        {
+            Device.PermissionsGranted = false;
+            Registered(Ann);
+            Launch();
+            UntilActivity<MenuActivity>();
+            Until(() => Device.TopDialog == null && Device.SnackbarAction == "Enable", 30, "the menu and the permission's snackbar");
+            Device.TakeRecorded();
+            Assert.True(Device.Press("Enable"));
+            Until(() => Device.TakeRecorded().Any(r => r.Contains("APPLICATION_DETAILS_SETTINGS")), 10, "the app's settings");
         }
 
         [Fact]

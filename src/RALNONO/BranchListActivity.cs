@@ -4,6 +4,7 @@ using System.Xml;
 using System.Text;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using Android.App;
 using Android.Content;
 using Android.Content.PM;
@@ -142,10 +143,13 @@ namespace RALNONO
             {
                 string branchesFromFile = "";
                 //using streamreader for reading my file
-                using (StreamReader readerStream = new StreamReader(filename))
+                if (File.Exists(filename))
                 {
-                    // reading all text from it using function ReadToEnd()
-                    branchesFromFile = readerStream.ReadToEnd().ToString();
+                    using (StreamReader readerStream = new StreamReader(filename))
+                    {
+                        // reading all text from it using function ReadToEnd()
+                        branchesFromFile = readerStream.ReadToEnd().ToString();
+                    }
                 }
 
                 if(branchesFromFile != "")
@@ -173,9 +177,9 @@ namespace RALNONO
                 foreach (DataRow dr in dt.Rows)
                 {
                     float[] calculatedDiff = new float[1];
-                    Double bLat = double.Parse(dr["Latitude"].ToString());
-                    Double bLong = double.Parse(dr["Longitude"].ToString());
-                    Double bRange = double.Parse(dr["GPSRange"].ToString());
+                    Double bLat = double.Parse(dr["Latitude"].ToString(), CultureInfo.InvariantCulture);
+                    Double bLong = double.Parse(dr["Longitude"].ToString(), CultureInfo.InvariantCulture);
+                    Double bRange = double.Parse(dr["GPSRange"].ToString(), CultureInfo.InvariantCulture);
 
                     Location.DistanceBetween(bLat, bLong, phoneLat, phoneLong, calculatedDiff);
 
@@ -405,7 +409,7 @@ namespace RALNONO
 	                string GPS_Range = "";
                     string activityLogType = "";
 
-                    XmlReader reader = XmlReader.Create(new MemoryStream(Encoding.ASCII.GetBytes(val)));
+                    XmlReader reader = XmlReader.Create(new MemoryStream(Encoding.UTF8.GetBytes(val)));
                     using (reader)
                     {
                         bool readStatus = reader.Read();

@@ -711,7 +711,7 @@ namespace RALNONO
         public void startTimer()
         {
             helper.LogOutput(_Key, "Start Timer");
-            _timer.Start();
+            _timer?.Start();
         }
 
         public void stopTimer()
@@ -1739,6 +1739,7 @@ namespace RALNONO
                         {
                             xmlParserGetInstitution(val);
                             helper.LogOutput(_Key, "webServiceGetInstitution, App_Get_Institution_1_6: " + val.ToString());
+                            retVal = true;
                             break;
                         }
                         else if(i == 2)
@@ -1758,7 +1759,7 @@ namespace RALNONO
             {
                 displayPopUps();
             }
-            return true;
+            return retVal;
         }
 
         //  Load Institution Name, Institution Code and EmpOpen/EmpClose
@@ -2093,9 +2094,9 @@ namespace RALNONO
                 foreach (DataRow row in dt.Rows)
                 {
                     float[] results = new float[1];
-                    System.Double latDbl = Double.Parse(row["Latitude"].ToString());
-                    System.Double longDbl = Double.Parse(row["Longitude"].ToString());
-                    double rangee = Double.Parse(row["GPSRange"].ToString());
+                    System.Double latDbl = Double.Parse(row["Latitude"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
+                    System.Double longDbl = Double.Parse(row["Longitude"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
+                    double rangee = Double.Parse(row["GPSRange"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
 
                     Android.Locations.Location.DistanceBetween(latDbl, longDbl, sendLat, sendLong, results);
 
@@ -4111,9 +4112,9 @@ namespace RALNONO
                 {
                     //  Container for result of calculation
                     float[] results = new float[1];
-                    System.Double latDbl = Double.Parse(row["Latitude"].ToString());
-                    System.Double longDbl = Double.Parse(row["Longitude"].ToString());
-                    double rangee = Double.Parse(row["GPSRange"].ToString());
+                    System.Double latDbl = Double.Parse(row["Latitude"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
+                    System.Double longDbl = Double.Parse(row["Longitude"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
+                    double rangee = Double.Parse(row["GPSRange"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
                     Android.Locations.Location.DistanceBetween(
                         latDbl, longDbl, (System.Convert.ToDouble(checkLat)), (System.Convert.ToDouble(checkLong)), results);
 
@@ -4231,7 +4232,7 @@ namespace RALNONO
                 string gpsRange = "";
                 string branchLogTypeIn = "";
 
-                XmlReader reader = XmlReader.Create(new MemoryStream(Encoding.ASCII.GetBytes(val)));
+                XmlReader reader = XmlReader.Create(new MemoryStream(Encoding.UTF8.GetBytes(val)));
                 using (reader)
                 {
                     bool reading = reader.Read();
@@ -4432,7 +4433,7 @@ namespace RALNONO
             {
                 displayMessageForTimeout();
             }
-            if (_BranchID == "default")
+            if (_BranchID == "DEFAULT")
             {
                 _BranchID = "";
             }
@@ -4483,7 +4484,10 @@ namespace RALNONO
                             else if (reader.Name == "Branch_Name")
                             {
                                 branchName = reader.ReadString();
-                                branchNamed.Text = "  " + branchName;
+                                RunOnUiThread(() =>
+                                {
+                                    branchNamed.Text = "  " + branchName;
+                                });
                             }
                             else if (reader.Name == "AlarmDelay")
                             {
@@ -4670,7 +4674,7 @@ namespace RALNONO
                 displayMessageForTimeout();
                 WriteDiagLog("Error ActiveShooterWebService: " + e.ToString(), "activeShooterWebService", true, false);
             }
-            if (_BranchID == "default")
+            if (_BranchID == "DEFAULT")
             {
                 _BranchID = "";
             }
@@ -4995,6 +4999,8 @@ namespace RALNONO
                             StopLocationUpdates();
                             if(CheckPermissions()) {
                                 StartLocationUpdates();
+                            } else {
+                                break;
                             }
                             waitForGPS = 0;
                         }
@@ -5128,14 +5134,13 @@ namespace RALNONO
                     networkSSID = ssid;
                     maSSID.Text = networkSSID;
 
-                    DbgTxt += System.Environment.NewLine + "networkSSID: " + networkSSID;
-
                     connections = connectionTypes;
                 });
 
 
                 helper.LogOutput(_Key, "Bandwidths: " + connBandwidths + ", Connection Types: " + connectionTypes + ", SSID: " + ssid);
 
+                DbgTxt += System.Environment.NewLine + "networkSSID: " + ssid;
                 NetworkDebugText = DbgTxt;
             }
             catch (Exception e)

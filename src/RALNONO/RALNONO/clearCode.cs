@@ -249,8 +249,11 @@ namespace RALNONO
                                 {
                                     beginClose();
                                 }
-                                hideKeyboard();
-                                Finish();
+                                if (status != "NO_ALLCLEAR")
+                                {
+                                    hideKeyboard();
+                                    Finish();
+                                }
                             }
                             else
                             {
@@ -353,6 +356,10 @@ namespace RALNONO
                         {
                             System.Threading.Thread.Sleep(2000);
                         }
+                        else
+                        {
+                            throw;
+                        }
                     }
                     if (connDetailsResult != "")
                     {
@@ -368,6 +375,7 @@ namespace RALNONO
             {
                 displayMessageForTimeout();
                 GenerateNotification("checkClearCode error: " + e.ToString());
+                throw;
             }
         }
 
@@ -398,6 +406,10 @@ namespace RALNONO
                         {
                             System.Threading.Thread.Sleep(2000);
                         }
+                        else
+                        {
+                            throw;
+                        }
                     }
                     if (connDetailsResult != "")
                     {
@@ -411,6 +423,7 @@ namespace RALNONO
             {
                 displayMessageForTimeout();
                 GenerateNotification("beginClose error: " + e.ToString());
+                throw;
             }
         }
 
@@ -440,6 +453,10 @@ namespace RALNONO
                         {
                             System.Threading.Thread.Sleep(2000);
                         }
+                        else
+                        {
+                            throw;
+                        }
                     }
                     if (connDetailsResult != "")
                     {
@@ -453,6 +470,7 @@ namespace RALNONO
             {
                 displayMessageForTimeout();
                 GenerateNotification("sendClearCode error: " + e.ToString());
+                throw;
             }
         }
 
@@ -625,7 +643,7 @@ namespace RALNONO
                                                 reader.Close();
                                                 displayNoClose();
                                             }
-                                            if (inRange)
+                                            else if (inRange)
                                             {
                                                 status = "No Response";
                                             }
@@ -835,6 +853,10 @@ namespace RALNONO
                         {
                             System.Threading.Thread.Sleep(2000);
                         }
+                        else
+                        {
+                            throw;
+                        }
                     }
                     if (connDetailsResult != "")
                     {
@@ -848,6 +870,7 @@ namespace RALNONO
             {
                 displayMessageForTimeout();
                 GenerateNotification("appReport error: " + e.ToString());
+                throw;
             }
         }
 
@@ -934,6 +957,7 @@ namespace RALNONO
                     loadingOverlay.SetTitle("Processing...");
                     loadingOverlay.SetMessage("Please wait.");
                     loadingOverlay.SetCancelable(false);
+                    loadingOverlay.Show();
                 }
                 else if (!loadingOverlay.IsShowing)
                 {
@@ -965,7 +989,7 @@ namespace RALNONO
 
         public void GenerateNotification(string message)
         {
-            int num = int.Parse(DateTime.Now.ToString("HHmmssms"));
+            int num = int.Parse(DateTime.Now.ToString("HHmmssfff"));
             var bigTextStyle = new NotificationCompat.BigTextStyle();
             bigTextStyle.BigText(message);
             bigTextStyle.SetSummaryText(message);
