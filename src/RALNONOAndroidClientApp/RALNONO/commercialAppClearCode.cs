@@ -335,6 +335,8 @@ namespace RALNONO
                                 else if (reader.Name == "AlarmDelay")
                                 {
                                     reader.ReadString();
+                                    if (reader.IsEmptyElement)
+                                        reader.Skip();
                                 }
                                 else
                                 {

@@ -3894,6 +3894,10 @@ namespace RALNONO
                             else if (reader.Name == "AlarmDelay")
                             {
                                 reader.ReadString();
+                                if (reader.IsEmptyElement)
+                                {
+                                    reader.Skip();
+                                }
                             }
                             else
                             {
