@@ -959,7 +959,7 @@ namespace RALNONO
                 {
                     x = x + 1;
                     double decimalResult = Double.Parse(decimalValue.ToString());
-                    decimalResult = decimalResult / 100;
+                    decimalResult = decimalResult / Math.Pow(10, decimalValue.Length);
                     decimalResult = decimalResult * 60;
                     decimalResult = Math.Round(decimalResult, 0);
                     alarmDelay = Int32.Parse(x.ToString());
@@ -1071,7 +1071,7 @@ namespace RALNONO
                 {
                     x = x + 1;
                     double decimalResult = Double.Parse(decimalValue.ToString());
-                    decimalResult = decimalResult / 100;
+                    decimalResult = decimalResult / Math.Pow(10, decimalValue.Length);
                     decimalResult = decimalResult * 60;
                     decimalResult = Math.Round(decimalResult, 0);
                     alarmDelay = Int32.Parse(x.ToString());
@@ -1261,7 +1261,7 @@ namespace RALNONO
                                 {
                                     x = x + 1;
                                     double decimalResult = Double.Parse(decimalValue.ToString());
-                                    decimalResult = decimalResult / 100;
+                                    decimalResult = decimalResult / Math.Pow(10, decimalValue.Length);
                                     decimalResult = decimalResult * 60;
                                     decimalResult = Math.Round(decimalResult, 0);
                                     alarmDelay = Int32.Parse(x.ToString());
@@ -1314,7 +1314,7 @@ namespace RALNONO
                                 {
                                     x = x + 1;
                                     double decimalResult = Double.Parse(decimalValue.ToString());
-                                    decimalResult = decimalResult / 100;
+                                    decimalResult = decimalResult / Math.Pow(10, decimalValue.Length);
                                     decimalResult = decimalResult * 60;
                                     decimalResult = Math.Round(decimalResult, 0);
                                     alarmDelay = Int32.Parse(x.ToString());
@@ -1584,7 +1584,7 @@ namespace RALNONO
                 {
                     x = x + 1;
                     double decimalResult = Double.Parse(decimalValue.ToString());
-                    decimalResult = decimalResult / 100;
+                    decimalResult = decimalResult / Math.Pow(10, decimalValue.Length);
                     decimalResult = decimalResult * 60;
                     decimalResult = Math.Round(decimalResult, 0);
                     alarmDelay = Int32.Parse(x.ToString());
@@ -2128,7 +2128,7 @@ namespace RALNONO
                     {
                         x = x + 1;
                         double decimalResult = Double.Parse(decimalValue.ToString());
-                        decimalResult = decimalResult / 100;
+                        decimalResult = decimalResult / Math.Pow(10, decimalValue.Length);
                         decimalResult = decimalResult * 60;
                         decimalResult = Math.Round(decimalResult, 0);
                         alarmDelay = Int32.Parse(x.ToString());
@@ -2225,7 +2225,7 @@ namespace RALNONO
                 {
                     x = x + 1;
                     double decimalResult = Double.Parse(decimalValue.ToString());
-                    decimalResult = decimalResult / 100;
+                    decimalResult = decimalResult / Math.Pow(10, decimalValue.Length);
                     decimalResult = decimalResult * 60;
                     decimalResult = Math.Round(decimalResult, 0);
                     alarmDelay = Int32.Parse(x.ToString());
