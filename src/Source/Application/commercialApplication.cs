@@ -2250,7 +2250,7 @@ namespace RALNONO
                 RunOnUiThread(() =>
                 {
                     _timerDisplay.Text = "";
-                    alarmDelay = 0;
+                    alarmDelay = 1;
                     _secondCounter = 1;
                     CallTimerEvents();
                 });
