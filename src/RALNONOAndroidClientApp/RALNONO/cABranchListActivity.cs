@@ -135,9 +135,9 @@ namespace RALNONO
             foreach (DataRow dr in dt.Rows)
             {
                 float[] results = new float[1];
-                Double lat = Double.Parse((dr["Latitude"].ToString()));
-                Double lgn = Double.Parse((dr["Longitude"].ToString()));
-                Double gpsRange = Double.Parse((dr["GPSRange"].ToString()));
+                Double lat = Double.Parse((dr["Latitude"].ToString()), System.Globalization.CultureInfo.InvariantCulture);
+                Double lgn = Double.Parse((dr["Longitude"].ToString()), System.Globalization.CultureInfo.InvariantCulture);
+                Double gpsRange = Double.Parse((dr["GPSRange"].ToString()), System.Globalization.CultureInfo.InvariantCulture);
 
                 Location.DistanceBetween(lat, lgn, phoneLat, phoneLong, results);
                 dt.Rows[dt.Rows.IndexOf(dr)]["DistanceToLocation"] = Math.Round(results[0], 2);

@@ -2785,9 +2785,9 @@ namespace RALNONO
                 foreach (DataRow row in dt.Rows)
                 {
                     float[] results = new float[1];
-                    double BranchLa = Double.Parse(row["Latitude"].ToString());
-                    double BranchLo = Double.Parse(row["Longitude"].ToString());
-                    double BranchGPSRange = Double.Parse(row["GPSRange"].ToString());
+                    double BranchLa = Double.Parse(row["Latitude"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
+                    double BranchLo = Double.Parse(row["Longitude"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
+                    double BranchGPSRange = Double.Parse(row["GPSRange"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
                     Location.DistanceBetween(BranchLa, BranchLo, sendLat, sendLong, results);
                     foreach (float result in results)
                     {
@@ -3011,9 +3011,9 @@ namespace RALNONO
                 foreach (DataRow row in dt.Rows)
                 {
                     float[] results = new float[1];
-                    double BranchLa = Double.Parse(row["Latitude"].ToString());
-                    double BranchLo = Double.Parse(row["Longitude"].ToString());
-                    double BranchGPSRange = Double.Parse(row["GPSRange"].ToString());
+                    double BranchLa = Double.Parse(row["Latitude"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
+                    double BranchLo = Double.Parse(row["Longitude"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
+                    double BranchGPSRange = Double.Parse(row["GPSRange"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
                     Location.DistanceBetween(BranchLa, BranchLo, sendLat, sendLong, results);
                     foreach (float result in results)
                     {
