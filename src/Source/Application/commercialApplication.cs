@@ -3859,32 +3859,35 @@ namespace RALNONO
                                 {
                                     _status = success;
                                 }
-                                if (_enterBtn.Text.Equals("Safe"))
+                                RunOnUiThread(() =>
                                 {
-                                    resultTextView.Text = _status;
-                                    branchNamed.Text = branchName;
-                                    _enterBtn.Background.SetAlpha(100);
-                                    _enterBtn.Clickable = false;
-                                    _enterBtn.Text = "Enter Facility";
-                                    _enterFinished = true;
-                                    _enterCounter = 10;
-                                    _displayTimerStarted = false;
-                                    _timerDisplay.Text = " ";
-                                    _exitSuccess = false;
-                                }
-                                else if (_exitBtn.Text.Equals("Safe"))
-                                {
-                                    resultTextView.Text = _status;
-                                    branchNamed.Text = branchName;
-                                    _exitBtn.Background.SetAlpha(100);
-                                    _exitBtn.Clickable = false;
-                                    _exitBtn.Text = "Leave Facility";
-                                    _exitFinished = true;
-                                    _exitCounter = 10;
-                                    _displayTimerStarted = false;
-                                    _timerDisplay.Text = " ";
-                                    _exitSuccess = false;
-                                }
+                                    if (_enterBtn.Text.Equals("Safe"))
+                                    {
+                                        resultTextView.Text = _status;
+                                        branchNamed.Text = branchName;
+                                        _enterBtn.Background.SetAlpha(100);
+                                        _enterBtn.Clickable = false;
+                                        _enterBtn.Text = "Enter Facility";
+                                        _enterFinished = true;
+                                        _enterCounter = 10;
+                                        _displayTimerStarted = false;
+                                        _timerDisplay.Text = " ";
+                                        _exitSuccess = false;
+                                    }
+                                    else if (_exitBtn.Text.Equals("Safe"))
+                                    {
+                                        resultTextView.Text = _status;
+                                        branchNamed.Text = branchName;
+                                        _exitBtn.Background.SetAlpha(100);
+                                        _exitBtn.Clickable = false;
+                                        _exitBtn.Text = "Leave Facility";
+                                        _exitFinished = true;
+                                        _exitCounter = 10;
+                                        _displayTimerStarted = false;
+                                        _timerDisplay.Text = " ";
+                                        _exitSuccess = false;
+                                    }
+                                });
                                 if (reader.IsEmptyElement)
                                 {
                                     reader.Skip();
