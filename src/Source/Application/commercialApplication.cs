@@ -3768,7 +3768,7 @@ namespace RALNONO
                     else if (activeNetwork.IsConnected && activeNetwork.Type.ToString().ToLower() == "mobile")
                     {
                         connectionTypes = activeNetwork.Type.ToString();
-                        ssid = activeNetwork.ExtraInfo;
+                        ssid = activeNetwork.ExtraInfo ?? "";
                     }
                 }
 
