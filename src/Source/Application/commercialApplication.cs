@@ -2345,15 +2345,18 @@ namespace RALNONO
             else
             {
                 //fail
-                var alert = new AlertDialog.Builder(this, AlertDialog.ThemeDeviceDefaultDark);
-                alert.SetTitle("Network Connection Error");
-                alert.SetMessage("A network connection could not be established. Operation canceled.");
-                alert.SetCancelable(false);
-                alert.SetPositiveButton("OK", (send, args) =>
+                RunOnUiThread(() =>
                 {
+                    var alert = new AlertDialog.Builder(this, AlertDialog.ThemeDeviceDefaultDark);
+                    alert.SetTitle("Network Connection Error");
+                    alert.SetMessage("A network connection could not be established. Operation canceled.");
+                    alert.SetCancelable(false);
+                    alert.SetPositiveButton("OK", (send, args) =>
+                    {
 
+                    });
+                    alert.Show();
                 });
-                alert.Show();
             }
         }
 
@@ -2469,15 +2472,18 @@ namespace RALNONO
             else
             {
                 //fail
-                var alert = new AlertDialog.Builder(this, AlertDialog.ThemeDeviceDefaultDark);
-                alert.SetTitle("Network Connection Error");
-                alert.SetMessage("A network connection could not be established. Operation canceled.");
-                alert.SetCancelable(false);
-                alert.SetPositiveButton("OK", (send, args) =>
+                RunOnUiThread(() =>
                 {
+                    var alert = new AlertDialog.Builder(this, AlertDialog.ThemeDeviceDefaultDark);
+                    alert.SetTitle("Network Connection Error");
+                    alert.SetMessage("A network connection could not be established. Operation canceled.");
+                    alert.SetCancelable(false);
+                    alert.SetPositiveButton("OK", (send, args) =>
+                    {
 
+                    });
+                    alert.Show();
                 });
-                alert.Show();
             }
         }
 
@@ -2763,15 +2769,18 @@ namespace RALNONO
             else
             {
                 //fail
-                var alert = new AlertDialog.Builder(this, AlertDialog.ThemeHoloLight);
-                alert.SetTitle("Network Connection Error");
-                alert.SetMessage("A network connection could not be established. Operation canceled.");
-                alert.SetCancelable(false);
-                alert.SetPositiveButton("OK", (send, args) =>
+                RunOnUiThread(() =>
                 {
+                    var alert = new AlertDialog.Builder(this, AlertDialog.ThemeHoloLight);
+                    alert.SetTitle("Network Connection Error");
+                    alert.SetMessage("A network connection could not be established. Operation canceled.");
+                    alert.SetCancelable(false);
+                    alert.SetPositiveButton("OK", (send, args) =>
+                    {
 
+                    });
+                    alert.Show();
                 });
-                alert.Show();
             }
 
         }
