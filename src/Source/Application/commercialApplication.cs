@@ -1800,19 +1800,22 @@ namespace RALNONO
 
         private void popUpForEnterWithNoGps()
         {
-            var alert = new AlertDialog.Builder(this, AlertDialog.ThemeDeviceDefaultDark);
-            alert.SetTitle("No GPS Available!");
-            alert.SetMessage("There are no GPS coordinates available! Click RETRY to re-attempt obtaining GPS coordinates, or Cancel to stop your attempt.");
-            alert.SetCancelable(false);
-            alert.SetPositiveButton("Cancel", (send, args) =>
+            RunOnUiThread(() =>
             {
+                var alert = new AlertDialog.Builder(this, AlertDialog.ThemeDeviceDefaultDark);
+                alert.SetTitle("No GPS Available!");
+                alert.SetMessage("There are no GPS coordinates available! Click RETRY to re-attempt obtaining GPS coordinates, or Cancel to stop your attempt.");
+                alert.SetCancelable(false);
+                alert.SetPositiveButton("Cancel", (send, args) =>
+                {
+                });
+                alert.SetNegativeButton("RETRY", (send, args) =>
+                {
+                    alert.Dispose();
+                    threadForCoordinates();
+                });
+                alert.Show();
             });
-            alert.SetNegativeButton("RETRY", (send, args) =>
-            {
-                alert.Dispose();
-                threadForCoordinates();
-            });
-            alert.Show();
         }
 
         private void enterWebservice()
