@@ -4901,6 +4901,7 @@ namespace RALNONO
 
         protected override void OnDestroy()
         {
+            _timer?.Stop();
             stopLoadingOverlay();
             base.OnDestroy();
         }
