@@ -383,7 +383,7 @@ namespace RALNONO
                 }
                 catch
                 {
-
+                    displayMessageForTimeout();
                 }
             }
             else
@@ -457,6 +457,7 @@ namespace RALNONO
                 catch
                 {
                     Console.WriteLine("Error reading xml");
+                    displayMessageForTimeout();
                 }
             }
             else

@@ -353,6 +353,7 @@ namespace RALNONO
                 catch
                 {
                     Console.WriteLine("Error reading xml");
+                    displayMessageForTimeout();
                 }
             }
             else

@@ -2679,7 +2679,7 @@ namespace RALNONO
                 }
                 catch
                 {
-                    
+                    displayMessageForTimeout();
                 }
             }
             else
