@@ -402,7 +402,7 @@ namespace RALNONO
                     dtResult.Clear();
                     String name = "", branchID = "", latitude = "", longitude = "", gpsRange = "", branchLogType = "";
 
-                    MemoryStream stream = new MemoryStream(new ASCIIEncoding().GetBytes(val));
+                    MemoryStream stream = new MemoryStream(new UTF8Encoding().GetBytes(val));
 
                     using (XmlReader reader = XmlReader.Create(stream))
                     {

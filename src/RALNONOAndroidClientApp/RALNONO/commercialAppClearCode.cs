@@ -376,7 +376,7 @@ namespace RALNONO
             {
                 try
                 {
-                    MemoryStream stream = new MemoryStream(new ASCIIEncoding().GetBytes(val));
+                    MemoryStream stream = new MemoryStream(new UTF8Encoding().GetBytes(val));
 
                     using (XmlReader reader = XmlReader.Create(stream))
                     {

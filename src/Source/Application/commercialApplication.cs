@@ -2710,7 +2710,7 @@ namespace RALNONO
                     string _tempGPSRange = "";
                     string _tempASLogType = "";
                     XmlReader reader;
-                    using (reader = XmlReader.Create(new MemoryStream(Encoding.ASCII.GetBytes(val))))
+                    using (reader = XmlReader.Create(new MemoryStream(Encoding.UTF8.GetBytes(val))))
                     {
                         bool _continue = reader.Read();
                         while (_continue)
