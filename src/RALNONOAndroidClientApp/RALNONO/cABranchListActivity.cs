@@ -117,6 +117,7 @@ namespace RALNONO
             this.GetSharedPreferences("LastDate", FileCreationMode.Private).GetString("LastDate", "");
             StreamReader sr = new StreamReader(filename);
             string str = (sr.ReadToEnd()).ToString();
+            sr.Close();
             if (str != "")
             {
                 xmlParserLoadBranches(str);
