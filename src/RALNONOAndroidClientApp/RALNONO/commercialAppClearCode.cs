@@ -246,7 +246,7 @@ namespace RALNONO
                             }
                         }
                     }
-                    else
+                    else if (response != "")
                     {
                         RunOnUiThread(() =>
                         {
