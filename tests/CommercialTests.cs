@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Threading;
 using Android.Graphics;
@@ -52,7 +53,7 @@ namespace RALNONO.Tests
             Device.Settle(TimeSpan.FromSeconds(5));
         }
 
-        /// <summary>Waits until the views show these texts together (for Dockside's countdown, which runs out in 3 s).</summary>
+        /// <summary>Waits until the views show these texts together (for texts that show only a while, as "Please Enter" for 10 s).</summary>
         static void UntilShown(params string[] idsAndTexts)
         {
             Until(() =>
@@ -105,6 +106,26 @@ namespace RALNONO.Tests
         }
 
         static Color? Colour(string id) => ((TextView)Device.FindView(id)).TextColor;
+
+        /// <summary>Sets the phone's locale (the culture of the UI thread, where the screens read the branches); returns the one it had.</summary>
+        static CultureInfo Locale(CultureInfo culture)
+        {
+            CultureInfo had = null;
+            using (var done = new ManualResetEventSlim())
+            {
+                Device.Post(() => { had = Thread.CurrentThread.CurrentCulture; Thread.CurrentThread.CurrentCulture = culture; done.Set(); });
+                done.Wait(TimeSpan.FromSeconds(30));
+            }
+            return had;
+        }
+
+        // Calls on the server as the app's own proxy makes them: a step the app never heard of (another phone of the key).
+        // (By reflection: the proxy's base class is in System.Web.Services, which the tests do not reference.)
+        static string Soap(string op, params object[] args)
+        {
+            var type = typeof(commercialApplication).Assembly.GetType("RALNONO.JalreZa.Service");
+            return (string)type.GetMethod(op).Invoke(Activator.CreateInstance(type), args);
+        }
 
         // ---- the jobs ----
 
@@ -205,7 +226,10 @@ namespace RALNONO.Tests
             Start(Dockside, 40.749, -74.0);
             Leave();
             UntilShown("selectTime", "Please Exit", "branchNamedCA", "North Gate", "timerDisplayCA", "1 Minute(s)", "ExitBtn", "Safe");
-            UntilText("branchNamedCA", "Did Not Exit On Time", 15);
+            Thread.Sleep(20000); // the alarm delay is 30 s (half a minute)
+            Assert.Equal("North Gate", Text("branchNamedCA"));
+            Assert.Equal("1 Minute(s)", Text("timerDisplayCA"));
+            UntilText("branchNamedCA", "Did Not Exit On Time", 20);
             Assert.Equal("Leave Facility", Text("ExitBtn"));
             Assert.Equal(" ", Text("timerDisplayCA"));
         }
@@ -339,6 +363,22 @@ namespace RALNONO.Tests
         }
 
         [Fact]
+        public void ACommaLocaleStillFindsTheBranchesInRange()
+        {
+            Start(Dockside, 40.7505, -74.0);
+            var had = Locale(new CultureInfo("de-DE"));
+            try
+            {
+                Tap("PanicBtn");
+                Assert.Equal(new[] { "North Gate", "South Gate" }, Branches());
+            }
+            finally
+            {
+                Locale(had);
+            }
+        }
+
+        [Fact]
         public void LeaveWithNoBranchInRangeOffersTheClosestOrAllBranches()
         {
             Start(Dockside, 40.74, -74.0);
@@ -362,12 +402,24 @@ namespace RALNONO.Tests
         public void EnterWhileTheEntryStillRunsOnTheServerIsInProgress()
         {
             Start(Dockside, 40.749, -74.0);
-            Tap("EnterBtn");
-            UntilShown("selectTime", "Please Enter", "branchNamedCA", "North Gate");
-            UntilText("branchNamedCA", "Did Not Enter On Time", 15);
-            Until(() => Text("EnterBtn") == "Enter Facility" && Device.FindView("EnterBtn").Clickable, 20, "Enter to take taps");
+            Soap("App_CA_Safe_Entrance_1_3", Dockside, "81", -74.0m, 40.749m, 10, "BranchWiFi", "Wifi", "0"); // begun on another phone
             Tap("EnterBtn");
             UntilShown("selectTime", "Enter In Progress", "EnterBtn", "Safe", "branchNamedCA", "North Gate");
+        }
+
+        [Fact]
+        public void ReturningAfterTheEntryEndedOnTheServerEndsTheCountdown()
+        {
+            Start(Riverside, 40.7128, -74.006);
+            Tap("EnterBtn");
+            UntilText("selectTime", "Please Enter");
+            TapWhenReady("EnterBtn");
+            UntilActivity<commercialAppClearCode>();
+            Soap("App_CA_Close_ExitOREntrance_1_4", Riverside, "8642", 40.7128m, -74.006m, 10, "BranchWiFi", "Wifi", "0", "51"); // on another phone
+            Thread.Sleep(1500); // the screen asks the server again only after more than a second away
+            Tap("cancelButton");
+            UntilActivity<commercialApplication>();
+            UntilShown("branchNamedCA", "Did Not Enter On Time", "EnterBtn", "Enter Facility", "timerDisplayCA", " ");
         }
 
         [Fact]
