@@ -939,7 +939,7 @@ namespace RALNONO
                 double x = Double.Parse(alarmVal);
                 x = x / 60;
                 x = Math.Round(x, 2);
-                string valTime = x.ToString();
+                string valTime = x.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 string[] arr = new string[2];
                 arr = valTime.Split('.');
                 string firstValue = "";
@@ -1051,7 +1051,7 @@ namespace RALNONO
                 double x = Double.Parse(alarmVal);
                 x = x / 60;
                 x = Math.Round(x, 2);
-                string valTime = x.ToString();
+                string valTime = x.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 string[] arr = new string[2];
                 arr = valTime.Split('.');
                 string firstValue = "";
@@ -1241,7 +1241,7 @@ namespace RALNONO
                                 double x = Double.Parse(alarmVal);
                                 x = x / 60;
                                 x = Math.Round(x, 2);
-                                string valTime = x.ToString();
+                                string valTime = x.ToString(System.Globalization.CultureInfo.InvariantCulture);
                                 string[] arr = new string[2];
                                 arr = valTime.Split('.');
                                 string firstValue = "";
@@ -1294,7 +1294,7 @@ namespace RALNONO
                                 double x = Double.Parse(alarmVal);
                                 x = x / 60;
                                 x = Math.Round(x, 2);
-                                string valTime = x.ToString();
+                                string valTime = x.ToString(System.Globalization.CultureInfo.InvariantCulture);
                                 string[] arr = new string[2];
                                 arr = valTime.Split('.');
                                 string firstValue = "";
@@ -1564,7 +1564,7 @@ namespace RALNONO
                 double x = Double.Parse(alarmVal);
                 x = x / 60;
                 x = Math.Round(x, 2);
-                string valTime = x.ToString();
+                string valTime = x.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 string[] arr = new string[2];
                 arr = valTime.Split('.');
                 string firstValue = "";
@@ -2111,7 +2111,7 @@ namespace RALNONO
                     double x = Double.Parse(alarmVal);
                     x = x / 60;
                     x = Math.Round(x, 2);
-                    string valTime = x.ToString();
+                    string valTime = x.ToString(System.Globalization.CultureInfo.InvariantCulture);
                     string[] arr = new string[2];
                     arr = valTime.Split('.');
                     string firstValue = "";
@@ -2208,7 +2208,7 @@ namespace RALNONO
                 double x = Double.Parse(alarmVal);
                 x = x / 60;
                 x = Math.Round(x, 2);
-                string valTime = x.ToString();
+                string valTime = x.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 string[] arr = new string[2];
                 arr = valTime.Split('.');
                 string firstValue = "";
