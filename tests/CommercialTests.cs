@@ -379,6 +379,25 @@ namespace RALNONO.Tests
         }
 
         [Fact]
+        public void ACommaLocaleRestoresARunningExitWithItsCountdown()
+        {
+            StartAtPier17();
+            Leave();
+            UntilText("selectTime", "Please Exit");
+            Device.Reset();
+            var had = Locale(new CultureInfo("de-DE"));
+            try
+            {
+                Device.Launch(typeof(MainActivity).Assembly); // no settling: "Please Exit" shows for only 10 s
+                UntilShown("ExitBtn", "Safe", "selectTime", "Please Exit", "timerDisplayCA", "3 Minute(s)");
+            }
+            finally
+            {
+                Locale(had);
+            }
+        }
+
+        [Fact]
         public void LeaveWithNoBranchInRangeOffersTheClosestOrAllBranches()
         {
             Start(Dockside, 40.74, -74.0);
