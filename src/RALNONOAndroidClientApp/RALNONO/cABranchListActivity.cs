@@ -117,6 +117,7 @@ namespace RALNONO
             this.GetSharedPreferences("LastDate", FileCreationMode.Private).GetString("LastDate", "");
             StreamReader sr = new StreamReader(filename);
             string str = (sr.ReadToEnd()).ToString();
+            sr.Close();
             if (str != "")
             {
                 xmlParserLoadBranches(str);
@@ -135,9 +136,9 @@ namespace RALNONO
             foreach (DataRow dr in dt.Rows)
             {
                 float[] results = new float[1];
-                Double lat = Double.Parse((dr["Latitude"].ToString()));
-                Double lgn = Double.Parse((dr["Longitude"].ToString()));
-                Double gpsRange = Double.Parse((dr["GPSRange"].ToString()));
+                Double lat = Double.Parse((dr["Latitude"].ToString()), System.Globalization.CultureInfo.InvariantCulture);
+                Double lgn = Double.Parse((dr["Longitude"].ToString()), System.Globalization.CultureInfo.InvariantCulture);
+                Double gpsRange = Double.Parse((dr["GPSRange"].ToString()), System.Globalization.CultureInfo.InvariantCulture);
 
                 Location.DistanceBetween(lat, lgn, phoneLat, phoneLong, results);
                 dt.Rows[dt.Rows.IndexOf(dr)]["DistanceToLocation"] = Math.Round(results[0], 2);
@@ -383,7 +384,7 @@ namespace RALNONO
                 }
                 catch
                 {
-
+                    displayMessageForTimeout();
                 }
             }
             else
@@ -402,7 +403,7 @@ namespace RALNONO
                     dtResult.Clear();
                     String name = "", branchID = "", latitude = "", longitude = "", gpsRange = "", branchLogType = "";
 
-                    MemoryStream stream = new MemoryStream(new ASCIIEncoding().GetBytes(val));
+                    MemoryStream stream = new MemoryStream(new UTF8Encoding().GetBytes(val));
 
                     using (XmlReader reader = XmlReader.Create(stream))
                     {
@@ -457,6 +458,7 @@ namespace RALNONO
                 catch
                 {
                     Console.WriteLine("Error reading xml");
+                    displayMessageForTimeout();
                 }
             }
             else

@@ -246,7 +246,7 @@ namespace RALNONO
                             }
                         }
                     }
-                    else
+                    else if (response != "")
                     {
                         RunOnUiThread(() =>
                         {
@@ -335,6 +335,8 @@ namespace RALNONO
                                 else if (reader.Name == "AlarmDelay")
                                 {
                                     reader.ReadString();
+                                    if (reader.IsEmptyElement)
+                                        reader.Skip();
                                 }
                                 else
                                 {
@@ -351,6 +353,7 @@ namespace RALNONO
                 catch
                 {
                     Console.WriteLine("Error reading xml");
+                    displayMessageForTimeout();
                 }
             }
             else
@@ -373,7 +376,7 @@ namespace RALNONO
             {
                 try
                 {
-                    MemoryStream stream = new MemoryStream(new ASCIIEncoding().GetBytes(val));
+                    MemoryStream stream = new MemoryStream(new UTF8Encoding().GetBytes(val));
 
                     using (XmlReader reader = XmlReader.Create(stream))
                     {

@@ -939,7 +939,7 @@ namespace RALNONO
                 double x = Double.Parse(alarmVal);
                 x = x / 60;
                 x = Math.Round(x, 2);
-                string valTime = x.ToString();
+                string valTime = x.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 string[] arr = new string[2];
                 arr = valTime.Split('.');
                 string firstValue = "";
@@ -959,7 +959,7 @@ namespace RALNONO
                 {
                     x = x + 1;
                     double decimalResult = Double.Parse(decimalValue.ToString());
-                    decimalResult = decimalResult / 100;
+                    decimalResult = decimalResult / Math.Pow(10, decimalValue.Length);
                     decimalResult = decimalResult * 60;
                     decimalResult = Math.Round(decimalResult, 0);
                     alarmDelay = Int32.Parse(x.ToString());
@@ -1051,7 +1051,7 @@ namespace RALNONO
                 double x = Double.Parse(alarmVal);
                 x = x / 60;
                 x = Math.Round(x, 2);
-                string valTime = x.ToString();
+                string valTime = x.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 string[] arr = new string[2];
                 arr = valTime.Split('.');
                 string firstValue = "";
@@ -1071,7 +1071,7 @@ namespace RALNONO
                 {
                     x = x + 1;
                     double decimalResult = Double.Parse(decimalValue.ToString());
-                    decimalResult = decimalResult / 100;
+                    decimalResult = decimalResult / Math.Pow(10, decimalValue.Length);
                     decimalResult = decimalResult * 60;
                     decimalResult = Math.Round(decimalResult, 0);
                     alarmDelay = Int32.Parse(x.ToString());
@@ -1241,7 +1241,7 @@ namespace RALNONO
                                 double x = Double.Parse(alarmVal);
                                 x = x / 60;
                                 x = Math.Round(x, 2);
-                                string valTime = x.ToString();
+                                string valTime = x.ToString(System.Globalization.CultureInfo.InvariantCulture);
                                 string[] arr = new string[2];
                                 arr = valTime.Split('.');
                                 string firstValue = "";
@@ -1261,7 +1261,7 @@ namespace RALNONO
                                 {
                                     x = x + 1;
                                     double decimalResult = Double.Parse(decimalValue.ToString());
-                                    decimalResult = decimalResult / 100;
+                                    decimalResult = decimalResult / Math.Pow(10, decimalValue.Length);
                                     decimalResult = decimalResult * 60;
                                     decimalResult = Math.Round(decimalResult, 0);
                                     alarmDelay = Int32.Parse(x.ToString());
@@ -1294,7 +1294,7 @@ namespace RALNONO
                                 double x = Double.Parse(alarmVal);
                                 x = x / 60;
                                 x = Math.Round(x, 2);
-                                string valTime = x.ToString();
+                                string valTime = x.ToString(System.Globalization.CultureInfo.InvariantCulture);
                                 string[] arr = new string[2];
                                 arr = valTime.Split('.');
                                 string firstValue = "";
@@ -1314,7 +1314,7 @@ namespace RALNONO
                                 {
                                     x = x + 1;
                                     double decimalResult = Double.Parse(decimalValue.ToString());
-                                    decimalResult = decimalResult / 100;
+                                    decimalResult = decimalResult / Math.Pow(10, decimalValue.Length);
                                     decimalResult = decimalResult * 60;
                                     decimalResult = Math.Round(decimalResult, 0);
                                     alarmDelay = Int32.Parse(x.ToString());
@@ -1564,7 +1564,7 @@ namespace RALNONO
                 double x = Double.Parse(alarmVal);
                 x = x / 60;
                 x = Math.Round(x, 2);
-                string valTime = x.ToString();
+                string valTime = x.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 string[] arr = new string[2];
                 arr = valTime.Split('.');
                 string firstValue = "";
@@ -1584,7 +1584,7 @@ namespace RALNONO
                 {
                     x = x + 1;
                     double decimalResult = Double.Parse(decimalValue.ToString());
-                    decimalResult = decimalResult / 100;
+                    decimalResult = decimalResult / Math.Pow(10, decimalValue.Length);
                     decimalResult = decimalResult * 60;
                     decimalResult = Math.Round(decimalResult, 0);
                     alarmDelay = Int32.Parse(x.ToString());
@@ -1800,19 +1800,22 @@ namespace RALNONO
 
         private void popUpForEnterWithNoGps()
         {
-            var alert = new AlertDialog.Builder(this, AlertDialog.ThemeDeviceDefaultDark);
-            alert.SetTitle("No GPS Available!");
-            alert.SetMessage("There are no GPS coordinates available! Click RETRY to re-attempt obtaining GPS coordinates, or Cancel to stop your attempt.");
-            alert.SetCancelable(false);
-            alert.SetPositiveButton("Cancel", (send, args) =>
+            RunOnUiThread(() =>
             {
+                var alert = new AlertDialog.Builder(this, AlertDialog.ThemeDeviceDefaultDark);
+                alert.SetTitle("No GPS Available!");
+                alert.SetMessage("There are no GPS coordinates available! Click RETRY to re-attempt obtaining GPS coordinates, or Cancel to stop your attempt.");
+                alert.SetCancelable(false);
+                alert.SetPositiveButton("Cancel", (send, args) =>
+                {
+                });
+                alert.SetNegativeButton("RETRY", (send, args) =>
+                {
+                    alert.Dispose();
+                    threadForCoordinates();
+                });
+                alert.Show();
             });
-            alert.SetNegativeButton("RETRY", (send, args) =>
-            {
-                alert.Dispose();
-                threadForCoordinates();
-            });
-            alert.Show();
         }
 
         private void enterWebservice()
@@ -2108,7 +2111,7 @@ namespace RALNONO
                     double x = Double.Parse(alarmVal);
                     x = x / 60;
                     x = Math.Round(x, 2);
-                    string valTime = x.ToString();
+                    string valTime = x.ToString(System.Globalization.CultureInfo.InvariantCulture);
                     string[] arr = new string[2];
                     arr = valTime.Split('.');
                     string firstValue = "";
@@ -2128,7 +2131,7 @@ namespace RALNONO
                     {
                         x = x + 1;
                         double decimalResult = Double.Parse(decimalValue.ToString());
-                        decimalResult = decimalResult / 100;
+                        decimalResult = decimalResult / Math.Pow(10, decimalValue.Length);
                         decimalResult = decimalResult * 60;
                         decimalResult = Math.Round(decimalResult, 0);
                         alarmDelay = Int32.Parse(x.ToString());
@@ -2205,7 +2208,7 @@ namespace RALNONO
                 double x = Double.Parse(alarmVal);
                 x = x / 60;
                 x = Math.Round(x, 2);
-                string valTime = x.ToString();
+                string valTime = x.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 string[] arr = new string[2];
                 arr = valTime.Split('.');
                 string firstValue = "";
@@ -2225,7 +2228,7 @@ namespace RALNONO
                 {
                     x = x + 1;
                     double decimalResult = Double.Parse(decimalValue.ToString());
-                    decimalResult = decimalResult / 100;
+                    decimalResult = decimalResult / Math.Pow(10, decimalValue.Length);
                     decimalResult = decimalResult * 60;
                     decimalResult = Math.Round(decimalResult, 0);
                     alarmDelay = Int32.Parse(x.ToString());
@@ -2250,7 +2253,7 @@ namespace RALNONO
                 RunOnUiThread(() =>
                 {
                     _timerDisplay.Text = "";
-                    alarmDelay = 0;
+                    alarmDelay = 1;
                     _secondCounter = 1;
                     CallTimerEvents();
                 });
@@ -2345,15 +2348,18 @@ namespace RALNONO
             else
             {
                 //fail
-                var alert = new AlertDialog.Builder(this, AlertDialog.ThemeDeviceDefaultDark);
-                alert.SetTitle("Network Connection Error");
-                alert.SetMessage("A network connection could not be established. Operation canceled.");
-                alert.SetCancelable(false);
-                alert.SetPositiveButton("OK", (send, args) =>
+                RunOnUiThread(() =>
                 {
+                    var alert = new AlertDialog.Builder(this, AlertDialog.ThemeDeviceDefaultDark);
+                    alert.SetTitle("Network Connection Error");
+                    alert.SetMessage("A network connection could not be established. Operation canceled.");
+                    alert.SetCancelable(false);
+                    alert.SetPositiveButton("OK", (send, args) =>
+                    {
 
+                    });
+                    alert.Show();
                 });
-                alert.Show();
             }
         }
 
@@ -2469,15 +2475,18 @@ namespace RALNONO
             else
             {
                 //fail
-                var alert = new AlertDialog.Builder(this, AlertDialog.ThemeDeviceDefaultDark);
-                alert.SetTitle("Network Connection Error");
-                alert.SetMessage("A network connection could not be established. Operation canceled.");
-                alert.SetCancelable(false);
-                alert.SetPositiveButton("OK", (send, args) =>
+                RunOnUiThread(() =>
                 {
+                    var alert = new AlertDialog.Builder(this, AlertDialog.ThemeDeviceDefaultDark);
+                    alert.SetTitle("Network Connection Error");
+                    alert.SetMessage("A network connection could not be established. Operation canceled.");
+                    alert.SetCancelable(false);
+                    alert.SetPositiveButton("OK", (send, args) =>
+                    {
 
+                    });
+                    alert.Show();
                 });
-                alert.Show();
             }
         }
 
@@ -2670,7 +2679,7 @@ namespace RALNONO
                 }
                 catch
                 {
-                    
+                    displayMessageForTimeout();
                 }
             }
             else
@@ -2701,7 +2710,7 @@ namespace RALNONO
                     string _tempGPSRange = "";
                     string _tempASLogType = "";
                     XmlReader reader;
-                    using (reader = XmlReader.Create(new MemoryStream(Encoding.ASCII.GetBytes(val))))
+                    using (reader = XmlReader.Create(new MemoryStream(Encoding.UTF8.GetBytes(val))))
                     {
                         bool _continue = reader.Read();
                         while (_continue)
@@ -2763,15 +2772,18 @@ namespace RALNONO
             else
             {
                 //fail
-                var alert = new AlertDialog.Builder(this, AlertDialog.ThemeHoloLight);
-                alert.SetTitle("Network Connection Error");
-                alert.SetMessage("A network connection could not be established. Operation canceled.");
-                alert.SetCancelable(false);
-                alert.SetPositiveButton("OK", (send, args) =>
+                RunOnUiThread(() =>
                 {
+                    var alert = new AlertDialog.Builder(this, AlertDialog.ThemeHoloLight);
+                    alert.SetTitle("Network Connection Error");
+                    alert.SetMessage("A network connection could not be established. Operation canceled.");
+                    alert.SetCancelable(false);
+                    alert.SetPositiveButton("OK", (send, args) =>
+                    {
 
+                    });
+                    alert.Show();
                 });
-                alert.Show();
             }
 
         }
@@ -2785,9 +2797,9 @@ namespace RALNONO
                 foreach (DataRow row in dt.Rows)
                 {
                     float[] results = new float[1];
-                    double BranchLa = Double.Parse(row["Latitude"].ToString());
-                    double BranchLo = Double.Parse(row["Longitude"].ToString());
-                    double BranchGPSRange = Double.Parse(row["GPSRange"].ToString());
+                    double BranchLa = Double.Parse(row["Latitude"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
+                    double BranchLo = Double.Parse(row["Longitude"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
+                    double BranchGPSRange = Double.Parse(row["GPSRange"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
                     Location.DistanceBetween(BranchLa, BranchLo, sendLat, sendLong, results);
                     foreach (float result in results)
                     {
@@ -3011,9 +3023,9 @@ namespace RALNONO
                 foreach (DataRow row in dt.Rows)
                 {
                     float[] results = new float[1];
-                    double BranchLa = Double.Parse(row["Latitude"].ToString());
-                    double BranchLo = Double.Parse(row["Longitude"].ToString());
-                    double BranchGPSRange = Double.Parse(row["GPSRange"].ToString());
+                    double BranchLa = Double.Parse(row["Latitude"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
+                    double BranchLo = Double.Parse(row["Longitude"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
+                    double BranchGPSRange = Double.Parse(row["GPSRange"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
                     Location.DistanceBetween(BranchLa, BranchLo, sendLat, sendLong, results);
                     foreach (float result in results)
                     {
@@ -3768,7 +3780,7 @@ namespace RALNONO
                     else if (activeNetwork.IsConnected && activeNetwork.Type.ToString().ToLower() == "mobile")
                     {
                         connectionTypes = activeNetwork.Type.ToString();
-                        ssid = activeNetwork.ExtraInfo;
+                        ssid = activeNetwork.ExtraInfo ?? "";
                     }
                 }
 
@@ -3859,32 +3871,35 @@ namespace RALNONO
                                 {
                                     _status = success;
                                 }
-                                if (_enterBtn.Text.Equals("Safe"))
+                                RunOnUiThread(() =>
                                 {
-                                    resultTextView.Text = _status;
-                                    branchNamed.Text = branchName;
-                                    _enterBtn.Background.SetAlpha(100);
-                                    _enterBtn.Clickable = false;
-                                    _enterBtn.Text = "Enter Facility";
-                                    _enterFinished = true;
-                                    _enterCounter = 10;
-                                    _displayTimerStarted = false;
-                                    _timerDisplay.Text = " ";
-                                    _exitSuccess = false;
-                                }
-                                else if (_exitBtn.Text.Equals("Safe"))
-                                {
-                                    resultTextView.Text = _status;
-                                    branchNamed.Text = branchName;
-                                    _exitBtn.Background.SetAlpha(100);
-                                    _exitBtn.Clickable = false;
-                                    _exitBtn.Text = "Leave Facility";
-                                    _exitFinished = true;
-                                    _exitCounter = 10;
-                                    _displayTimerStarted = false;
-                                    _timerDisplay.Text = " ";
-                                    _exitSuccess = false;
-                                }
+                                    if (_enterBtn.Text.Equals("Safe"))
+                                    {
+                                        resultTextView.Text = _status;
+                                        branchNamed.Text = branchName;
+                                        _enterBtn.Background.SetAlpha(100);
+                                        _enterBtn.Clickable = false;
+                                        _enterBtn.Text = "Enter Facility";
+                                        _enterFinished = true;
+                                        _enterCounter = 10;
+                                        _displayTimerStarted = false;
+                                        _timerDisplay.Text = " ";
+                                        _exitSuccess = false;
+                                    }
+                                    else if (_exitBtn.Text.Equals("Safe"))
+                                    {
+                                        resultTextView.Text = _status;
+                                        branchNamed.Text = branchName;
+                                        _exitBtn.Background.SetAlpha(100);
+                                        _exitBtn.Clickable = false;
+                                        _exitBtn.Text = "Leave Facility";
+                                        _exitFinished = true;
+                                        _exitCounter = 10;
+                                        _displayTimerStarted = false;
+                                        _timerDisplay.Text = " ";
+                                        _exitSuccess = false;
+                                    }
+                                });
                                 if (reader.IsEmptyElement)
                                 {
                                     reader.Skip();
@@ -3894,6 +3909,10 @@ namespace RALNONO
                             else if (reader.Name == "AlarmDelay")
                             {
                                 reader.ReadString();
+                                if (reader.IsEmptyElement)
+                                {
+                                    reader.Skip();
+                                }
                             }
                             else
                             {
@@ -4882,6 +4901,7 @@ namespace RALNONO
 
         protected override void OnDestroy()
         {
+            _timer?.Stop();
             stopLoadingOverlay();
             base.OnDestroy();
         }
