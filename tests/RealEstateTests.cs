@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading;
 using Android.Host;
 using Android.Widget;
@@ -77,6 +79,33 @@ namespace RALNONO.Tests
             Assert.Equal("20 Minute(s)", Text("realTimerNumbers"));
             Assert.Equal("Photo", Text("markLocation"));
             Assert.Equal("Enter Info", Text("travel"));
+        }
+
+        [Fact]
+        public void AnExitTheServiceCannotAnswerStartsNoCountdown()
+        {
+            Start();
+            // A server that takes the connection and closes it: each of the app's calls fails.
+            var broken = new TcpListener(IPAddress.Loopback, 0);
+            broken.Start();
+            new Thread(() => { try { while (true) broken.AcceptTcpClient().Close(); } catch (SocketException) { } }) { IsBackground = true }.Start();
+            try
+            {
+                Environment.SetEnvironmentVariable("RALNONO_SERVER", "http://127.0.0.1:" + ((IPEndPoint)broken.LocalEndpoint).Port);
+                Assert.True(Device.Tap("exitSafely"));
+                Until(() => Device.TopDialog != null, 30, "the error");
+                Assert.Equal("Enter/Exit", Text("exitSafely"));
+                Assert.Equal("", Text("realTimerNumbers"));
+                Assert.True(Clickable("showAProperty"));
+                Assert.Equal("Unexpected Response", Device.TopDialog.Title);
+                Device.Press("OK");
+                Device.Settle();
+                Assert.Null(Device.TopDialog);
+            }
+            finally { broken.Stop(); }
+            Environment.SetEnvironmentVariable("RALNONO_SERVER", "http://127.0.0.1:" + Port);
+            Assert.True(Device.Tap("exitSafely"));
+            Until(() => Text("exitSafely") == "Safe" && Text("realTimerNumbers") == "2 Minute(s)", 30, "the exit");
         }
 
         [Fact]

@@ -1358,6 +1358,15 @@ namespace RALNONO
 
 							                    exitWebService();
 
+                                                if (noInternet == true)
+                                                {
+                                                    noInternet = false;
+                                                    _exitSafely.Text = "Enter/Exit";
+                                                    _showAProperty.Background.SetAlpha(255);
+                                                    _showAProperty.Clickable = true;
+                                                    return;
+                                                }
+
 							                    noInternet = false;
 
                                                 _exitValue = true;
@@ -1594,7 +1603,7 @@ namespace RALNONO
 					catch
 					{
 						displayMessageForTimeout();
-						noInternet = false;
+						errorShown = true;
 					}
 				}
 
