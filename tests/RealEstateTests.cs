@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -79,6 +80,24 @@ namespace RALNONO.Tests
             Assert.Equal("20 Minute(s)", Text("realTimerNumbers"));
             Assert.Equal("Photo", Text("markLocation"));
             Assert.Equal("Enter Info", Text("travel"));
+        }
+
+        [Fact]
+        public void ARestoreUnderACommaLocaleBringsTheShowingBack()
+        {
+            // A phone set to German writes "19,98" where the app splits the minutes at '.'.
+            CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Start();
+                StartShowing(0, 20);
+                Thread.Sleep(1100);
+                Device.Reset();
+                Start();
+                Until(() => Text("showAProperty") == "Stop Timer", 30, "the restored showing");
+                Assert.Equal("20 Minute(s)", Text("realTimerNumbers"));
+            }
+            finally { CultureInfo.DefaultThreadCurrentCulture = null; }
         }
 
         [Fact]

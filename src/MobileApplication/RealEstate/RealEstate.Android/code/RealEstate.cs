@@ -4,6 +4,7 @@ using System.Linq;
 using System.Xml;
 using System.Text;
 using System.Data;
+using System.Globalization;
 using Android.App;
 using Android.Content;
 using Android.Content.PM;
@@ -390,7 +391,7 @@ namespace RALNONO
 
                                 alarm = Math.Round(alarm, 2);
 
-                                string[] splits = alarm.ToString().Split('.');
+                                string[] splits = alarm.ToString(CultureInfo.InvariantCulture).Split('.');
                                 string val = "";
                                 string val2 = "";
 
@@ -1398,7 +1399,7 @@ namespace RALNONO
 
                                                     halfTime = Math.Round(halfTime, 2);
 
-                                                    string[] breaks = halfTime.ToString().Split('.');
+                                                    string[] breaks = halfTime.ToString(CultureInfo.InvariantCulture).Split('.');
 
                                                     string val = "";
                                                     string val2 = "";
@@ -2533,7 +2534,7 @@ namespace RALNONO
 
 							_timeForExit2 = Math.Round(_timeForExit2, 2);
 
-							string[] splits = _timeForExit2.ToString().Split('.');
+							string[] splits = _timeForExit2.ToString(CultureInfo.InvariantCulture).Split('.');
                             string val = "";
                             string val2 = "";
 
