@@ -100,6 +100,33 @@ namespace RALNONO.Tests
             finally { CultureInfo.DefaultThreadCurrentCulture = null; }
         }
 
+        // After a restart during a safe exit the app restores "Safe"; a panic ends that exit, and the next
+        // Enter/Exit starts a new one (the app takes the open-exit branch for it).
+        static void NewExitAfterAPanicOnARestoredExit(string key, string minutes)
+        {
+            Start(key);
+            Assert.True(Device.Tap("exitSafely"));
+            Until(() => Text("exitSafely") == "Safe", 30, "the exit");
+            Thread.Sleep(1100);
+            Device.Reset();
+            Start(key);
+            Until(() => Text("exitSafely") == "Safe", 30, "the restored exit");
+            Assert.True(Device.Tap("panic"));
+            Assert.True(Device.Tap("panic"));
+            Until(() => Text("branchName") == "Ready", 30, "Ready");
+            Until(() => Clickable("exitSafely"), 15, "Enter/Exit back");
+            Assert.True(Device.Tap("exitSafely"));
+            Device.Settle(TimeSpan.FromSeconds(2));
+            Assert.Equal("Safe", Text("exitSafely"));
+            Assert.Equal(minutes, Text("realTimerNumbers"));
+        }
+
+        [Fact]
+        public void ANewExitOfWholeMinutesAfterAPanicShowsItsMinutes()
+        {
+            NewExitAfterAPanicOnARestoredExit(Gina, "2 Minute(s)");
+        }
+
         [Fact]
         public void AnExitTheServiceCannotAnswerStartsNoCountdown()
         {

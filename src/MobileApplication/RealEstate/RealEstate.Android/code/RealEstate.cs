@@ -1434,6 +1434,8 @@ namespace RALNONO
                                                     }
                                                     else
                                                     {
+                                                        alarmDelay = int.Parse(halfTime.ToString());
+
                                                         if (halfTime != 0)
                                                         {
                                                             exitSecondsCount = 60;
