@@ -16,6 +16,7 @@ namespace RALNONO.Tests
     {
         const string Gina = "K2B8E5F1A9D7C04";   // Skyline Realty, code 5566, alarm delay 120 s
         const string Rita = "K6D2F8A3C1E9B07";   // Quick Realty, code 2580, alarm delay 60 s
+        const string Bea = "K9E3A5C7B1D2F48";    // Bayview Realty, code 4455, alarm delay 90 s
 
         // The time dialog's pickers have no id: the screen lists them after the 18 views of the layout.
         const string Hours = "#21", Minutes = "#24";
@@ -125,6 +126,15 @@ namespace RALNONO.Tests
         public void ANewExitOfWholeMinutesAfterAPanicShowsItsMinutes()
         {
             NewExitAfterAPanicOnARestoredExit(Gina, "2 Minute(s)");
+        }
+
+        [Fact]
+        public void ANewExitOfAMinuteAndAHalfCountsThirtySecondsBeforeItsLastMinute()
+        {
+            NewExitAfterAPanicOnARestoredExit(Bea, "2 Minute(s)");
+            Thread.Sleep(10000);
+            Assert.Equal("2 Minute(s)", Text("realTimerNumbers"));
+            Until(() => Text("realTimerNumbers") == "1 Minute(s)", 30, "the last minute");
         }
 
         [Fact]

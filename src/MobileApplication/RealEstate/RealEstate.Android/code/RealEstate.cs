@@ -414,7 +414,7 @@ namespace RALNONO
 
                                     double breakL = double.Parse(val2.ToString());
 
-                                    breakL /= 100;
+                                    breakL /= Math.Pow(10, val2.Length);
 
                                     breakL *= 60;
 
@@ -1422,7 +1422,7 @@ namespace RALNONO
 
                                                         double breakL = double.Parse(val2.ToString());
 
-                                                        breakL /= 100;
+                                                        breakL /= Math.Pow(10, val2.Length);
 
                                                         breakL *= 60;
 
@@ -2559,7 +2559,7 @@ namespace RALNONO
 
 								double breakL = double.Parse(val2.ToString());
 
-								breakL /= 100;
+								breakL /= Math.Pow(10, val2.Length);
 
 								breakL *= 60;
 
