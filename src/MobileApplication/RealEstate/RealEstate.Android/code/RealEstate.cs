@@ -2503,16 +2503,19 @@ namespace RALNONO
 			{
 				_showingStarted = true;
 
-				_travel.Text = "Enter Info";
-				_travel.Clickable = true;
-				_travel.Background.SetAlpha(255);
+				RunOnUiThread(() =>
+				{
+					_travel.Text = "Enter Info";
+					_travel.Clickable = true;
+					_travel.Background.SetAlpha(255);
 
-				_markLocation.Text = "Photo";
-				_markLocation.Clickable = true;
-				_markLocation.Background.SetAlpha(255);
+					_markLocation.Text = "Photo";
+					_markLocation.Clickable = true;
+					_markLocation.Background.SetAlpha(255);
 
-                _exitSafely.Text = "Extend Time";
-				_showAProperty.Text = "Stop Timer";
+					_exitSafely.Text = "Extend Time";
+					_showAProperty.Text = "Stop Timer";
+				});
 
 				if (!openShowing)
 				{
@@ -2522,7 +2525,7 @@ namespace RALNONO
 
                     displayTime = _timeForExit;
 
-                    _timerDisplay.Text = displayTime.ToString() + " Minute(s)";
+                    RunOnUiThread(() => { _timerDisplay.Text = displayTime.ToString() + " Minute(s)"; });
 
                     _timerStarted = true;
 
@@ -2577,7 +2580,7 @@ namespace RALNONO
 
                     displayTime = _timeForExit;
 
-                    _timerDisplay.Text = displayTime.ToString() + " Minute(s)";
+                    RunOnUiThread(() => { _timerDisplay.Text = displayTime.ToString() + " Minute(s)"; });
 
                     _timerStarted = true;
 
