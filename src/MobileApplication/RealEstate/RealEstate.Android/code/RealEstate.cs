@@ -1315,7 +1315,7 @@ namespace RALNONO
 					noInternet = false;
 				});
 
-				alert.Show();
+				RunOnUiThread(() => { alert.Show(); });
 			}
 		}
 
@@ -1723,7 +1723,7 @@ namespace RALNONO
 					{
 					});
 
-					alert.Show();
+					RunOnUiThread(() => { alert.Show(); });
 				}
 				else
 				{
@@ -1826,7 +1826,7 @@ namespace RALNONO
 				{
 				});
 
-				alert.Show();
+				RunOnUiThread(() => { alert.Show(); });
 			}
 
 		}
@@ -2633,7 +2633,7 @@ namespace RALNONO
 				alert.SetPositiveButton("Ok", (s, e) =>
 				{
 				});
-				alert.Show();
+				RunOnUiThread(() => { alert.Show(); });
 			}
 			catch (Exception ex)
 			{
