@@ -132,6 +132,7 @@ namespace RALNONO
 						catch
 						{
 							displayMessageForTimeout();
+							return;
 						}
                     }
                 }
@@ -163,6 +164,7 @@ namespace RALNONO
                                 catch
                                 {
                                     displayMessageForTimeout();
+                                    return;
                                 }
                             }
                         }
@@ -192,6 +194,7 @@ namespace RALNONO
                                 catch
                                 {
                                     displayMessageForTimeout();
+                                    return;
                                 }
                             }
                         }
@@ -225,6 +228,7 @@ namespace RALNONO
                                     catch
                                     {
                                         displayMessageForTimeout();
+                                        return;
                                     }
                                 }
                             }
@@ -253,6 +257,7 @@ namespace RALNONO
                                     catch
                                     {
                                         displayMessageForTimeout();
+                                        return;
                                     }
                                 }
                             }

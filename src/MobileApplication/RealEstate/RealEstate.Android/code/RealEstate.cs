@@ -626,7 +626,7 @@ namespace RALNONO
             foreach (ulong bandwidth in CrossConnectivity.Current.Bandwidths)
             {
 
-                if (connBandwidths.Length > 12)
+                if (connBandwidths.Length > 0)
                 {
                     connBandwidths += ", ";
                 }
@@ -638,7 +638,7 @@ namespace RALNONO
             foreach (var connectionType in CrossConnectivity.Current.ConnectionTypes)
             {
 
-                if (connectionTypes.Length > 17)
+                if (connectionTypes.Length > 0)
                 {
                     connectionTypes += ", ";
                 }
@@ -3089,7 +3089,7 @@ namespace RALNONO
 
         public bool IsGPSExpired()
         {
-            if (DateTime.Now.Subtract(gpsSignal).Minutes > 4)
+            if (DateTime.Now.Subtract(gpsSignal).TotalMinutes >= 5)
             {
                 return true;
             }
