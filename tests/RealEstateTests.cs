@@ -1,5 +1,8 @@
 using System;
+using System.Globalization;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading;
 using Android.Host;
 using Android.Widget;
@@ -13,6 +16,7 @@ namespace RALNONO.Tests
     {
         const string Gina = "K2B8E5F1A9D7C04";   // Skyline Realty, code 5566, alarm delay 120 s
         const string Rita = "K6D2F8A3C1E9B07";   // Quick Realty, code 2580, alarm delay 60 s
+        const string Bea = "K9E3A5C7B1D2F48";    // Bayview Realty, code 4455, alarm delay 90 s
 
         // The time dialog's pickers have no id: the screen lists them after the 18 views of the layout.
         const string Hours = "#21", Minutes = "#24";
@@ -77,6 +81,87 @@ namespace RALNONO.Tests
             Assert.Equal("20 Minute(s)", Text("realTimerNumbers"));
             Assert.Equal("Photo", Text("markLocation"));
             Assert.Equal("Enter Info", Text("travel"));
+        }
+
+        [Fact]
+        public void ARestoreUnderACommaLocaleBringsTheShowingBack()
+        {
+            // A phone set to German writes "19,98" where the app splits the minutes at '.'.
+            CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Start();
+                StartShowing(0, 20);
+                Thread.Sleep(1100);
+                Device.Reset();
+                Start();
+                Until(() => Text("showAProperty") == "Stop Timer", 30, "the restored showing");
+                Assert.Equal("20 Minute(s)", Text("realTimerNumbers"));
+            }
+            finally { CultureInfo.DefaultThreadCurrentCulture = null; }
+        }
+
+        // After a restart during a safe exit the app restores "Safe"; a panic ends that exit, and the next
+        // Enter/Exit starts a new one (the app takes the open-exit branch for it).
+        static void NewExitAfterAPanicOnARestoredExit(string key, string minutes)
+        {
+            Start(key);
+            Assert.True(Device.Tap("exitSafely"));
+            Until(() => Text("exitSafely") == "Safe", 30, "the exit");
+            Thread.Sleep(1100);
+            Device.Reset();
+            Start(key);
+            Until(() => Text("exitSafely") == "Safe", 30, "the restored exit");
+            Assert.True(Device.Tap("panic"));
+            Assert.True(Device.Tap("panic"));
+            Until(() => Text("branchName") == "Ready", 30, "Ready");
+            Until(() => Clickable("exitSafely"), 15, "Enter/Exit back");
+            Assert.True(Device.Tap("exitSafely"));
+            Device.Settle(TimeSpan.FromSeconds(2));
+            Assert.Equal("Safe", Text("exitSafely"));
+            Assert.Equal(minutes, Text("realTimerNumbers"));
+        }
+
+        [Fact]
+        public void ANewExitOfWholeMinutesAfterAPanicShowsItsMinutes()
+        {
+            NewExitAfterAPanicOnARestoredExit(Gina, "2 Minute(s)");
+        }
+
+        [Fact]
+        public void ANewExitOfAMinuteAndAHalfCountsThirtySecondsBeforeItsLastMinute()
+        {
+            NewExitAfterAPanicOnARestoredExit(Bea, "2 Minute(s)");
+            Thread.Sleep(10000);
+            Assert.Equal("2 Minute(s)", Text("realTimerNumbers"));
+            Until(() => Text("realTimerNumbers") == "1 Minute(s)", 30, "the last minute");
+        }
+
+        [Fact]
+        public void AnExitTheServiceCannotAnswerStartsNoCountdown()
+        {
+            Start();
+            // A server that takes the connection and closes it: each of the app's calls fails.
+            var broken = new TcpListener(IPAddress.Loopback, 0);
+            broken.Start();
+            new Thread(() => { try { while (true) broken.AcceptTcpClient().Close(); } catch (SocketException) { } }) { IsBackground = true }.Start();
+            try
+            {
+                Environment.SetEnvironmentVariable("RALNONO_SERVER", "http://127.0.0.1:" + ((IPEndPoint)broken.LocalEndpoint).Port);
+                Assert.True(Device.Tap("exitSafely"));
+                Until(() => Device.TopDialog != null, 30, "the error");
+                Assert.Equal("Enter/Exit", Text("exitSafely"));
+                Assert.Equal("", Text("realTimerNumbers"));
+                Assert.True(Clickable("showAProperty"));
+                Assert.Equal("Unexpected Response", Device.TopDialog.Title);
+                Device.Press("OK");
+                Device.Settle();
+                Assert.Null(Device.TopDialog);
+            }
+            finally { broken.Stop(); }
+            Environment.SetEnvironmentVariable("RALNONO_SERVER", "http://127.0.0.1:" + Port);
+            Assert.True(Device.Tap("exitSafely"));
+            Until(() => Text("exitSafely") == "Safe" && Text("realTimerNumbers") == "2 Minute(s)", 30, "the exit");
         }
 
         [Fact]

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Xml;
 using System.Text;
 using System.Data;
+using System.Globalization;
 using Android.App;
 using Android.Content;
 using Android.Content.PM;
@@ -390,7 +391,7 @@ namespace RALNONO
 
                                 alarm = Math.Round(alarm, 2);
 
-                                string[] splits = alarm.ToString().Split('.');
+                                string[] splits = alarm.ToString(CultureInfo.InvariantCulture).Split('.');
                                 string val = "";
                                 string val2 = "";
 
@@ -413,7 +414,7 @@ namespace RALNONO
 
                                     double breakL = double.Parse(val2.ToString());
 
-                                    breakL /= 100;
+                                    breakL /= Math.Pow(10, val2.Length);
 
                                     breakL *= 60;
 
@@ -625,7 +626,7 @@ namespace RALNONO
             foreach (ulong bandwidth in CrossConnectivity.Current.Bandwidths)
             {
 
-                if (connBandwidths.Length > 12)
+                if (connBandwidths.Length > 0)
                 {
                     connBandwidths += ", ";
                 }
@@ -637,7 +638,7 @@ namespace RALNONO
             foreach (var connectionType in CrossConnectivity.Current.ConnectionTypes)
             {
 
-                if (connectionTypes.Length > 17)
+                if (connectionTypes.Length > 0)
                 {
                     connectionTypes += ", ";
                 }
@@ -1314,7 +1315,7 @@ namespace RALNONO
 					noInternet = false;
 				});
 
-				alert.Show();
+				RunOnUiThread(() => { alert.Show(); });
 			}
 		}
 
@@ -1358,6 +1359,15 @@ namespace RALNONO
 
 							                    exitWebService();
 
+                                                if (noInternet == true)
+                                                {
+                                                    noInternet = false;
+                                                    _exitSafely.Text = "Enter/Exit";
+                                                    _showAProperty.Background.SetAlpha(255);
+                                                    _showAProperty.Clickable = true;
+                                                    return;
+                                                }
+
 							                    noInternet = false;
 
                                                 _exitValue = true;
@@ -1389,7 +1399,7 @@ namespace RALNONO
 
                                                     halfTime = Math.Round(halfTime, 2);
 
-                                                    string[] breaks = halfTime.ToString().Split('.');
+                                                    string[] breaks = halfTime.ToString(CultureInfo.InvariantCulture).Split('.');
 
                                                     string val = "";
                                                     string val2 = "";
@@ -1412,7 +1422,7 @@ namespace RALNONO
 
                                                         double breakL = double.Parse(val2.ToString());
 
-                                                        breakL /= 100;
+                                                        breakL /= Math.Pow(10, val2.Length);
 
                                                         breakL *= 60;
 
@@ -1424,6 +1434,8 @@ namespace RALNONO
                                                     }
                                                     else
                                                     {
+                                                        alarmDelay = int.Parse(halfTime.ToString());
+
                                                         if (halfTime != 0)
                                                         {
                                                             exitSecondsCount = 60;
@@ -1594,7 +1606,7 @@ namespace RALNONO
 					catch
 					{
 						displayMessageForTimeout();
-						noInternet = false;
+						errorShown = true;
 					}
 				}
 
@@ -1711,7 +1723,7 @@ namespace RALNONO
 					{
 					});
 
-					alert.Show();
+					RunOnUiThread(() => { alert.Show(); });
 				}
 				else
 				{
@@ -1814,7 +1826,7 @@ namespace RALNONO
 				{
 				});
 
-				alert.Show();
+				RunOnUiThread(() => { alert.Show(); });
 			}
 
 		}
@@ -2491,16 +2503,19 @@ namespace RALNONO
 			{
 				_showingStarted = true;
 
-				_travel.Text = "Enter Info";
-				_travel.Clickable = true;
-				_travel.Background.SetAlpha(255);
+				RunOnUiThread(() =>
+				{
+					_travel.Text = "Enter Info";
+					_travel.Clickable = true;
+					_travel.Background.SetAlpha(255);
 
-				_markLocation.Text = "Photo";
-				_markLocation.Clickable = true;
-				_markLocation.Background.SetAlpha(255);
+					_markLocation.Text = "Photo";
+					_markLocation.Clickable = true;
+					_markLocation.Background.SetAlpha(255);
 
-                _exitSafely.Text = "Extend Time";
-				_showAProperty.Text = "Stop Timer";
+					_exitSafely.Text = "Extend Time";
+					_showAProperty.Text = "Stop Timer";
+				});
 
 				if (!openShowing)
 				{
@@ -2510,7 +2525,7 @@ namespace RALNONO
 
                     displayTime = _timeForExit;
 
-                    _timerDisplay.Text = displayTime.ToString() + " Minute(s)";
+                    RunOnUiThread(() => { _timerDisplay.Text = displayTime.ToString() + " Minute(s)"; });
 
                     _timerStarted = true;
 
@@ -2524,7 +2539,7 @@ namespace RALNONO
 
 							_timeForExit2 = Math.Round(_timeForExit2, 2);
 
-							string[] splits = _timeForExit2.ToString().Split('.');
+							string[] splits = _timeForExit2.ToString(CultureInfo.InvariantCulture).Split('.');
                             string val = "";
                             string val2 = "";
 
@@ -2547,7 +2562,7 @@ namespace RALNONO
 
 								double breakL = double.Parse(val2.ToString());
 
-								breakL /= 100;
+								breakL /= Math.Pow(10, val2.Length);
 
 								breakL *= 60;
 
@@ -2565,7 +2580,7 @@ namespace RALNONO
 
                     displayTime = _timeForExit;
 
-                    _timerDisplay.Text = displayTime.ToString() + " Minute(s)";
+                    RunOnUiThread(() => { _timerDisplay.Text = displayTime.ToString() + " Minute(s)"; });
 
                     _timerStarted = true;
 
@@ -2618,7 +2633,7 @@ namespace RALNONO
 				alert.SetPositiveButton("Ok", (s, e) =>
 				{
 				});
-				alert.Show();
+				RunOnUiThread(() => { alert.Show(); });
 			}
 			catch (Exception ex)
 			{
@@ -3074,7 +3089,7 @@ namespace RALNONO
 
         public bool IsGPSExpired()
         {
-            if (DateTime.Now.Subtract(gpsSignal).Minutes > 4)
+            if (DateTime.Now.Subtract(gpsSignal).TotalMinutes >= 5)
             {
                 return true;
             }
