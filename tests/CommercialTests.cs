@@ -455,6 +455,19 @@ namespace RALNONO.Tests
         }
 
         [Fact]
+        public void LocationPermissionDeniedEndsTheWaitForAFixAndOffersTheSettings()
+        {
+            Device.PermissionsGranted = false;
+            Registered(Harbor);
+            Launch();
+            UntilActivity<commercialApplication>();
+            Until(() => Device.TopDialog == null && Device.SnackbarAction == "Settings", 30, "the screen and the permission's snackbar");
+            Device.TakeRecorded();
+            Assert.True(Device.Press("Settings"));
+            Until(() => Device.TakeRecorded().Exists(r => r.Contains("APPLICATION_DETAILS_SETTINGS")), 10, "the app's settings");
+        }
+
+        [Fact]
         public void ActiveShooterWithTwoWrongClearCodesIsNotStarted()
         {
             StartAtPier17();

@@ -4862,6 +4862,10 @@ namespace RALNONO
                             {
                                 StartLocationUpdates();
                             }
+                            else
+                            {
+                                break;
+                            }
                             newGPSInt = 0;
                         }
                         if (!loadNewMessage)

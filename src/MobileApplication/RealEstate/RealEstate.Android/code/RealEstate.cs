@@ -2820,6 +2820,8 @@ namespace RALNONO
                             StopLocationUpdates();
                             if(CheckPermissions()){
                                 StartLocationUpdates();
+                            } else {
+                                break;
                             }
 
                             runningTime = 0;
