@@ -2,6 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using Android.Host;
 using Newtonsoft.Json;
@@ -153,6 +157,75 @@ namespace RALNONO.Tests
 
             Device.Tap("clearLog_Btn");
             Until(() => Text("debug_info") == "", 10, "the view to clear");
+        }
+
+        /// <summary>Stands between the app and the server, passing each call on, but answers App_DiagnosticErrorTrack
+        /// with text that is not XML, as a failing backend's error page is. Returns the count of those answers.</summary>
+        static Func<int> DiagnosticRepliesNotXml(HttpListener listener, int serverPort)
+        {
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            listener.Start();
+            int notXml = 0;
+            new Thread(() =>
+            {
+                while (listener.IsListening)
+                {
+                    HttpListenerContext call = null;
+                    try
+                    {
+                        call = listener.GetContext();
+                        var request = (HttpWebRequest)WebRequest.Create("http://127.0.0.1:" + serverPort + call.Request.RawUrl);
+                        request.Method = call.Request.HttpMethod;
+                        request.ContentType = call.Request.ContentType;
+                        request.Headers["SOAPAction"] = call.Request.Headers["SOAPAction"];
+                        using (var body = request.GetRequestStream()) call.Request.InputStream.CopyTo(body);
+                        HttpWebResponse response;
+                        try { response = (HttpWebResponse)request.GetResponse(); }
+                        catch (WebException e) when (e.Response != null) { response = (HttpWebResponse)e.Response; }
+                        string reply;
+                        using (var reader = new StreamReader(response.GetResponseStream())) reply = reader.ReadToEnd();
+                        if ((call.Request.Headers["SOAPAction"] ?? "").Contains("App_DiagnosticErrorTrack"))
+                        {
+                            reply = Regex.Replace(reply, "(DiagnosticErrorTrackResult>).*?(</)", "$1Service Unavailable$2", RegexOptions.Singleline);
+                            Interlocked.Increment(ref notXml);
+                        }
+                        byte[] bytes = Encoding.UTF8.GetBytes(reply);
+                        call.Response.StatusCode = (int)response.StatusCode;
+                        call.Response.ContentType = response.ContentType;
+                        call.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                        call.Response.Close();
+                    }
+                    catch (Exception) { call?.Response.Abort(); }
+                }
+            }) { IsBackground = true }.Start();
+            Environment.SetEnvironmentVariable("RALNONO_SERVER", "http://127.0.0.1:" + port);
+            return () => notXml;
+        }
+
+        // A backend whose diagnostic replies are not XML: the failed upload is recorded (as an exception, without
+        // uploading it at once), the app goes on, and the uploads stop rather than calling again and again.
+        [Fact]
+        public void DiagnosticUploadAnsweredWithoutXmlIsRecordedAndNotRetriedWithoutEnd()
+        {
+            using (var listener = new HttpListener())
+            {
+                var notXml = DiagnosticRepliesNotXml(listener, Port);
+                Registered(DiagnosticFreight);
+                Launch();
+                UntilActivity<commercialApplication>();
+                Until(() => DiagEntry(DiagEntries(), "Error reading xml UploadDiagError") != null, 30, "the failed upload to be recorded");
+                Until(() =>
+                {
+                    int before = notXml();
+                    Thread.Sleep(3000);
+                    return notXml() == before;
+                }, 30, "the uploads to stop");
+                Assert.Equal(" Diagnostic Freight", Text("insitutionNameCA"));
+            }
         }
     }
 }

@@ -529,7 +529,7 @@ namespace RALNONO
          catch (Exception ex)
          {
             helper.LogOutput(_Key, "Error reading xml UploadDiagError");
-            AddDiagInfo("Error reading xml UploadDiagError " + ex.ToString(), true);
+            AddDiagInfoSkipUpload("Error reading xml UploadDiagError " + ex.ToString(), true);
          }
 
          return rs;
