@@ -159,6 +159,27 @@ namespace RALNONO.Tests
             Until(() => Text("debug_info") == "", 10, "the view to clear");
         }
 
+        // With five entries or fewer (the launcher's and three earlier) none is dropped, and the e-mail carries those shown.
+        [Fact]
+        public void NetworkDebugInfoEmailsAFewEntriesAsShown()
+        {
+            EarlierEntries(3);
+            Launch();
+            UntilActivity<SignIn>();
+            Until(() => DiagEntry(DiagEntries(), "App Startup") != null, 30, "the launcher's entry");
+            Device.Start("NetworkDebugInfo", new Dictionary<string, string> { { "Key", Harbor } });
+            UntilActivity<NetworkDebugInfo>();
+            Device.Settle();
+            Assert.Contains("Message: " + Environment.NewLine + "Old entry 1", Text("debug_info"));
+
+            Device.TakeRecorded();
+            Device.Tap("sendEmail_Btn");
+            string email = null;
+            Until(() => (email = Device.TakeRecorded().FirstOrDefault(r => r.StartsWith("intent:"))) != null, 10, "the e-mail");
+            foreach (string message in new[] { "Old entry 3", "Old entry 2", "Old entry 1" })
+                Assert.Contains("Message: " + Environment.NewLine + message, email);
+        }
+
         /// <summary>Stands between the app and the server, passing each call on, but answers App_DiagnosticErrorTrack
         /// with text that is not XML, as a failing backend's error page is. Returns the count of those answers.</summary>
         static Func<int> DiagnosticRepliesNotXml(HttpListener listener, int serverPort)

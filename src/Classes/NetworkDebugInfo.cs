@@ -75,8 +75,8 @@ namespace RALNONO
             if (diagInf.Entries.Count > 5)
             {
                diagInf.Entries.RemoveRange(5, diagInf.Entries.Count - 5);
-               DebugText = FormatDiagInfoForView(diagInf);
             }
+            DebugText = FormatDiagInfoForView(diagInf);
 
             email.PutExtra(Android.Content.Intent.ExtraText, DebugText);
             email.SetType("message/rfc822");
