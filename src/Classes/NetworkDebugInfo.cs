@@ -137,6 +137,8 @@ namespace RALNONO
 
       private string canConnectCurrentInfo{ get; set; }
 
+      private static Task diagFileWrite = Task.CompletedTask;
+
       public DiagInfo(RALNONO.JalreZa.Service serv, string key, bool diagEnabled)
       {
          Entries = new List<DiagInfoEntry>();
@@ -257,7 +259,8 @@ namespace RALNONO
       {
          try
          {
-            Task.Run(() =>
+            var currInfo = DeepCopy();
+            diagFileWrite = diagFileWrite.ContinueWith(previous =>
             {
                if (canConnectToServer())
                {
@@ -271,13 +274,13 @@ namespace RALNONO
                   if (!islocked)
                   {
                      diagnosticFilename = Path.Combine(path, "DiagFile.txt");
-                     var curText = Newtonsoft.Json.JsonConvert.SerializeObject(DeepCopy(), Newtonsoft.Json.Formatting.Indented);
+                     var curText = Newtonsoft.Json.JsonConvert.SerializeObject(currInfo, Newtonsoft.Json.Formatting.Indented);
 
                      File.WriteAllText(diagnosticFilename, curText);
                   }
                }
 
-            });
+            }, TaskScheduler.Default);
          }
          catch (Exception ex)
          {
