@@ -281,6 +281,7 @@ namespace RALNONO
                }
 
             }, TaskScheduler.Default);
+            diagFileWrite.ContinueWith(written => Console.WriteLine("UpdateDiagInfo Error: " + written.Exception.ToString()), TaskContinuationOptions.OnlyOnFaulted);
          }
          catch (Exception ex)
          {
