@@ -47,7 +47,7 @@ namespace RALNONO
 
 			}
 
-			return false;   //always return false
+			return true;   //always return true: the url is loaded above
 		}
 
 		public override bool ShouldOverrideUrlLoading(Android.Webkit.WebView view, IWebResourceRequest request)
@@ -75,7 +75,7 @@ namespace RALNONO
 
 			}
 
-			return false;   //always return false
+			return true;   //always return true: the url is loaded above
 		}
 	}
 }
