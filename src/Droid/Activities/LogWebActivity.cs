@@ -48,7 +48,7 @@ namespace RALNONO
 						break;
 					default:	
 						this.Finish();
-						break;
+						return;
 				}
 
 				log_web_view.LoadUrl(pasteurl);
