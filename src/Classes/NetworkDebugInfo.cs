@@ -75,8 +75,8 @@ namespace RALNONO
             if (diagInf.Entries.Count > 5)
             {
                diagInf.Entries.RemoveRange(5, diagInf.Entries.Count - 5);
-               DebugText = FormatDiagInfoForView(diagInf);
             }
+            DebugText = FormatDiagInfoForView(diagInf);
 
             email.PutExtra(Android.Content.Intent.ExtraText, DebugText);
             email.SetType("message/rfc822");
@@ -136,6 +136,8 @@ namespace RALNONO
       private string _Key = "";
 
       private string canConnectCurrentInfo{ get; set; }
+
+      private static Task diagFileWrite = Task.CompletedTask;
 
       public DiagInfo(RALNONO.JalreZa.Service serv, string key, bool diagEnabled)
       {
@@ -257,7 +259,8 @@ namespace RALNONO
       {
          try
          {
-            Task.Run(() =>
+            var currInfo = DeepCopy();
+            diagFileWrite = diagFileWrite.ContinueWith(previous =>
             {
                if (canConnectToServer())
                {
@@ -271,13 +274,14 @@ namespace RALNONO
                   if (!islocked)
                   {
                      diagnosticFilename = Path.Combine(path, "DiagFile.txt");
-                     var curText = Newtonsoft.Json.JsonConvert.SerializeObject(DeepCopy(), Newtonsoft.Json.Formatting.Indented);
+                     var curText = Newtonsoft.Json.JsonConvert.SerializeObject(currInfo, Newtonsoft.Json.Formatting.Indented);
 
                      File.WriteAllText(diagnosticFilename, curText);
                   }
                }
 
-            });
+            }, TaskScheduler.Default);
+            diagFileWrite.ContinueWith(written => Console.WriteLine("UpdateDiagInfo Error: " + written.Exception.ToString()), TaskContinuationOptions.OnlyOnFaulted);
          }
          catch (Exception ex)
          {
@@ -529,7 +533,7 @@ namespace RALNONO
          catch (Exception ex)
          {
             helper.LogOutput(_Key, "Error reading xml UploadDiagError");
-            AddDiagInfo("Error reading xml UploadDiagError " + ex.ToString(), true);
+            AddDiagInfoSkipUpload("Error reading xml UploadDiagError " + ex.ToString(), true);
          }
 
          return rs;
