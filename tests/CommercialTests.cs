@@ -119,14 +119,6 @@ namespace RALNONO.Tests
             return had;
         }
 
-        // Calls on the server as the app's own proxy makes them: a step the app never heard of (another phone of the key).
-        // (By reflection: the proxy's base class is in System.Web.Services, which the tests do not reference.)
-        static string Soap(string op, params object[] args)
-        {
-            var type = typeof(commercialApplication).Assembly.GetType("RALNONO.JalreZa.Service");
-            return (string)type.GetMethod(op).Invoke(Activator.CreateInstance(type), args);
-        }
-
         // ---- the jobs ----
 
         [Fact]

@@ -133,6 +133,16 @@ namespace RALNONO.Tests
             Assert.True(used.TotalSeconds < seconds / 2, "used " + used.TotalSeconds + " CPU seconds in " + seconds + " s");
         }
 
+        // Calls on the server as the app's own proxies make them: a step begun before this start, another phone.
+        // (By reflection: the proxies' base class is in System.Web.Services, which the tests do not reference.)
+        protected static string Soap(string op, params object[] args) => Soap("JalreZa.Service", op, args);
+
+        protected static string Soap(string proxy, string op, object[] args)
+        {
+            var type = typeof(MainActivity).Assembly.GetType("RALNONO." + proxy);
+            return (string)type.GetMethod(op).Invoke(Activator.CreateInstance(type), args);
+        }
+
         protected static string Extra(string name) => Device.CurrentActivity.Intent.GetStringExtra(name);
     }
 }

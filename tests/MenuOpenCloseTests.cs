@@ -447,16 +447,6 @@ namespace RALNONO.Tests
         static string Home(params string[] parts) =>
             Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), Path.Combine(parts));
 
-        // Calls on the server as the app's own proxies make them: a step begun before this start, another phone.
-        // (By reflection: the proxies' base class is in System.Web.Services, which the tests do not reference.)
-        static string Soap(string op, params object[] args) => Soap("JalreZa.Service", op, args);
-
-        static string Soap(string proxy, string op, object[] args)
-        {
-            var type = typeof(MenuActivity).Assembly.GetType("RALNONO." + proxy);
-            return (string)type.GetMethod(op).Invoke(Activator.CreateInstance(type), args);
-        }
-
         static void Status(string key, string branch, double[] at) =>
             Soap("DrateDor.ServiceTest", "App_Get_Branch_Status_Cloud_1_8", new object[] { key, branch, (decimal)at[1], (decimal)at[0], true, 10, "BranchWiFi", "Wifi", "0" });
 
