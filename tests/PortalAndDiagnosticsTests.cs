@@ -220,7 +220,11 @@ namespace RALNONO.Tests
                         call.Response.OutputStream.Write(bytes, 0, bytes.Length);
                         call.Response.Close();
                     }
-                    catch (Exception) { call?.Response.Abort(); }
+                    catch (Exception)
+                    {
+                        if (call == null) return; // closed: Mono's listener still says IsListening, and GetContext throws at once
+                        call.Response.Abort();
+                    }
                 }
             }) { IsBackground = true }.Start();
             Environment.SetEnvironmentVariable("RALNONO_SERVER", "http://127.0.0.1:" + port);
