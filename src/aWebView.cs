@@ -31,7 +31,6 @@ namespace RALNONO
 			if (activeConnection != null && activeConnection.IsConnected)
 			{            
 	            theWebView.Settings.JavaScriptEnabled = true;
-	            theWebView.Settings.JavaScriptEnabled = true;
 				MyWebViewClient emc = new MyWebViewClient(this);
 
 				theWebView.SetWebViewClient(emc);
