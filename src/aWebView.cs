@@ -31,9 +31,7 @@ namespace RALNONO
 			if (activeConnection != null && activeConnection.IsConnected)
 			{            
 	            theWebView.Settings.JavaScriptEnabled = true;
-				MyWebViewClient emc = new MyWebViewClient(this);
-
-				theWebView.SetWebViewClient(emc);
+				theWebView.SetWebViewClient(new MyWebViewClient(this));
 
 	            requestedWebView = Intent.GetStringExtra("requestedWebView") ?? "";
 	            username = Intent.GetStringExtra("username") ?? "";
