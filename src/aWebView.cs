@@ -58,7 +58,7 @@ namespace RALNONO
     public class MyWebViewClient : WebViewClient
     {
 		private Activity thisActivity;
-		private bool isFinished;
+		private bool isLoading;
 		private ProgressDialog progressDialog;
 
 		public MyWebViewClient(Activity activity)
@@ -70,19 +70,19 @@ namespace RALNONO
 		{
 			base.OnPageStarted(view, url, favicon);
 						
-			if(!isFinished)
+			if(!isLoading)
 			{
 				progressDialog = ProgressDialog.Show(thisActivity, "Please wait...", "Loading URL Request...", true);
-				isFinished = true;
+				isLoading = true;
 			}
         }
 
 		public override void OnPageFinished(WebView view, string url)
 		{
-			if(isFinished)
+			if(isLoading)
 			{
 				progressDialog.Dismiss ();
-				isFinished = false;
+				isLoading = false;
 			}
 			base.OnPageFinished(view, url);
 		}
