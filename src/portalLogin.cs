@@ -24,8 +24,8 @@ namespace RALNONO
 		Button submit = null;
 		TextView userID = null;
 		TextView password = null;
-		string userIDs = "";
-		string passwords = "";
+		string userIDText = "";
+		string passwordText = "";
 		ConnectivityManager cm;
 
 		protected override void OnCreate(Bundle bundle)
@@ -50,8 +50,8 @@ namespace RALNONO
 				//grab username and password
 				userID = FindViewById<TextView>(Resource.Id.plainEntryWebUserNameProper);
 				password = FindViewById<TextView>(Resource.Id.plainEntryWebPasswordProper);
-				userIDs = userID.Text;
-				passwords = password.Text;
+				userIDText = userID.Text;
+				passwordText = password.Text;
 				launchAllClearWebView();
 			}
 			else
@@ -86,8 +86,8 @@ namespace RALNONO
 		{
 			Intent intent = new Intent(this, typeof(aWebView));
 			intent.PutExtra("requestedWebView", "AllClearSystem");
-			intent.PutExtra("username", userIDs);
-			intent.PutExtra("password", passwords);
+			intent.PutExtra("username", userIDText);
+			intent.PutExtra("password", passwordText);
 			this.StartActivity(intent);
 			Finish();
 		}
