@@ -66,12 +66,10 @@ namespace RALNONO
          */
 		private void displayPopUp()
 		{
-			var name = "There is no internet connection available.";
-
 			Android.App.AlertDialog.Builder alerts = new Android.App.AlertDialog.Builder(this, Android.App.AlertDialog.ThemeHoloLight);
 
 			alerts.SetTitle("Internet Connection Error");
-			alerts.SetMessage(name);
+			alerts.SetMessage("There is no internet connection available.");
 			alerts.SetCancelable(false);
 			alerts.SetPositiveButton("OK", (s, e) => { });
 			Dialog dialog = alerts.Create();
