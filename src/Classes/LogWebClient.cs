@@ -16,9 +16,9 @@ namespace RALNONO
 	{
 		LogWebActivity currentActivity { get; set; }
 
-		public LogWebClient(LogWebActivity lAct)
+		public LogWebClient(LogWebActivity activity)
 		{
-			this.currentActivity = lAct;  //constructor for web client
+			this.currentActivity = activity;  //constructor for web client
 		}
 
 		[Obsolete]
