@@ -28,9 +28,9 @@ namespace RALNONO
 
 			log_web_view.SetWebViewClient(new LogWebClient(this));
 
-     		string branch = @Intent.GetStringExtra("branch") ?? "";
-			string deviceKey = @Intent.GetStringExtra("devicekey") ?? "";
-			string logType = @Intent.GetStringExtra("BranchLogType") ?? "";
+     		string branch = Intent.GetStringExtra("branch") ?? "";
+			string deviceKey = Intent.GetStringExtra("devicekey") ?? "";
+			string logType = Intent.GetStringExtra("BranchLogType") ?? "";
 
 			System.Console.WriteLine("Branch: " + branch + ", Key: " + (string.IsNullOrEmpty(deviceKey) ? "" : "****") + ", BranchLogType: " + logType);
 
