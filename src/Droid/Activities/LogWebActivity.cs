@@ -36,22 +36,22 @@ namespace RALNONO
 
 			if(!string.IsNullOrWhiteSpace(deviceKey) && !string.IsNullOrWhiteSpace(branch) && !string.IsNullOrWhiteSpace(logType))
 			{
-				string pasteurl = "";
+				string logUrl = "";
 
 				switch(logType)
 				{
 					case "1":
-						pasteurl = "https://secure.portal.example/ActivityLog_Home.aspx?branch=" + branch + "&deviceKey=" + deviceKey;
+						logUrl = "https://secure.portal.example/ActivityLog_Home.aspx?branch=" + branch + "&deviceKey=" + deviceKey;
 						break;
 					case "2":
-						pasteurl = "https://secure.portal.example/ActivityLog_SOP.aspx?branch=" + branch + "&deviceKey=" + deviceKey;
+						logUrl = "https://secure.portal.example/ActivityLog_SOP.aspx?branch=" + branch + "&deviceKey=" + deviceKey;
 						break;
 					default:	
 						this.Finish();
 						return;
 				}
 
-				log_web_view.LoadUrl(pasteurl);
+				log_web_view.LoadUrl(logUrl);
 
 				return;
 			}
