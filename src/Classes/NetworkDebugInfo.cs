@@ -99,14 +99,14 @@ namespace RALNONO
          string rs = "";
          try
          {
-            foreach (DiagInfoEntry x in currInfo.Entries)
+            foreach (DiagInfoEntry entry in currInfo.Entries)
             {
-               rs += System.Environment.NewLine + "---------- Diag Entry No. " + x.EntryNo + "----------";
+               rs += System.Environment.NewLine + "---------- Diag Entry No. " + entry.EntryNo + "----------";
                rs += System.Environment.NewLine;
-               rs += "Time: " + x.EntryTime.ToString() + System.Environment.NewLine;
-               rs += "Exception: " + x.Exception.ToString() + System.Environment.NewLine;
-               rs += "Uploaded: " + x.Uploaded.ToString() + System.Environment.NewLine;
-               rs += "Message: " + System.Environment.NewLine + x.MessageText + System.Environment.NewLine;
+               rs += "Time: " + entry.EntryTime.ToString() + System.Environment.NewLine;
+               rs += "Exception: " + entry.Exception.ToString() + System.Environment.NewLine;
+               rs += "Uploaded: " + entry.Uploaded.ToString() + System.Environment.NewLine;
+               rs += "Message: " + System.Environment.NewLine + entry.MessageText + System.Environment.NewLine;
                rs += "---------------------------------------------------------" + System.Environment.NewLine;
             }
 
