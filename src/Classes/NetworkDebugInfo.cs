@@ -197,7 +197,7 @@ namespace RALNONO
       void DeleteOldEntries()
       {
 
-         this.Entries.RemoveAll(Entries => Entries == null);
+         this.Entries.RemoveAll(entry => entry == null);
          SortEntriesDesc();
 
          if (this.Entries.Count > 20)
