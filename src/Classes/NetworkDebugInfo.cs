@@ -413,13 +413,13 @@ namespace RALNONO
 
             foreach (DiagInfoEntry Entry in uploadedList)
             {
-               var tempEntry =
+               var storedEntry =
                Entries
                .FirstOrDefault(x => x.EntryNo == Entry.EntryNo);
 
-               if (tempEntry != null)
+               if (storedEntry != null)
                {
-                  tempEntry.Uploaded = true;
+                  storedEntry.Uploaded = true;
                }
             }
 
