@@ -48,7 +48,7 @@ namespace RALNONO
 
          DebugInfo = (Android.Widget.TextView)FindViewById(Resource.Id.debug_info);
          EmailButton = (Android.Widget.Button)FindViewById(Resource.Id.sendEmail_Btn);
-         ClearLogButton = (Android.Widget.Button)FindViewById(Resource.Id.clearLog_Btn); ;
+         ClearLogButton = (Android.Widget.Button)FindViewById(Resource.Id.clearLog_Btn);
 
 
          DebugText = Intent.GetStringExtra("DebugText") ?? "";
