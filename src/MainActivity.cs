@@ -71,7 +71,7 @@ namespace RALNONO
         private DiagInfo DI { get; set; }
         private String NetworkDebugText { get; set; }
         private List<String> instInRangeBranches = new List<string>();
-        private JalreZa.Service obj { get; set; }
+        private JalreZa.Service service { get; set; }
         public JalreZa.clsDeviceInfo currInfo;
         private ProgressDialog loadingOverlay;
         private DebugHelper helper;
@@ -133,7 +133,7 @@ namespace RALNONO
                 return;
             }
 
-            obj = new JalreZa.Service();
+            service = new JalreZa.Service();
             currInfo = new JalreZa.clsDeviceInfo();
             base.OnCreate(bundle);
             AppCenter.Start("YOUR_APPCENTER_APP_SECRET", typeof(Analytics), typeof(Crashes));
@@ -159,7 +159,7 @@ namespace RALNONO
             ISharedPreferences sharedPref = GetSharedPreferences("Registration", FileCreationMode.Private);
             registrationKey = sharedPref.GetString("RegistrationKey", "");
             AppCenter.SetUserId(registrationKey);
-            DI = new DiagInfo(obj, registrationKey, ViewNetworkDiagnostics);
+            DI = new DiagInfo(service, registrationKey, ViewNetworkDiagnostics);
             DI.InitDiagEntries();
             helper = new DebugHelper(true, true);
 
@@ -180,7 +180,7 @@ namespace RALNONO
                 try
                 {
                     //set timeout to 8 seconds
-                    obj.Timeout = 8000;
+                    service.Timeout = 8000;
 
                     string val = "";
                     for (int z = 0; z < 3; z++)
@@ -188,7 +188,7 @@ namespace RALNONO
                         try
                         {
                             updateNetworkInfo();
-                            val = obj.App_Get_Institution_1_7(registrationKey);
+                            val = service.App_Get_Institution_1_7(registrationKey);
                         }
                         catch (Exception)
                         {
@@ -829,14 +829,14 @@ namespace RALNONO
                 lastDateSharedPrefEditor.Commit();
 
                 //set timeout to 8 seconds
-                obj.Timeout = 8000;
+                service.Timeout = 8000;
 
                 String val = "";
                 for (int i = 0; i < 3; i++)
                 {
                     try
                     {
-                        val = obj.App_Get_Branches(registrationKey);
+                        val = service.App_Get_Branches(registrationKey);
                         helper.LogOutput(registrationKey, "GET BRANCHES");
                         helper.LogOutput(registrationKey, val);
                     }
@@ -943,7 +943,7 @@ namespace RALNONO
             {
                 if (DI == null)
                 {
-                    DI = new DiagInfo(obj, registrationKey, ViewNetworkDiagnostics);
+                    DI = new DiagInfo(service, registrationKey, ViewNetworkDiagnostics);
                     DI.InitDiagEntries();
                 }
 
