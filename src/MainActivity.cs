@@ -366,18 +366,15 @@ namespace RALNONO
                                 }
                                 else if (reader.Name.Equals("AckEventPromptText"))
                                 {
-                                    String AckEventPromptTextTemp = reader.ReadString();
-                                    AckEventPromptText = AckEventPromptTextTemp;
+                                    AckEventPromptText = reader.ReadString();
                                 }
                                 else if (reader.Name.Equals("AckEventPromptAgreeVal"))
                                 {
-                                    String AckEventAgreeValTemp = reader.ReadString();
-                                    AckEventAgreeVal = AckEventAgreeValTemp;
+                                    AckEventAgreeVal = reader.ReadString();
                                 }
                                 else if (reader.Name.Equals("AckEventPromptDisagreeVal"))
                                 {
-                                    String AckEventDisagreeValTemp = reader.ReadString();
-                                    AckEventDisagreeVal = AckEventDisagreeValTemp;
+                                    AckEventDisagreeVal = reader.ReadString();
                                 }
                                 else if (reader.Name.Equals("CommEnterExitCCRequired"))
                                 {
