@@ -847,9 +847,9 @@ namespace RALNONO
                     }
                     if (val != "")
                     {
-                        String folder = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments), "myfile.txt");
+                        String filePath = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments), "myfile.txt");
                         xmlParserLoadBranches(val);
-                        System.IO.File.WriteAllText(folder, val);
+                        System.IO.File.WriteAllText(filePath, val);
                         return true;
                     }
                 }
