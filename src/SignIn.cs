@@ -613,9 +613,9 @@ namespace RALNONO
 
                     if (xmlOut != "")
                     {
-                        var sdcard = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), "myfile.txt");
+                        var filePath = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), "myfile.txt");
                         xmlParserLoadBranches(xmlOut);
-                        System.IO.File.WriteAllText(sdcard, xmlOut);
+                        System.IO.File.WriteAllText(filePath, xmlOut);
                         break;
                     }
                 }
