@@ -441,34 +441,34 @@ namespace RALNONO
         private void errorReturnReader(String val)
         {
             String errorMessage = "";
-            String errorMessage2 = "Please verify the information you have entered or check with your coordinator.";
+            String verifyEntriesMessage = "Please verify the information you have entered or check with your coordinator.";
             if (!"".Equals(val))
             {
                 switch (val)
                 {
                     case "NO_KEY":
-                        errorMessage = errorMessage2;
+                        errorMessage = verifyEntriesMessage;
                         break;
                     case "NO_EMP":
                         errorMessage = "Employee Number Not Found";
                         break;
                     case "NO_INST":
-                        errorMessage = errorMessage2;
+                        errorMessage = verifyEntriesMessage;
                         break;
                     case "NO_BRANCH":
-                        errorMessage = errorMessage2;
+                        errorMessage = verifyEntriesMessage;
                         break;
                     case "EMP_EXCL":
                         errorMessage = "Employee Not Authorized";
                         break;
                     case "NO_STAT":
-                        errorMessage = errorMessage2;
+                        errorMessage = verifyEntriesMessage;
                         break;
                     case "NO_RESPONSE":
-                        errorMessage = errorMessage2;
+                        errorMessage = verifyEntriesMessage;
                         break;
                     case "NO_COMM":
-                        errorMessage = errorMessage2;
+                        errorMessage = verifyEntriesMessage;
                         break;
                 }
                 displayMessages(errorMessage);
