@@ -281,7 +281,7 @@ namespace RALNONO
                                 else if (reader.Name == "Validate")
                                 {
                                     _validationRequired = reader.ReadString();
-                                    validationSharedPref = GetSharedPreferences("Validation", 0);
+                                    validationSharedPref = GetSharedPreferences("Validation", FileCreationMode.Private);
                                     validationSharedPrefEditor = validationSharedPref.Edit();
                                     validationSharedPrefEditor.PutString("Validation", _validationRequired);
                                     validationSharedPrefEditor.Commit();
@@ -321,7 +321,7 @@ namespace RALNONO
                                 else if (reader.Name == "Panic_Func")
                                 {
                                     panicNeeded = reader.ReadString();
-                                    panicSharedPref = GetSharedPreferences("panic", 0);
+                                    panicSharedPref = GetSharedPreferences("panic", FileCreationMode.Private);
                                     panicSharedPrefEditor = panicSharedPref.Edit();
                                     panicSharedPrefEditor.PutString("panic", panicNeeded);
                                     panicSharedPrefEditor.Commit();
@@ -459,21 +459,21 @@ namespace RALNONO
                                     {
                                         if (_EmployeeID == "8888" || _EmployeeID == "0006")
                                         {
-                                            needsBothCoordsPref = GetSharedPreferences("NeedsCoords", 0);
+                                            needsBothCoordsPref = GetSharedPreferences("NeedsCoords", FileCreationMode.Private);
                                             needsBothCoordsPrefEditor = needsBothCoordsPref.Edit();
                                             needsBothCoordsPrefEditor.PutString("NeedsCoordinates", "True");
                                             needsBothCoordsPrefEditor.Commit();
                                         }
                                         else
                                         {
-                                            needsBothCoordsPref = GetSharedPreferences("NeedsCoords", 0);
+                                            needsBothCoordsPref = GetSharedPreferences("NeedsCoords", FileCreationMode.Private);
                                             needsBothCoordsPrefEditor = needsBothCoordsPref.Edit();
                                             needsBothCoordsPrefEditor.PutString("NeedsCoordinates", "False");
                                             needsBothCoordsPrefEditor.Commit();
                                         }
 
                                         _Key = tempKey;
-                                        appRegisterSharedPref = GetSharedPreferences("Registration", 0);
+                                        appRegisterSharedPref = GetSharedPreferences("Registration", FileCreationMode.Private);
                                         appRegisterEditorSharedPref = appRegisterSharedPref.Edit();
                                         appRegisterEditorSharedPref.PutString("RegistrationKey", _Key);
                                         appRegisterEditorSharedPref.Commit();
@@ -588,7 +588,7 @@ namespace RALNONO
         {
             try
             {
-                lastDate = GetSharedPreferences("LastDate", 0);
+                lastDate = GetSharedPreferences("LastDate", FileCreationMode.Private);
                 dateUpdated = lastDate.GetString("LastDate", ""); //return empty string if not found
                 dateUpdated = _lastDates;
                 lastDateSharedPrefEditor = lastDate.Edit();
