@@ -186,12 +186,12 @@ namespace RALNONO
             alert.SetTitle("Internet Connection Error");
             alert.SetMessage(messageBody);
             alert.SetCancelable(false);
-            alert.SetPositiveButton("OK", ea);
+            alert.SetPositiveButton("OK", okClick);
             Dialog dialog = alert.Create();
             dialog.Show();
         }
 
-        EventHandler<DialogClickEventArgs> ea =
+        EventHandler<DialogClickEventArgs> okClick =
          (object sender, DialogClickEventArgs e) =>
          {
              return;
@@ -388,7 +388,7 @@ namespace RALNONO
                 alert.SetTitle("Network Connection Error");
                 alert.SetMessage("A network connection could not be established. Operation canceled.");
                 alert.SetCancelable(false);
-                alert.SetPositiveButton("OK", ea);
+                alert.SetPositiveButton("OK", okClick);
                 alert.Show();
             }
         }
@@ -510,12 +510,12 @@ namespace RALNONO
                 alert.SetTitle("Network Connection Error");
                 alert.SetMessage("A network connection could not be established. Operation canceled.");
                 alert.SetCancelable(false);
-                alert.SetPositiveButton("OK", eb);
+                alert.SetPositiveButton("OK", registrationOkClick);
                 alert.Show();
             }
         }
 
-        EventHandler<DialogClickEventArgs> eb =
+        EventHandler<DialogClickEventArgs> registrationOkClick =
         (object sender, DialogClickEventArgs e) =>
         {
             return;
