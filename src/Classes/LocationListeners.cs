@@ -80,8 +80,7 @@ namespace RALNONO
       public String CurrActivity { get; set; }
       public void OnSuccess(Java.Lang.Object result)
       {
-         string rs = "Start Location Updates Success " + DateTime.Now.ToString();
-         Console.WriteLine(rs);
+         Console.WriteLine("Start Location Updates Success " + DateTime.Now.ToString());
          switch (CurrActivity)
          {
             case "F":
