@@ -71,7 +71,7 @@ namespace RALNONO
         private DiagInfo DI { get; set; }
         private String NetworkDebugText { get; set; }
         private List<String> instInRangeBranches = new List<string>();
-        private JalreZa.Service obj { get; set; }
+        private JalreZa.Service service { get; set; }
         public JalreZa.clsDeviceInfo currInfo;
         private ProgressDialog loadingOverlay;
         private DebugHelper helper;
@@ -133,7 +133,7 @@ namespace RALNONO
                 return;
             }
 
-            obj = new JalreZa.Service();
+            service = new JalreZa.Service();
             currInfo = new JalreZa.clsDeviceInfo();
             base.OnCreate(bundle);
             AppCenter.Start("YOUR_APPCENTER_APP_SECRET", typeof(Analytics), typeof(Crashes));
@@ -159,7 +159,7 @@ namespace RALNONO
             ISharedPreferences sharedPref = GetSharedPreferences("Registration", FileCreationMode.Private);
             registrationKey = sharedPref.GetString("RegistrationKey", "");
             AppCenter.SetUserId(registrationKey);
-            DI = new DiagInfo(obj, registrationKey, ViewNetworkDiagnostics);
+            DI = new DiagInfo(service, registrationKey, ViewNetworkDiagnostics);
             DI.InitDiagEntries();
             helper = new DebugHelper(true, true);
 
@@ -180,7 +180,7 @@ namespace RALNONO
                 try
                 {
                     //set timeout to 8 seconds
-                    obj.Timeout = 8000;
+                    service.Timeout = 8000;
 
                     string val = "";
                     for (int z = 0; z < 3; z++)
@@ -188,7 +188,7 @@ namespace RALNONO
                         try
                         {
                             updateNetworkInfo();
-                            val = obj.App_Get_Institution_1_7(registrationKey);
+                            val = service.App_Get_Institution_1_7(registrationKey);
                         }
                         catch (Exception)
                         {
@@ -366,18 +366,15 @@ namespace RALNONO
                                 }
                                 else if (reader.Name.Equals("AckEventPromptText"))
                                 {
-                                    String AckEventPromptTextTemp = reader.ReadString();
-                                    AckEventPromptText = AckEventPromptTextTemp;
+                                    AckEventPromptText = reader.ReadString();
                                 }
                                 else if (reader.Name.Equals("AckEventPromptAgreeVal"))
                                 {
-                                    String AckEventAgreeValTemp = reader.ReadString();
-                                    AckEventAgreeVal = AckEventAgreeValTemp;
+                                    AckEventAgreeVal = reader.ReadString();
                                 }
                                 else if (reader.Name.Equals("AckEventPromptDisagreeVal"))
                                 {
-                                    String AckEventDisagreeValTemp = reader.ReadString();
-                                    AckEventDisagreeVal = AckEventDisagreeValTemp;
+                                    AckEventDisagreeVal = reader.ReadString();
                                 }
                                 else if (reader.Name.Equals("CommEnterExitCCRequired"))
                                 {
@@ -444,34 +441,34 @@ namespace RALNONO
         private void errorReturnReader(String val)
         {
             String errorMessage = "";
-            String errorMessage2 = "Please verify the information you have entered or check with your coordinator.";
+            String verifyEntriesMessage = "Please verify the information you have entered or check with your coordinator.";
             if (!"".Equals(val))
             {
                 switch (val)
                 {
                     case "NO_KEY":
-                        errorMessage = errorMessage2;
+                        errorMessage = verifyEntriesMessage;
                         break;
                     case "NO_EMP":
                         errorMessage = "Employee Number Not Found";
                         break;
                     case "NO_INST":
-                        errorMessage = errorMessage2;
+                        errorMessage = verifyEntriesMessage;
                         break;
                     case "NO_BRANCH":
-                        errorMessage = errorMessage2;
+                        errorMessage = verifyEntriesMessage;
                         break;
                     case "EMP_EXCL":
                         errorMessage = "Employee Not Authorized";
                         break;
                     case "NO_STAT":
-                        errorMessage = errorMessage2;
+                        errorMessage = verifyEntriesMessage;
                         break;
                     case "NO_RESPONSE":
-                        errorMessage = errorMessage2;
+                        errorMessage = verifyEntriesMessage;
                         break;
                     case "NO_COMM":
-                        errorMessage = errorMessage2;
+                        errorMessage = verifyEntriesMessage;
                         break;
                 }
                 displayMessages(errorMessage);
@@ -829,14 +826,14 @@ namespace RALNONO
                 lastDateSharedPrefEditor.Commit();
 
                 //set timeout to 8 seconds
-                obj.Timeout = 8000;
+                service.Timeout = 8000;
 
                 String val = "";
                 for (int i = 0; i < 3; i++)
                 {
                     try
                     {
-                        val = obj.App_Get_Branches(registrationKey);
+                        val = service.App_Get_Branches(registrationKey);
                         helper.LogOutput(registrationKey, "GET BRANCHES");
                         helper.LogOutput(registrationKey, val);
                     }
@@ -850,9 +847,9 @@ namespace RALNONO
                     }
                     if (val != "")
                     {
-                        String folder = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments), "myfile.txt");
+                        String filePath = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments), "myfile.txt");
                         xmlParserLoadBranches(val);
-                        System.IO.File.WriteAllText(folder, val);
+                        System.IO.File.WriteAllText(filePath, val);
                         return true;
                     }
                 }
@@ -943,7 +940,7 @@ namespace RALNONO
             {
                 if (DI == null)
                 {
-                    DI = new DiagInfo(obj, registrationKey, ViewNetworkDiagnostics);
+                    DI = new DiagInfo(service, registrationKey, ViewNetworkDiagnostics);
                     DI.InitDiagEntries();
                 }
 
