@@ -15,8 +15,6 @@ using Android.Util;
 using Plugin.CurrentActivity;
 using System.IO;
 using Android.Locations;
-using static RALNONO.WebService;
-using RALNONO.Resources.Model;
 using Microsoft.AppCenter.Crashes;
 using System.Data.Common;
 
