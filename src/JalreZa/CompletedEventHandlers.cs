@@ -324,4 +324,408 @@ namespace RALNONO.JalreZa {
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
     public delegate void App_Report_Branch_Status_1_0CompletedEventHandler(object sender, App_Report_Branch_Status_1_0CompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void App_Report_Branch_Status_1_1CompletedEventHandler(object sender, App_Report_Branch_Status_1_1CompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void App_Report_Branch_Status_1_2CompletedEventHandler(object sender, App_Report_Branch_Status_1_2CompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void App_Report_Branch_Status_1_3CompletedEventHandler(object sender, App_Report_Branch_Status_1_3CompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void App_Safe_Entry_1_0CompletedEventHandler(object sender, App_Safe_Entry_1_0CompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void App_Safe_ExitCompletedEventHandler(object sender, App_Safe_ExitCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void App_Safe_Exit_1_1CompletedEventHandler(object sender, App_Safe_Exit_1_1CompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void App_Safe_Exit_1_2CompletedEventHandler(object sender, App_Safe_Exit_1_2CompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void App_Safe_Exit_Text_1_0CompletedEventHandler(object sender, App_Safe_Exit_Text_1_0CompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void App_Send_Clear_CodeCompletedEventHandler(object sender, App_Send_Clear_CodeCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void App_Send_Clear_Code_1_1CompletedEventHandler(object sender, App_Send_Clear_Code_1_1CompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void App_Send_Clear_Code_1_2CompletedEventHandler(object sender, App_Send_Clear_Code_1_2CompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void App_Send_Clear_Code_ASCompletedEventHandler(object sender, App_Send_Clear_Code_ASCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void App_Send_Clear_Code_TestCompletedEventHandler(object sender, App_Send_Clear_Code_TestCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void App_Send_Clear_Code_WebUserCompletedEventHandler(object sender, App_Send_Clear_Code_WebUserCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void App_ValidateCompletedEventHandler(object sender, App_ValidateCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void CheckInProcess_OpenOrCloseCompletedEventHandler(object sender, CheckInProcess_OpenOrCloseCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void ClearCloudCompletedEventHandler(object sender, ClearCloudCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void CompareIPCompletedEventHandler(object sender, CompareIPCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Def_SetupCompletedEventHandler(object sender, Def_SetupCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void DownloadFileCompletedEventHandler(object sender, DownloadFileCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void ExitFuncCompletedEventHandler(object sender, ExitFuncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void ExitPull2CompletedEventHandler(object sender, ExitPull2CompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void ExitPullCompletedEventHandler(object sender, ExitPullCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void GetSeedCompletedEventHandler(object sender, GetSeedCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void GetWordForPanicCompletedEventHandler(object sender, GetWordForPanicCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Get_BranchesCompletedEventHandler(object sender, Get_BranchesCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Get_Current_VersionCompletedEventHandler(object sender, Get_Current_VersionCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Get_Version_InfoCompletedEventHandler(object sender, Get_Version_InfoCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void HelloWorldCompletedEventHandler(object sender, HelloWorldCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Jack_Test_FunctionCompletedEventHandler(object sender, Jack_Test_FunctionCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void LiveIPCompletedEventHandler(object sender, LiveIPCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void LogRetryInstancesCompletedEventHandler(object sender, LogRetryInstancesCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void ND_NotifyCompletedEventHandler(object sender, ND_NotifyCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void PhoneNotify_CallCompletedEventHandler(object sender, PhoneNotify_CallCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void PhoneNotify_Call_testCompletedEventHandler(object sender, PhoneNotify_Call_testCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void RebootCompletedEventHandler(object sender, RebootCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void ReplicateCompletedEventHandler(object sender, ReplicateCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Replicate_AuditCompletedEventHandler(object sender, Replicate_AuditCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Replicate_AuditMACompletedEventHandler(object sender, Replicate_AuditMACompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Replicate_AuditMA_with_Time2CompletedEventHandler(object sender, Replicate_AuditMA_with_Time2CompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Replicate_AuditMA_with_Time3CompletedEventHandler(object sender, Replicate_AuditMA_with_Time3CompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Replicate_AuditMA_with_TimeCompletedEventHandler(object sender, Replicate_AuditMA_with_TimeCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Replicate_Audit_with_TimeCompletedEventHandler(object sender, Replicate_Audit_with_TimeCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Replicate_Audit_with_Time_OldCompletedEventHandler(object sender, Replicate_Audit_with_Time_OldCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Replicate_BranchCompletedEventHandler(object sender, Replicate_BranchCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Replicate_CalendarCompletedEventHandler(object sender, Replicate_CalendarCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Replicate_EmployeeCompletedEventHandler(object sender, Replicate_EmployeeCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Replicate_EmployeetestCompletedEventHandler(object sender, Replicate_EmployeetestCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Replicate_InstCompletedEventHandler(object sender, Replicate_InstCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Replicate_Mobile_AuditCompletedEventHandler(object sender, Replicate_Mobile_AuditCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Replicate_NewDateCompletedEventHandler(object sender, Replicate_NewDateCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Replicate_NewDate_testCompletedEventHandler(object sender, Replicate_NewDate_testCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Replicate_NewEmployeeCompletedEventHandler(object sender, Replicate_NewEmployeeCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Replicate_NewEmployeetestCompletedEventHandler(object sender, Replicate_NewEmployeetestCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Replicate_NewNotsetupCompletedEventHandler(object sender, Replicate_NewNotsetupCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Replicate_NewWordCompletedEventHandler(object sender, Replicate_NewWordCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Replicate_NotSetupCompletedEventHandler(object sender, Replicate_NotSetupCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Replicate_SetupCompletedEventHandler(object sender, Replicate_SetupCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Replicate_WordsCompletedEventHandler(object sender, Replicate_WordsCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Replicate_exAuditCompletedEventHandler(object sender, Replicate_exAuditCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Replicate_exAuditMA_with_TimeCompletedEventHandler(object sender, Replicate_exAuditMA_with_TimeCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Replicate_exAudit_with_TimeCompletedEventHandler(object sender, Replicate_exAudit_with_TimeCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Replicate_exAudit_with_Time_OldCompletedEventHandler(object sender, Replicate_exAudit_with_Time_OldCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Replicate_notAuditCompletedEventHandler(object sender, Replicate_notAuditCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void SMS_RecordCovidTaskCompletedEventHandler(object sender, SMS_RecordCovidTaskCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void SaveErrorLogEntryCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Script_ListCompletedEventHandler(object sender, Script_ListCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void SendMultiTextCompletedEventHandler(object sender, SendMultiTextCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void SendPepiPostMessageCompletedEventHandler(object sender, SendPepiPostMessageCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Send_Email2CompletedEventHandler(object sender, Send_Email2CompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Send_Email3CompletedEventHandler(object sender, Send_Email3CompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Send_Email4CompletedEventHandler(object sender, Send_Email4CompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Send_Email5CompletedEventHandler(object sender, Send_Email5CompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Send_EmailCompletedEventHandler(object sender, Send_EmailCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Send_Email_testCompletedEventHandler(object sender, Send_Email_testCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Send_EmailtestCompletedEventHandler(object sender, Send_EmailtestCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Send_Text2CompletedEventHandler(object sender, Send_Text2CompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Send_Text3CompletedEventHandler(object sender, Send_Text3CompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Send_Text4CompletedEventHandler(object sender, Send_Text4CompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Send_Text5CompletedEventHandler(object sender, Send_Text5CompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Send_TextCompletedEventHandler(object sender, Send_TextCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Send_TextGMCompletedEventHandler(object sender, Send_TextGMCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Send_TextJLCompletedEventHandler(object sender, Send_TextJLCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Send_TextNotEmailCompletedEventHandler(object sender, Send_TextNotEmailCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Send_TextRHCompletedEventHandler(object sender, Send_TextRHCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void SettoDownloadCompletedEventHandler(object sender, SettoDownloadCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void StoreDeviceInfoCompletedEventHandler(object sender, StoreDeviceInfoCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Timer_Expire_WarningMessageCompletedEventHandler(object sender, Timer_Expire_WarningMessageCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void UnassignedCompletedEventHandler(object sender, UnassignedCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Update_FOBCompletedEventHandler(object sender, Update_FOBCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Update_VersionCompletedEventHandler(object sender, Update_VersionCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Update_scriptCompletedEventHandler(object sender, Update_scriptCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void Verify_MACCompletedEventHandler(object sender, Verify_MACCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void getDeviceInfoCompletedEventHandler(object sender, getDeviceInfoCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void skype_call2CompletedEventHandler(object sender, skype_call2CompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void skype_call3CompletedEventHandler(object sender, skype_call3CompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void skype_call4CompletedEventHandler(object sender, skype_call4CompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void skype_call5CompletedEventHandler(object sender, skype_call5CompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void skype_callCompletedEventHandler(object sender, skype_callCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void testoffsetCompletedEventHandler(object sender, testoffsetCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("VisualStudio", "8.9.7.8")]
+    public delegate void xxxxxxApp_Panic_1_0CompletedEventHandler(object sender, xxxxxxApp_Panic_1_0CompletedEventArgs e);
 }
