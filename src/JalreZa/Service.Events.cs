@@ -6,6 +6,222 @@ namespace RALNONO.JalreZa {
     
     public partial class Service : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
+        public event App_CA_Close_ExitOREntrance_1_0CompletedEventHandler App_CA_Close_ExitOREntrance_1_0Completed;
+        
+        public event App_CA_Close_ExitOREntrance_1_1CompletedEventHandler App_CA_Close_ExitOREntrance_1_1Completed;
+        
+        public event App_CA_Close_ExitOREntrance_1_2CompletedEventHandler App_CA_Close_ExitOREntrance_1_2Completed;
+        
+        public event App_CA_Close_ExitOREntrance_1_3CompletedEventHandler App_CA_Close_ExitOREntrance_1_3Completed;
+        
+        public event App_CA_Close_ExitOREntrance_1_4CompletedEventHandler App_CA_Close_ExitOREntrance_1_4Completed;
+        
+        public event App_RE_Extend_ExitCompletedEventHandler App_RE_Extend_ExitCompleted;
+        
+        public event App_RE_Extend_Showing_1_0CompletedEventHandler App_RE_Extend_Showing_1_0Completed;
+        
+        public event App_RE_Extend_Showing_1_1CompletedEventHandler App_RE_Extend_Showing_1_1Completed;
+        
+        public event App_RE_Showing_Remainder_1_0CompletedEventHandler App_RE_Showing_Remainder_1_0Completed;
+        
+        public event App_RE_Showing_Remainder_1_1CompletedEventHandler App_RE_Showing_Remainder_1_1Completed;
+        
+        public event App_CA_Remainder_1_0CompletedEventHandler App_CA_Remainder_1_0Completed;
+        
+        public event App_Remainder_1_0CompletedEventHandler App_Remainder_1_0Completed;
+        
+        public event App_RE_Document_1_0CompletedEventHandler App_RE_Document_1_0Completed;
+        
+        public event App_RE_Document_TestCompletedEventHandler App_RE_Document_TestCompleted;
+        
+        public event App_RE_DocumentCompletedEventHandler App_RE_DocumentCompleted;
+        
+        public event App_Get_InstitutionCompletedEventHandler App_Get_InstitutionCompleted;
+        
+        public event App_Get_Institution_1_0CompletedEventHandler App_Get_Institution_1_0Completed;
+        
+        public event App_Get_Institution_1_1CompletedEventHandler App_Get_Institution_1_1Completed;
+        
+        public event App_Get_Institution_1_2CompletedEventHandler App_Get_Institution_1_2Completed;
+        
+        public event App_Get_Institution_1_3CompletedEventHandler App_Get_Institution_1_3Completed;
+        
+        public event App_Get_Institution_1_4CompletedEventHandler App_Get_Institution_1_4Completed;
+        
+        public event App_ActivityLogAckCheckEntriesCompletedEventHandler App_ActivityLogAckCheckEntriesCompleted;
+        
+        public event App_ActivityLogAckCheckEntries_0_1CompletedEventHandler App_ActivityLogAckCheckEntries_0_1Completed;
+        
+        public event SMS_RecordCovidTaskCompletedEventHandler SMS_RecordCovidTaskCompleted;
+        
+        public event App_ActivityLogAckPromptResponseCompletedEventHandler App_ActivityLogAckPromptResponseCompleted;
+        
+        public event App_ActivityLogAckPromptResponse_0_1CompletedEventHandler App_ActivityLogAckPromptResponse_0_1Completed;
+        
+        public event App_Get_Institution_1_7CompletedEventHandler App_Get_Institution_1_7Completed;
+        
+        public event App_Get_Institution_1_6CompletedEventHandler App_Get_Institution_1_6Completed;
+        
+        public event App_Get_Institution_1_5CompletedEventHandler App_Get_Institution_1_5Completed;
+        
+        public event App_Get_LastDateCompletedEventHandler App_Get_LastDateCompleted;
+        
+        public event App_RegisterCompletedEventHandler App_RegisterCompleted;
+        
+        public event App_ValidateCompletedEventHandler App_ValidateCompleted;
+        
+        public event Replicate_Mobile_AuditCompletedEventHandler Replicate_Mobile_AuditCompleted;
+        
+        public event Active_Shooter_ResponseCompletedEventHandler Active_Shooter_ResponseCompleted;
+        
+        public event App_Safe_Entry_1_0CompletedEventHandler App_Safe_Entry_1_0Completed;
+        
+        public event App_Check_Open_Timer_ExpiredCompletedEventHandler App_Check_Open_Timer_ExpiredCompleted;
+        
+        public event App_DiagnosticErrorTrackCompletedEventHandler App_DiagnosticErrorTrackCompleted;
+        
+        public event Timer_Expire_WarningMessageCompletedEventHandler Timer_Expire_WarningMessageCompleted;
+        
+        public event SendMultiTextCompletedEventHandler SendMultiTextCompleted;
+        
+        public event SaveErrorLogEntryCompletedEventHandler SaveErrorLogEntryCompleted;
+        
+        public event LogRetryInstancesCompletedEventHandler LogRetryInstancesCompleted;
+        
+        public event AddEntryToGeneralErrorLogCompletedEventHandler AddEntryToGeneralErrorLogCompleted;
+        
+        public event App_Get_Branch_Status_Cloud_1_3_oldCompletedEventHandler App_Get_Branch_Status_Cloud_1_3_oldCompleted;
+        
+        public event App_Get_Branch_Status_Cloud_1_4CompletedEventHandler App_Get_Branch_Status_Cloud_1_4Completed;
+        
+        public event App_Get_Branch_Status_Cloud_1_3CompletedEventHandler App_Get_Branch_Status_Cloud_1_3Completed;
+        
+        public event App_Get_Branch_Status_Cloud_1_5CompletedEventHandler App_Get_Branch_Status_Cloud_1_5Completed;
+        
+        public event App_Get_Branch_Status_Cloud_1_6CompletedEventHandler App_Get_Branch_Status_Cloud_1_6Completed;
+        
+        public event App_Get_Branch_Status_Cloud_1_7CompletedEventHandler App_Get_Branch_Status_Cloud_1_7Completed;
+        
+        public event App_Get_Branch_Status_Cloud_1_8CompletedEventHandler App_Get_Branch_Status_Cloud_1_8Completed;
+        
+        public event GetWordForPanicCompletedEventHandler GetWordForPanicCompleted;
+        
+        public event App_Get_AS_StatusCompletedEventHandler App_Get_AS_StatusCompleted;
+        
+        public event App_CheckForSOPEveryEntry_1_0CompletedEventHandler App_CheckForSOPEveryEntry_1_0Completed;
+        
+        public event App_CompleteSOPEveryEntry_1_0CompletedEventHandler App_CompleteSOPEveryEntry_1_0Completed;
+        
+        public event App_Panic_1_0CompletedEventHandler App_Panic_1_0Completed;
+        
+        public event App_Panic_1_1CompletedEventHandler App_Panic_1_1Completed;
+        
+        public event App_Out_Of_Range_1_0CompletedEventHandler App_Out_Of_Range_1_0Completed;
+        
+        public event App_Get_Branch_Status_Cloud_testCompletedEventHandler App_Get_Branch_Status_Cloud_testCompleted;
+        
+        public event App_Get_Branch_Status_Cloud_XCompletedEventHandler App_Get_Branch_Status_Cloud_XCompleted;
+        
+        public event Jack_Test_FunctionCompletedEventHandler Jack_Test_FunctionCompleted;
+        
+        public event App_Report_Branch_StatusCompletedEventHandler App_Report_Branch_StatusCompleted;
+        
+        public event App_Report_Branch_Status_1_0CompletedEventHandler App_Report_Branch_Status_1_0Completed;
+        
+        public event App_Report_Branch_Status_1_1CompletedEventHandler App_Report_Branch_Status_1_1Completed;
+        
+        public event App_Report_Branch_Status_1_2CompletedEventHandler App_Report_Branch_Status_1_2Completed;
+        
+        public event App_Report_Branch_Status_1_3CompletedEventHandler App_Report_Branch_Status_1_3Completed;
+        
+        public event App_Send_Clear_CodeCompletedEventHandler App_Send_Clear_CodeCompleted;
+        
+        public event App_Send_Clear_Code_1_1CompletedEventHandler App_Send_Clear_Code_1_1Completed;
+        
+        public event App_Send_Clear_Code_ASCompletedEventHandler App_Send_Clear_Code_ASCompleted;
+        
+        public event App_Send_Clear_Code_WebUserCompletedEventHandler App_Send_Clear_Code_WebUserCompleted;
+        
+        public event CheckInProcess_OpenOrCloseCompletedEventHandler CheckInProcess_OpenOrCloseCompleted;
+        
+        public event App_Send_Clear_Code_1_2CompletedEventHandler App_Send_Clear_Code_1_2Completed;
+        
+        public event App_Send_Clear_Code_TestCompletedEventHandler App_Send_Clear_Code_TestCompleted;
+        
+        public event App_Begin_CloseCompletedEventHandler App_Begin_CloseCompleted;
+        
+        public event App_Begin_Close_1_1CompletedEventHandler App_Begin_Close_1_1Completed;
+        
+        public event App_Begin_Close_1_2CompletedEventHandler App_Begin_Close_1_2Completed;
+        
+        public event App_Check_Clear_CodeCompletedEventHandler App_Check_Clear_CodeCompleted;
+        
+        public event App_RE_Check_Clear_CodeCompletedEventHandler App_RE_Check_Clear_CodeCompleted;
+        
+        public event App_RE_Check_Clear_Code_1_0CompletedEventHandler App_RE_Check_Clear_Code_1_0Completed;
+        
+        public event App_CA_Check_Clear_Code_1_0CompletedEventHandler App_CA_Check_Clear_Code_1_0Completed;
+        
+        public event App_Complete_Safe_ExitCompletedEventHandler App_Complete_Safe_ExitCompleted;
+        
+        public event App_Complete_Safe_Exit_CloudCompletedEventHandler App_Complete_Safe_Exit_CloudCompleted;
+        
+        public event App_Complete_Safe_Exit_Cloud_1_0CompletedEventHandler App_Complete_Safe_Exit_Cloud_1_0Completed;
+        
+        public event App_Complete_Safe_Exit_Cloud_1_1CompletedEventHandler App_Complete_Safe_Exit_Cloud_1_1Completed;
+        
+        public event App_Complete_Safe_Exit_Cloud_1_2CompletedEventHandler App_Complete_Safe_Exit_Cloud_1_2Completed;
+        
+        public event App_Complete_Safe_Exit_Cloud_1_3CompletedEventHandler App_Complete_Safe_Exit_Cloud_1_3Completed;
+        
+        public event App_Complete_Safe_Exit_Cloud_1_4CompletedEventHandler App_Complete_Safe_Exit_Cloud_1_4Completed;
+        
+        public event App_Complete_Safe_Exit_Cloud_1_5CompletedEventHandler App_Complete_Safe_Exit_Cloud_1_5Completed;
+        
+        public event App_Complete_Safe_Exit_Text_1_0CompletedEventHandler App_Complete_Safe_Exit_Text_1_0Completed;
+        
+        public event App_Complete_Close_1_0CompletedEventHandler App_Complete_Close_1_0Completed;
+        
+        public event App_Complete_Close_1_1CompletedEventHandler App_Complete_Close_1_1Completed;
+        
+        public event App_Complete_Safe_Exit_Cloud_testCompletedEventHandler App_Complete_Safe_Exit_Cloud_testCompleted;
+        
+        public event App_ExitCompletedEventHandler App_ExitCompleted;
+        
+        public event App_Exit_1_1CompletedEventHandler App_Exit_1_1Completed;
+        
+        public event App_Exit_1_2CompletedEventHandler App_Exit_1_2Completed;
+        
+        public event App_Safe_ExitCompletedEventHandler App_Safe_ExitCompleted;
+        
+        public event App_Safe_Exit_1_1CompletedEventHandler App_Safe_Exit_1_1Completed;
+        
+        public event App_Safe_Exit_1_2CompletedEventHandler App_Safe_Exit_1_2Completed;
+        
+        public event App_Safe_Exit_Text_1_0CompletedEventHandler App_Safe_Exit_Text_1_0Completed;
+        
+        public event App_RE_Safe_ExitCompletedEventHandler App_RE_Safe_ExitCompleted;
+        
+        public event App_RE_Safe_Exit_1_0CompletedEventHandler App_RE_Safe_Exit_1_0Completed;
+        
+        public event App_RE_Safe_Exit_1_1CompletedEventHandler App_RE_Safe_Exit_1_1Completed;
+        
+        public event App_CA_NDStep1_1_0CompletedEventHandler App_CA_NDStep1_1_0Completed;
+        
+        public event App_RE_Safe_Exit_1_2CompletedEventHandler App_RE_Safe_Exit_1_2Completed;
+        
+        public event App_CA_Safe_Exit_1_0CompletedEventHandler App_CA_Safe_Exit_1_0Completed;
+        
+        public event App_CA_Safe_Exit_1_1CompletedEventHandler App_CA_Safe_Exit_1_1Completed;
+        
+        public event App_CA_Safe_Exit_1_2CompletedEventHandler App_CA_Safe_Exit_1_2Completed;
+        
+        public event App_CA_Safe_Exit_1_3CompletedEventHandler App_CA_Safe_Exit_1_3Completed;
+        
+        public event App_CA_Safe_Entrance_1_0CompletedEventHandler App_CA_Safe_Entrance_1_0Completed;
+        
+        public event App_CA_Safe_Entrance_1_1CompletedEventHandler App_CA_Safe_Entrance_1_1Completed;
+        
         /// <remarks/>
         public event App_CA_Safe_Entrance_1_2CompletedEventHandler App_CA_Safe_Entrance_1_2Completed;
         
@@ -305,371 +521,5 @@ namespace RALNONO.JalreZa {
         
         /// <remarks/>
         public event App_Get_Branch_Status_Cloud_1_2CompletedEventHandler App_Get_Branch_Status_Cloud_1_2Completed;
-        
-        /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/App_CA_Close_ExitOREntrance_1_0", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public string App_CA_Close_ExitOREntrance_1_0(string key, string Branch, string clearcode) {
-            object[] results = this.Invoke("App_CA_Close_ExitOREntrance_1_0", new object[] {
-                        key,
-                        Branch,
-                        clearcode});
-            return ((string)(results[0]));
-        }
-        
-        /// <remarks/>
-        public void App_CA_Close_ExitOREntrance_1_0Async(string key, string Branch, string clearcode) {
-            this.App_CA_Close_ExitOREntrance_1_0Async(key, Branch, clearcode, null);
-        }
-        
-        /// <remarks/>
-        public void App_CA_Close_ExitOREntrance_1_0Async(string key, string Branch, string clearcode, object userState) {
-            if ((this.App_CA_Close_ExitOREntrance_1_0OperationCompleted == null)) {
-                this.App_CA_Close_ExitOREntrance_1_0OperationCompleted = new System.Threading.SendOrPostCallback(this.OnApp_CA_Close_ExitOREntrance_1_0OperationCompleted);
-            }
-            this.InvokeAsync("App_CA_Close_ExitOREntrance_1_0", new object[] {
-                        key,
-                        Branch,
-                        clearcode}, this.App_CA_Close_ExitOREntrance_1_0OperationCompleted, userState);
-        }
-        
-        private void OnApp_CA_Close_ExitOREntrance_1_0OperationCompleted(object arg) {
-            if ((this.App_CA_Close_ExitOREntrance_1_0Completed != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.App_CA_Close_ExitOREntrance_1_0Completed(this, new App_CA_Close_ExitOREntrance_1_0CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
-        }
-        
-        /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/App_CA_Close_ExitOREntrance_1_1", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public string App_CA_Close_ExitOREntrance_1_1(string key, string clearcode, decimal latitude, decimal longitude, int gps_accuracy) {
-            object[] results = this.Invoke("App_CA_Close_ExitOREntrance_1_1", new object[] {
-                        key,
-                        clearcode,
-                        latitude,
-                        longitude,
-                        gps_accuracy});
-            return ((string)(results[0]));
-        }
-        
-        /// <remarks/>
-        public void App_CA_Close_ExitOREntrance_1_1Async(string key, string clearcode, decimal latitude, decimal longitude, int gps_accuracy) {
-            this.App_CA_Close_ExitOREntrance_1_1Async(key, clearcode, latitude, longitude, gps_accuracy, null);
-        }
-        
-        /// <remarks/>
-        public void App_CA_Close_ExitOREntrance_1_1Async(string key, string clearcode, decimal latitude, decimal longitude, int gps_accuracy, object userState) {
-            if ((this.App_CA_Close_ExitOREntrance_1_1OperationCompleted == null)) {
-                this.App_CA_Close_ExitOREntrance_1_1OperationCompleted = new System.Threading.SendOrPostCallback(this.OnApp_CA_Close_ExitOREntrance_1_1OperationCompleted);
-            }
-            this.InvokeAsync("App_CA_Close_ExitOREntrance_1_1", new object[] {
-                        key,
-                        clearcode,
-                        latitude,
-                        longitude,
-                        gps_accuracy}, this.App_CA_Close_ExitOREntrance_1_1OperationCompleted, userState);
-        }
-        
-        private void OnApp_CA_Close_ExitOREntrance_1_1OperationCompleted(object arg) {
-            if ((this.App_CA_Close_ExitOREntrance_1_1Completed != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.App_CA_Close_ExitOREntrance_1_1Completed(this, new App_CA_Close_ExitOREntrance_1_1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
-        }
-        
-        /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/App_CA_Close_ExitOREntrance_1_2", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public string App_CA_Close_ExitOREntrance_1_2(string key, string clearcode, decimal latitude, decimal longitude, int gps_accuracy, string networkName, string networkType, string networkQuality) {
-            object[] results = this.Invoke("App_CA_Close_ExitOREntrance_1_2", new object[] {
-                        key,
-                        clearcode,
-                        latitude,
-                        longitude,
-                        gps_accuracy,
-                        networkName,
-                        networkType,
-                        networkQuality});
-            return ((string)(results[0]));
-        }
-        
-        /// <remarks/>
-        public void App_CA_Close_ExitOREntrance_1_2Async(string key, string clearcode, decimal latitude, decimal longitude, int gps_accuracy, string networkName, string networkType, string networkQuality) {
-            this.App_CA_Close_ExitOREntrance_1_2Async(key, clearcode, latitude, longitude, gps_accuracy, networkName, networkType, networkQuality, null);
-        }
-        
-        /// <remarks/>
-        public void App_CA_Close_ExitOREntrance_1_2Async(string key, string clearcode, decimal latitude, decimal longitude, int gps_accuracy, string networkName, string networkType, string networkQuality, object userState) {
-            if ((this.App_CA_Close_ExitOREntrance_1_2OperationCompleted == null)) {
-                this.App_CA_Close_ExitOREntrance_1_2OperationCompleted = new System.Threading.SendOrPostCallback(this.OnApp_CA_Close_ExitOREntrance_1_2OperationCompleted);
-            }
-            this.InvokeAsync("App_CA_Close_ExitOREntrance_1_2", new object[] {
-                        key,
-                        clearcode,
-                        latitude,
-                        longitude,
-                        gps_accuracy,
-                        networkName,
-                        networkType,
-                        networkQuality}, this.App_CA_Close_ExitOREntrance_1_2OperationCompleted, userState);
-        }
-        
-        private void OnApp_CA_Close_ExitOREntrance_1_2OperationCompleted(object arg) {
-            if ((this.App_CA_Close_ExitOREntrance_1_2Completed != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.App_CA_Close_ExitOREntrance_1_2Completed(this, new App_CA_Close_ExitOREntrance_1_2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
-        }
-        
-        /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/App_CA_Close_ExitOREntrance_1_3", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public string App_CA_Close_ExitOREntrance_1_3(string key, string clearcode, decimal latitude, decimal longitude, int gps_accuracy, string networkName, string networkType, string networkQuality, string Branch) {
-            object[] results = this.Invoke("App_CA_Close_ExitOREntrance_1_3", new object[] {
-                        key,
-                        clearcode,
-                        latitude,
-                        longitude,
-                        gps_accuracy,
-                        networkName,
-                        networkType,
-                        networkQuality,
-                        Branch});
-            return ((string)(results[0]));
-        }
-        
-        /// <remarks/>
-        public void App_CA_Close_ExitOREntrance_1_3Async(string key, string clearcode, decimal latitude, decimal longitude, int gps_accuracy, string networkName, string networkType, string networkQuality, string Branch) {
-            this.App_CA_Close_ExitOREntrance_1_3Async(key, clearcode, latitude, longitude, gps_accuracy, networkName, networkType, networkQuality, Branch, null);
-        }
-        
-        /// <remarks/>
-        public void App_CA_Close_ExitOREntrance_1_3Async(string key, string clearcode, decimal latitude, decimal longitude, int gps_accuracy, string networkName, string networkType, string networkQuality, string Branch, object userState) {
-            if ((this.App_CA_Close_ExitOREntrance_1_3OperationCompleted == null)) {
-                this.App_CA_Close_ExitOREntrance_1_3OperationCompleted = new System.Threading.SendOrPostCallback(this.OnApp_CA_Close_ExitOREntrance_1_3OperationCompleted);
-            }
-            this.InvokeAsync("App_CA_Close_ExitOREntrance_1_3", new object[] {
-                        key,
-                        clearcode,
-                        latitude,
-                        longitude,
-                        gps_accuracy,
-                        networkName,
-                        networkType,
-                        networkQuality,
-                        Branch}, this.App_CA_Close_ExitOREntrance_1_3OperationCompleted, userState);
-        }
-        
-        private void OnApp_CA_Close_ExitOREntrance_1_3OperationCompleted(object arg) {
-            if ((this.App_CA_Close_ExitOREntrance_1_3Completed != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.App_CA_Close_ExitOREntrance_1_3Completed(this, new App_CA_Close_ExitOREntrance_1_3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
-        }
-        
-        /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/App_CA_Close_ExitOREntrance_1_4", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public string App_CA_Close_ExitOREntrance_1_4(string key, string clearcode, decimal latitude, decimal longitude, int gps_accuracy, string networkName, string networkType, string networkQuality, string Branch) {
-            object[] results = this.Invoke("App_CA_Close_ExitOREntrance_1_4", new object[] {
-                        key,
-                        clearcode,
-                        latitude,
-                        longitude,
-                        gps_accuracy,
-                        networkName,
-                        networkType,
-                        networkQuality,
-                        Branch});
-            return ((string)(results[0]));
-        }
-        
-        /// <remarks/>
-        public void App_CA_Close_ExitOREntrance_1_4Async(string key, string clearcode, decimal latitude, decimal longitude, int gps_accuracy, string networkName, string networkType, string networkQuality, string Branch) {
-            this.App_CA_Close_ExitOREntrance_1_4Async(key, clearcode, latitude, longitude, gps_accuracy, networkName, networkType, networkQuality, Branch, null);
-        }
-        
-        /// <remarks/>
-        public void App_CA_Close_ExitOREntrance_1_4Async(string key, string clearcode, decimal latitude, decimal longitude, int gps_accuracy, string networkName, string networkType, string networkQuality, string Branch, object userState) {
-            if ((this.App_CA_Close_ExitOREntrance_1_4OperationCompleted == null)) {
-                this.App_CA_Close_ExitOREntrance_1_4OperationCompleted = new System.Threading.SendOrPostCallback(this.OnApp_CA_Close_ExitOREntrance_1_4OperationCompleted);
-            }
-            this.InvokeAsync("App_CA_Close_ExitOREntrance_1_4", new object[] {
-                        key,
-                        clearcode,
-                        latitude,
-                        longitude,
-                        gps_accuracy,
-                        networkName,
-                        networkType,
-                        networkQuality,
-                        Branch}, this.App_CA_Close_ExitOREntrance_1_4OperationCompleted, userState);
-        }
-        
-        private void OnApp_CA_Close_ExitOREntrance_1_4OperationCompleted(object arg) {
-            if ((this.App_CA_Close_ExitOREntrance_1_4Completed != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.App_CA_Close_ExitOREntrance_1_4Completed(this, new App_CA_Close_ExitOREntrance_1_4CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
-        }
-        
-        /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/App_RE_Extend_Exit", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public string App_RE_Extend_Exit(string key, string Branch, string clearcode, int minutes) {
-            object[] results = this.Invoke("App_RE_Extend_Exit", new object[] {
-                        key,
-                        Branch,
-                        clearcode,
-                        minutes});
-            return ((string)(results[0]));
-        }
-        
-        /// <remarks/>
-        public void App_RE_Extend_ExitAsync(string key, string Branch, string clearcode, int minutes) {
-            this.App_RE_Extend_ExitAsync(key, Branch, clearcode, minutes, null);
-        }
-        
-        /// <remarks/>
-        public void App_RE_Extend_ExitAsync(string key, string Branch, string clearcode, int minutes, object userState) {
-            if ((this.App_RE_Extend_ExitOperationCompleted == null)) {
-                this.App_RE_Extend_ExitOperationCompleted = new System.Threading.SendOrPostCallback(this.OnApp_RE_Extend_ExitOperationCompleted);
-            }
-            this.InvokeAsync("App_RE_Extend_Exit", new object[] {
-                        key,
-                        Branch,
-                        clearcode,
-                        minutes}, this.App_RE_Extend_ExitOperationCompleted, userState);
-        }
-        
-        private void OnApp_RE_Extend_ExitOperationCompleted(object arg) {
-            if ((this.App_RE_Extend_ExitCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.App_RE_Extend_ExitCompleted(this, new App_RE_Extend_ExitCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
-        }
-        
-        /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/App_RE_Extend_Showing_1_0", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public string App_RE_Extend_Showing_1_0(string key, string Branch, string clearcode, int minutes) {
-            object[] results = this.Invoke("App_RE_Extend_Showing_1_0", new object[] {
-                        key,
-                        Branch,
-                        clearcode,
-                        minutes});
-            return ((string)(results[0]));
-        }
-        
-        /// <remarks/>
-        public void App_RE_Extend_Showing_1_0Async(string key, string Branch, string clearcode, int minutes) {
-            this.App_RE_Extend_Showing_1_0Async(key, Branch, clearcode, minutes, null);
-        }
-        
-        /// <remarks/>
-        public void App_RE_Extend_Showing_1_0Async(string key, string Branch, string clearcode, int minutes, object userState) {
-            if ((this.App_RE_Extend_Showing_1_0OperationCompleted == null)) {
-                this.App_RE_Extend_Showing_1_0OperationCompleted = new System.Threading.SendOrPostCallback(this.OnApp_RE_Extend_Showing_1_0OperationCompleted);
-            }
-            this.InvokeAsync("App_RE_Extend_Showing_1_0", new object[] {
-                        key,
-                        Branch,
-                        clearcode,
-                        minutes}, this.App_RE_Extend_Showing_1_0OperationCompleted, userState);
-        }
-        
-        private void OnApp_RE_Extend_Showing_1_0OperationCompleted(object arg) {
-            if ((this.App_RE_Extend_Showing_1_0Completed != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.App_RE_Extend_Showing_1_0Completed(this, new App_RE_Extend_Showing_1_0CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
-        }
-        
-        /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/App_RE_Extend_Showing_1_1", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public string App_RE_Extend_Showing_1_1(string key, string Branch, string clearcode, int minutes) {
-            object[] results = this.Invoke("App_RE_Extend_Showing_1_1", new object[] {
-                        key,
-                        Branch,
-                        clearcode,
-                        minutes});
-            return ((string)(results[0]));
-        }
-        
-        /// <remarks/>
-        public void App_RE_Extend_Showing_1_1Async(string key, string Branch, string clearcode, int minutes) {
-            this.App_RE_Extend_Showing_1_1Async(key, Branch, clearcode, minutes, null);
-        }
-        
-        /// <remarks/>
-        public void App_RE_Extend_Showing_1_1Async(string key, string Branch, string clearcode, int minutes, object userState) {
-            if ((this.App_RE_Extend_Showing_1_1OperationCompleted == null)) {
-                this.App_RE_Extend_Showing_1_1OperationCompleted = new System.Threading.SendOrPostCallback(this.OnApp_RE_Extend_Showing_1_1OperationCompleted);
-            }
-            this.InvokeAsync("App_RE_Extend_Showing_1_1", new object[] {
-                        key,
-                        Branch,
-                        clearcode,
-                        minutes}, this.App_RE_Extend_Showing_1_1OperationCompleted, userState);
-        }
-        
-        private void OnApp_RE_Extend_Showing_1_1OperationCompleted(object arg) {
-            if ((this.App_RE_Extend_Showing_1_1Completed != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.App_RE_Extend_Showing_1_1Completed(this, new App_RE_Extend_Showing_1_1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
-        }
-        
-        /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/App_RE_Showing_Remainder_1_0", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public string App_RE_Showing_Remainder_1_0(string key) {
-            object[] results = this.Invoke("App_RE_Showing_Remainder_1_0", new object[] {
-                        key});
-            return ((string)(results[0]));
-        }
-        
-        /// <remarks/>
-        public void App_RE_Showing_Remainder_1_0Async(string key) {
-            this.App_RE_Showing_Remainder_1_0Async(key, null);
-        }
-        
-        /// <remarks/>
-        public void App_RE_Showing_Remainder_1_0Async(string key, object userState) {
-            if ((this.App_RE_Showing_Remainder_1_0OperationCompleted == null)) {
-                this.App_RE_Showing_Remainder_1_0OperationCompleted = new System.Threading.SendOrPostCallback(this.OnApp_RE_Showing_Remainder_1_0OperationCompleted);
-            }
-            this.InvokeAsync("App_RE_Showing_Remainder_1_0", new object[] {
-                        key}, this.App_RE_Showing_Remainder_1_0OperationCompleted, userState);
-        }
-        
-        private void OnApp_RE_Showing_Remainder_1_0OperationCompleted(object arg) {
-            if ((this.App_RE_Showing_Remainder_1_0Completed != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.App_RE_Showing_Remainder_1_0Completed(this, new App_RE_Showing_Remainder_1_0CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
-        }
-        
-        /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/App_RE_Showing_Remainder_1_1", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public string App_RE_Showing_Remainder_1_1(string key) {
-            object[] results = this.Invoke("App_RE_Showing_Remainder_1_1", new object[] {
-                        key});
-            return ((string)(results[0]));
-        }
-        
-        /// <remarks/>
-        public void App_RE_Showing_Remainder_1_1Async(string key) {
-            this.App_RE_Showing_Remainder_1_1Async(key, null);
-        }
-        
-        /// <remarks/>
-        public void App_RE_Showing_Remainder_1_1Async(string key, object userState) {
-            if ((this.App_RE_Showing_Remainder_1_1OperationCompleted == null)) {
-                this.App_RE_Showing_Remainder_1_1OperationCompleted = new System.Threading.SendOrPostCallback(this.OnApp_RE_Showing_Remainder_1_1OperationCompleted);
-            }
-            this.InvokeAsync("App_RE_Showing_Remainder_1_1", new object[] {
-                        key}, this.App_RE_Showing_Remainder_1_1OperationCompleted, userState);
-        }
-        
-        private void OnApp_RE_Showing_Remainder_1_1OperationCompleted(object arg) {
-            if ((this.App_RE_Showing_Remainder_1_1Completed != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.App_RE_Showing_Remainder_1_1Completed(this, new App_RE_Showing_Remainder_1_1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
-        }
     }
 }

@@ -486,5 +486,371 @@ namespace RALNONO.JalreZa {
                         clearcode});
             return ((string)(results[0]));
         }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/App_CA_Close_ExitOREntrance_1_0", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string App_CA_Close_ExitOREntrance_1_0(string key, string Branch, string clearcode) {
+            object[] results = this.Invoke("App_CA_Close_ExitOREntrance_1_0", new object[] {
+                        key,
+                        Branch,
+                        clearcode});
+            return ((string)(results[0]));
+        }
+        
+        /// <remarks/>
+        public void App_CA_Close_ExitOREntrance_1_0Async(string key, string Branch, string clearcode) {
+            this.App_CA_Close_ExitOREntrance_1_0Async(key, Branch, clearcode, null);
+        }
+        
+        /// <remarks/>
+        public void App_CA_Close_ExitOREntrance_1_0Async(string key, string Branch, string clearcode, object userState) {
+            if ((this.App_CA_Close_ExitOREntrance_1_0OperationCompleted == null)) {
+                this.App_CA_Close_ExitOREntrance_1_0OperationCompleted = new System.Threading.SendOrPostCallback(this.OnApp_CA_Close_ExitOREntrance_1_0OperationCompleted);
+            }
+            this.InvokeAsync("App_CA_Close_ExitOREntrance_1_0", new object[] {
+                        key,
+                        Branch,
+                        clearcode}, this.App_CA_Close_ExitOREntrance_1_0OperationCompleted, userState);
+        }
+        
+        private void OnApp_CA_Close_ExitOREntrance_1_0OperationCompleted(object arg) {
+            if ((this.App_CA_Close_ExitOREntrance_1_0Completed != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.App_CA_Close_ExitOREntrance_1_0Completed(this, new App_CA_Close_ExitOREntrance_1_0CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/App_CA_Close_ExitOREntrance_1_1", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string App_CA_Close_ExitOREntrance_1_1(string key, string clearcode, decimal latitude, decimal longitude, int gps_accuracy) {
+            object[] results = this.Invoke("App_CA_Close_ExitOREntrance_1_1", new object[] {
+                        key,
+                        clearcode,
+                        latitude,
+                        longitude,
+                        gps_accuracy});
+            return ((string)(results[0]));
+        }
+        
+        /// <remarks/>
+        public void App_CA_Close_ExitOREntrance_1_1Async(string key, string clearcode, decimal latitude, decimal longitude, int gps_accuracy) {
+            this.App_CA_Close_ExitOREntrance_1_1Async(key, clearcode, latitude, longitude, gps_accuracy, null);
+        }
+        
+        /// <remarks/>
+        public void App_CA_Close_ExitOREntrance_1_1Async(string key, string clearcode, decimal latitude, decimal longitude, int gps_accuracy, object userState) {
+            if ((this.App_CA_Close_ExitOREntrance_1_1OperationCompleted == null)) {
+                this.App_CA_Close_ExitOREntrance_1_1OperationCompleted = new System.Threading.SendOrPostCallback(this.OnApp_CA_Close_ExitOREntrance_1_1OperationCompleted);
+            }
+            this.InvokeAsync("App_CA_Close_ExitOREntrance_1_1", new object[] {
+                        key,
+                        clearcode,
+                        latitude,
+                        longitude,
+                        gps_accuracy}, this.App_CA_Close_ExitOREntrance_1_1OperationCompleted, userState);
+        }
+        
+        private void OnApp_CA_Close_ExitOREntrance_1_1OperationCompleted(object arg) {
+            if ((this.App_CA_Close_ExitOREntrance_1_1Completed != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.App_CA_Close_ExitOREntrance_1_1Completed(this, new App_CA_Close_ExitOREntrance_1_1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/App_CA_Close_ExitOREntrance_1_2", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string App_CA_Close_ExitOREntrance_1_2(string key, string clearcode, decimal latitude, decimal longitude, int gps_accuracy, string networkName, string networkType, string networkQuality) {
+            object[] results = this.Invoke("App_CA_Close_ExitOREntrance_1_2", new object[] {
+                        key,
+                        clearcode,
+                        latitude,
+                        longitude,
+                        gps_accuracy,
+                        networkName,
+                        networkType,
+                        networkQuality});
+            return ((string)(results[0]));
+        }
+        
+        /// <remarks/>
+        public void App_CA_Close_ExitOREntrance_1_2Async(string key, string clearcode, decimal latitude, decimal longitude, int gps_accuracy, string networkName, string networkType, string networkQuality) {
+            this.App_CA_Close_ExitOREntrance_1_2Async(key, clearcode, latitude, longitude, gps_accuracy, networkName, networkType, networkQuality, null);
+        }
+        
+        /// <remarks/>
+        public void App_CA_Close_ExitOREntrance_1_2Async(string key, string clearcode, decimal latitude, decimal longitude, int gps_accuracy, string networkName, string networkType, string networkQuality, object userState) {
+            if ((this.App_CA_Close_ExitOREntrance_1_2OperationCompleted == null)) {
+                this.App_CA_Close_ExitOREntrance_1_2OperationCompleted = new System.Threading.SendOrPostCallback(this.OnApp_CA_Close_ExitOREntrance_1_2OperationCompleted);
+            }
+            this.InvokeAsync("App_CA_Close_ExitOREntrance_1_2", new object[] {
+                        key,
+                        clearcode,
+                        latitude,
+                        longitude,
+                        gps_accuracy,
+                        networkName,
+                        networkType,
+                        networkQuality}, this.App_CA_Close_ExitOREntrance_1_2OperationCompleted, userState);
+        }
+        
+        private void OnApp_CA_Close_ExitOREntrance_1_2OperationCompleted(object arg) {
+            if ((this.App_CA_Close_ExitOREntrance_1_2Completed != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.App_CA_Close_ExitOREntrance_1_2Completed(this, new App_CA_Close_ExitOREntrance_1_2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/App_CA_Close_ExitOREntrance_1_3", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string App_CA_Close_ExitOREntrance_1_3(string key, string clearcode, decimal latitude, decimal longitude, int gps_accuracy, string networkName, string networkType, string networkQuality, string Branch) {
+            object[] results = this.Invoke("App_CA_Close_ExitOREntrance_1_3", new object[] {
+                        key,
+                        clearcode,
+                        latitude,
+                        longitude,
+                        gps_accuracy,
+                        networkName,
+                        networkType,
+                        networkQuality,
+                        Branch});
+            return ((string)(results[0]));
+        }
+        
+        /// <remarks/>
+        public void App_CA_Close_ExitOREntrance_1_3Async(string key, string clearcode, decimal latitude, decimal longitude, int gps_accuracy, string networkName, string networkType, string networkQuality, string Branch) {
+            this.App_CA_Close_ExitOREntrance_1_3Async(key, clearcode, latitude, longitude, gps_accuracy, networkName, networkType, networkQuality, Branch, null);
+        }
+        
+        /// <remarks/>
+        public void App_CA_Close_ExitOREntrance_1_3Async(string key, string clearcode, decimal latitude, decimal longitude, int gps_accuracy, string networkName, string networkType, string networkQuality, string Branch, object userState) {
+            if ((this.App_CA_Close_ExitOREntrance_1_3OperationCompleted == null)) {
+                this.App_CA_Close_ExitOREntrance_1_3OperationCompleted = new System.Threading.SendOrPostCallback(this.OnApp_CA_Close_ExitOREntrance_1_3OperationCompleted);
+            }
+            this.InvokeAsync("App_CA_Close_ExitOREntrance_1_3", new object[] {
+                        key,
+                        clearcode,
+                        latitude,
+                        longitude,
+                        gps_accuracy,
+                        networkName,
+                        networkType,
+                        networkQuality,
+                        Branch}, this.App_CA_Close_ExitOREntrance_1_3OperationCompleted, userState);
+        }
+        
+        private void OnApp_CA_Close_ExitOREntrance_1_3OperationCompleted(object arg) {
+            if ((this.App_CA_Close_ExitOREntrance_1_3Completed != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.App_CA_Close_ExitOREntrance_1_3Completed(this, new App_CA_Close_ExitOREntrance_1_3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/App_CA_Close_ExitOREntrance_1_4", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string App_CA_Close_ExitOREntrance_1_4(string key, string clearcode, decimal latitude, decimal longitude, int gps_accuracy, string networkName, string networkType, string networkQuality, string Branch) {
+            object[] results = this.Invoke("App_CA_Close_ExitOREntrance_1_4", new object[] {
+                        key,
+                        clearcode,
+                        latitude,
+                        longitude,
+                        gps_accuracy,
+                        networkName,
+                        networkType,
+                        networkQuality,
+                        Branch});
+            return ((string)(results[0]));
+        }
+        
+        /// <remarks/>
+        public void App_CA_Close_ExitOREntrance_1_4Async(string key, string clearcode, decimal latitude, decimal longitude, int gps_accuracy, string networkName, string networkType, string networkQuality, string Branch) {
+            this.App_CA_Close_ExitOREntrance_1_4Async(key, clearcode, latitude, longitude, gps_accuracy, networkName, networkType, networkQuality, Branch, null);
+        }
+        
+        /// <remarks/>
+        public void App_CA_Close_ExitOREntrance_1_4Async(string key, string clearcode, decimal latitude, decimal longitude, int gps_accuracy, string networkName, string networkType, string networkQuality, string Branch, object userState) {
+            if ((this.App_CA_Close_ExitOREntrance_1_4OperationCompleted == null)) {
+                this.App_CA_Close_ExitOREntrance_1_4OperationCompleted = new System.Threading.SendOrPostCallback(this.OnApp_CA_Close_ExitOREntrance_1_4OperationCompleted);
+            }
+            this.InvokeAsync("App_CA_Close_ExitOREntrance_1_4", new object[] {
+                        key,
+                        clearcode,
+                        latitude,
+                        longitude,
+                        gps_accuracy,
+                        networkName,
+                        networkType,
+                        networkQuality,
+                        Branch}, this.App_CA_Close_ExitOREntrance_1_4OperationCompleted, userState);
+        }
+        
+        private void OnApp_CA_Close_ExitOREntrance_1_4OperationCompleted(object arg) {
+            if ((this.App_CA_Close_ExitOREntrance_1_4Completed != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.App_CA_Close_ExitOREntrance_1_4Completed(this, new App_CA_Close_ExitOREntrance_1_4CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/App_RE_Extend_Exit", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string App_RE_Extend_Exit(string key, string Branch, string clearcode, int minutes) {
+            object[] results = this.Invoke("App_RE_Extend_Exit", new object[] {
+                        key,
+                        Branch,
+                        clearcode,
+                        minutes});
+            return ((string)(results[0]));
+        }
+        
+        /// <remarks/>
+        public void App_RE_Extend_ExitAsync(string key, string Branch, string clearcode, int minutes) {
+            this.App_RE_Extend_ExitAsync(key, Branch, clearcode, minutes, null);
+        }
+        
+        /// <remarks/>
+        public void App_RE_Extend_ExitAsync(string key, string Branch, string clearcode, int minutes, object userState) {
+            if ((this.App_RE_Extend_ExitOperationCompleted == null)) {
+                this.App_RE_Extend_ExitOperationCompleted = new System.Threading.SendOrPostCallback(this.OnApp_RE_Extend_ExitOperationCompleted);
+            }
+            this.InvokeAsync("App_RE_Extend_Exit", new object[] {
+                        key,
+                        Branch,
+                        clearcode,
+                        minutes}, this.App_RE_Extend_ExitOperationCompleted, userState);
+        }
+        
+        private void OnApp_RE_Extend_ExitOperationCompleted(object arg) {
+            if ((this.App_RE_Extend_ExitCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.App_RE_Extend_ExitCompleted(this, new App_RE_Extend_ExitCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/App_RE_Extend_Showing_1_0", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string App_RE_Extend_Showing_1_0(string key, string Branch, string clearcode, int minutes) {
+            object[] results = this.Invoke("App_RE_Extend_Showing_1_0", new object[] {
+                        key,
+                        Branch,
+                        clearcode,
+                        minutes});
+            return ((string)(results[0]));
+        }
+        
+        /// <remarks/>
+        public void App_RE_Extend_Showing_1_0Async(string key, string Branch, string clearcode, int minutes) {
+            this.App_RE_Extend_Showing_1_0Async(key, Branch, clearcode, minutes, null);
+        }
+        
+        /// <remarks/>
+        public void App_RE_Extend_Showing_1_0Async(string key, string Branch, string clearcode, int minutes, object userState) {
+            if ((this.App_RE_Extend_Showing_1_0OperationCompleted == null)) {
+                this.App_RE_Extend_Showing_1_0OperationCompleted = new System.Threading.SendOrPostCallback(this.OnApp_RE_Extend_Showing_1_0OperationCompleted);
+            }
+            this.InvokeAsync("App_RE_Extend_Showing_1_0", new object[] {
+                        key,
+                        Branch,
+                        clearcode,
+                        minutes}, this.App_RE_Extend_Showing_1_0OperationCompleted, userState);
+        }
+        
+        private void OnApp_RE_Extend_Showing_1_0OperationCompleted(object arg) {
+            if ((this.App_RE_Extend_Showing_1_0Completed != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.App_RE_Extend_Showing_1_0Completed(this, new App_RE_Extend_Showing_1_0CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/App_RE_Extend_Showing_1_1", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string App_RE_Extend_Showing_1_1(string key, string Branch, string clearcode, int minutes) {
+            object[] results = this.Invoke("App_RE_Extend_Showing_1_1", new object[] {
+                        key,
+                        Branch,
+                        clearcode,
+                        minutes});
+            return ((string)(results[0]));
+        }
+        
+        /// <remarks/>
+        public void App_RE_Extend_Showing_1_1Async(string key, string Branch, string clearcode, int minutes) {
+            this.App_RE_Extend_Showing_1_1Async(key, Branch, clearcode, minutes, null);
+        }
+        
+        /// <remarks/>
+        public void App_RE_Extend_Showing_1_1Async(string key, string Branch, string clearcode, int minutes, object userState) {
+            if ((this.App_RE_Extend_Showing_1_1OperationCompleted == null)) {
+                this.App_RE_Extend_Showing_1_1OperationCompleted = new System.Threading.SendOrPostCallback(this.OnApp_RE_Extend_Showing_1_1OperationCompleted);
+            }
+            this.InvokeAsync("App_RE_Extend_Showing_1_1", new object[] {
+                        key,
+                        Branch,
+                        clearcode,
+                        minutes}, this.App_RE_Extend_Showing_1_1OperationCompleted, userState);
+        }
+        
+        private void OnApp_RE_Extend_Showing_1_1OperationCompleted(object arg) {
+            if ((this.App_RE_Extend_Showing_1_1Completed != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.App_RE_Extend_Showing_1_1Completed(this, new App_RE_Extend_Showing_1_1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/App_RE_Showing_Remainder_1_0", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string App_RE_Showing_Remainder_1_0(string key) {
+            object[] results = this.Invoke("App_RE_Showing_Remainder_1_0", new object[] {
+                        key});
+            return ((string)(results[0]));
+        }
+        
+        /// <remarks/>
+        public void App_RE_Showing_Remainder_1_0Async(string key) {
+            this.App_RE_Showing_Remainder_1_0Async(key, null);
+        }
+        
+        /// <remarks/>
+        public void App_RE_Showing_Remainder_1_0Async(string key, object userState) {
+            if ((this.App_RE_Showing_Remainder_1_0OperationCompleted == null)) {
+                this.App_RE_Showing_Remainder_1_0OperationCompleted = new System.Threading.SendOrPostCallback(this.OnApp_RE_Showing_Remainder_1_0OperationCompleted);
+            }
+            this.InvokeAsync("App_RE_Showing_Remainder_1_0", new object[] {
+                        key}, this.App_RE_Showing_Remainder_1_0OperationCompleted, userState);
+        }
+        
+        private void OnApp_RE_Showing_Remainder_1_0OperationCompleted(object arg) {
+            if ((this.App_RE_Showing_Remainder_1_0Completed != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.App_RE_Showing_Remainder_1_0Completed(this, new App_RE_Showing_Remainder_1_0CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/App_RE_Showing_Remainder_1_1", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string App_RE_Showing_Remainder_1_1(string key) {
+            object[] results = this.Invoke("App_RE_Showing_Remainder_1_1", new object[] {
+                        key});
+            return ((string)(results[0]));
+        }
+        
+        /// <remarks/>
+        public void App_RE_Showing_Remainder_1_1Async(string key) {
+            this.App_RE_Showing_Remainder_1_1Async(key, null);
+        }
+        
+        /// <remarks/>
+        public void App_RE_Showing_Remainder_1_1Async(string key, object userState) {
+            if ((this.App_RE_Showing_Remainder_1_1OperationCompleted == null)) {
+                this.App_RE_Showing_Remainder_1_1OperationCompleted = new System.Threading.SendOrPostCallback(this.OnApp_RE_Showing_Remainder_1_1OperationCompleted);
+            }
+            this.InvokeAsync("App_RE_Showing_Remainder_1_1", new object[] {
+                        key}, this.App_RE_Showing_Remainder_1_1OperationCompleted, userState);
+        }
+        
+        private void OnApp_RE_Showing_Remainder_1_1OperationCompleted(object arg) {
+            if ((this.App_RE_Showing_Remainder_1_1Completed != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.App_RE_Showing_Remainder_1_1Completed(this, new App_RE_Showing_Remainder_1_1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
     }
 }
