@@ -55,7 +55,7 @@ namespace RALNONO
         public readonly string KeyLocation = "location";
         public readonly string KeyLastUpdatedTimeString = "last-updated-time-string";
 
-        RALNONO.JalreZa.Service obj;
+        RALNONO.JalreZa.Service service;
         string needsBothCoords;
         string typeGPS;
         double phoneAccuracy;
@@ -217,8 +217,8 @@ namespace RALNONO
             helper = new DebugHelper(true, true);
 
             //Initial GPS stuffs
-            obj = new RALNONO.JalreZa.Service();
-            obj.Timeout = 10000;
+            service = new RALNONO.JalreZa.Service();
+            service.Timeout = 10000;
 
             //DeviceInfo
             currInfo = new RALNONO.JalreZa.clsDeviceInfo();
@@ -429,7 +429,7 @@ namespace RALNONO
 
                         if (webServiceGetInstitution())
                         {
-                            DI = new DiagInfo(obj, _Key, ViewNetworkDiagnostics);
+                            DI = new DiagInfo(service, _Key, ViewNetworkDiagnostics);
                             DI.InitDiagEntries();
                             DI.UploadDiagErrors();
                         }
@@ -1827,7 +1827,7 @@ namespace RALNONO
                 {
                     try
                     {
-                        val = obj.App_CA_Safe_Entrance_1_3(_Key, _branchID, Decimal.Parse(sendLong.ToString()), Decimal.Parse(sendLat.ToString()), Int32.Parse(phoneAccuracy.ToString()), networkSSID, connections, bandwidths);
+                        val = service.App_CA_Safe_Entrance_1_3(_Key, _branchID, Decimal.Parse(sendLong.ToString()), Decimal.Parse(sendLat.ToString()), Int32.Parse(phoneAccuracy.ToString()), networkSSID, connections, bandwidths);
                     }
                     catch
                     {
@@ -1952,7 +1952,7 @@ namespace RALNONO
                 {
                     try
                     {
-                        val = obj.App_CA_Safe_Exit_1_3(_Key, _branchID, Decimal.Parse(sendLong.ToString()), Decimal.Parse(sendLat.ToString()), Int32.Parse(phoneAccuracy.ToString()), networkSSID, connections, bandwidths);
+                        val = service.App_CA_Safe_Exit_1_3(_Key, _branchID, Decimal.Parse(sendLong.ToString()), Decimal.Parse(sendLat.ToString()), Int32.Parse(phoneAccuracy.ToString()), networkSSID, connections, bandwidths);
                     }
                     catch
                     {
@@ -2074,19 +2074,19 @@ namespace RALNONO
             string val = "";
             try
             {
-                val = obj.App_CA_Remainder_1_0(_Key);
+                val = service.App_CA_Remainder_1_0(_Key);
             }
             catch
             {
                 try
                 {
-                    val = obj.App_CA_Remainder_1_0(_Key);
+                    val = service.App_CA_Remainder_1_0(_Key);
                 }
                 catch
                 {
                     try
                     {
-                        val = obj.App_CA_Remainder_1_0(_Key);
+                        val = service.App_CA_Remainder_1_0(_Key);
                     }
                     catch
                     {
@@ -2179,19 +2179,19 @@ namespace RALNONO
             string val = "";
             try
             {
-                val = obj.App_CA_Remainder_1_0(_Key);
+                val = service.App_CA_Remainder_1_0(_Key);
             }
             catch
             {
                 try
                 {
-                    val = obj.App_CA_Remainder_1_0(_Key);
+                    val = service.App_CA_Remainder_1_0(_Key);
                 }
                 catch
                 {
                     try
                     {
-                        val = obj.App_CA_Remainder_1_0(_Key);
+                        val = service.App_CA_Remainder_1_0(_Key);
                     }
                     catch
                     {
@@ -2371,7 +2371,7 @@ namespace RALNONO
                 for (int i = 0; i < 3; i++)
                 {
                     updateNetworkInfo();
-                    val = obj.App_CA_Panic_1_1(_Key, Decimal.Parse(sendLong.ToString()), Decimal.Parse(sendLat.ToString()), Int32.Parse(phoneAccuracy.ToString()), networkSSID, connections, bandwidths);
+                    val = service.App_CA_Panic_1_1(_Key, Decimal.Parse(sendLong.ToString()), Decimal.Parse(sendLat.ToString()), Int32.Parse(phoneAccuracy.ToString()), networkSSID, connections, bandwidths);
                     if (val != "")
                     {
                         Console.WriteLine(val);
@@ -2512,19 +2512,19 @@ namespace RALNONO
             string val = "";
             try
             {
-                val = obj.App_Get_LastDate(_Key);
+                val = service.App_Get_LastDate(_Key);
             }
             catch
             {
                 try
                 {
-                    val = obj.App_Get_LastDate(_Key);
+                    val = service.App_Get_LastDate(_Key);
                 }
                 catch
                 {
                     try
                     {
-                        val = obj.App_Get_LastDate(_Key);
+                        val = service.App_Get_LastDate(_Key);
                     }
                     catch
                     {
@@ -2646,25 +2646,25 @@ namespace RALNONO
             {
                 try
                 {
-                    RALNONO.JalreZa.Service obj = new RALNONO.JalreZa.Service();
+                    RALNONO.JalreZa.Service service = new RALNONO.JalreZa.Service();
 
-                    obj.Timeout = 10000;
+                    service.Timeout = 10000;
                     string val = "";
                     try
                     {
-                        val = obj.App_Get_Branches(_Key);
+                        val = service.App_Get_Branches(_Key);
                     }
                     catch
                     {
                         try
                         {
-                            val = obj.App_Get_Branches(_Key);
+                            val = service.App_Get_Branches(_Key);
                         }
                         catch
                         {
                             try
                             {
-                                val = obj.App_Get_Branches(_Key);
+                                val = service.App_Get_Branches(_Key);
                             }
                             catch
                             {
@@ -3052,9 +3052,9 @@ namespace RALNONO
                 {
                     try
                     {
-                        RALNONO.JalreZa.Service obj = new RALNONO.JalreZa.Service();
+                        RALNONO.JalreZa.Service service = new RALNONO.JalreZa.Service();
 
-                        val = obj.App_Out_Of_Range_1_0(_Key, dt.Rows[0].ItemArray[0].ToString(), Convert.ToDecimal(lg), Convert.ToDecimal(lt), acc);
+                        val = service.App_Out_Of_Range_1_0(_Key, dt.Rows[0].ItemArray[0].ToString(), Convert.ToDecimal(lg), Convert.ToDecimal(lt), acc);
                     }
                     catch
                     {
@@ -3288,7 +3288,7 @@ namespace RALNONO
                     try
                     {
                         Console.WriteLine(_Key + _branchID + Decimal.Parse(sendLong.ToString()).ToString() + Decimal.Parse(sendLat.ToString()).ToString() + Int32.Parse(phoneAccuracy.ToString()).ToString());
-                        val = obj.App_CA_ActiveShooter_1_1(_Key, _branchID, Decimal.Parse(sendLong.ToString()), Decimal.Parse(sendLat.ToString()), Int32.Parse(phoneAccuracy.ToString()), networkSSID, connections, bandwidths);
+                        val = service.App_CA_ActiveShooter_1_1(_Key, _branchID, Decimal.Parse(sendLong.ToString()), Decimal.Parse(sendLat.ToString()), Int32.Parse(phoneAccuracy.ToString()), networkSSID, connections, bandwidths);
                     }
                     catch
                     {
@@ -3821,7 +3821,7 @@ namespace RALNONO
             {
                 try
                 {
-                    val = obj.App_CA_Close_ExitOREntrance_1_4(_Key, "", Decimal.Parse(sendLat.ToString()), Decimal.Parse(sendLong.ToString()), this.checkAcc, networkSSID, connections, bandwidths, _branchID);
+                    val = service.App_CA_Close_ExitOREntrance_1_4(_Key, "", Decimal.Parse(sendLat.ToString()), Decimal.Parse(sendLong.ToString()), this.checkAcc, networkSSID, connections, bandwidths, _branchID);
                 }
                 catch
                 {
@@ -4102,7 +4102,7 @@ namespace RALNONO
                 {
                     try
                     {
-                        resp = obj.App_ActivityLogAckCheckEntries_0_1(_institutionCode, _Key, _branchID);
+                        resp = service.App_ActivityLogAckCheckEntries_0_1(_institutionCode, _Key, _branchID);
                     }
                     catch
                     {
@@ -4143,7 +4143,7 @@ namespace RALNONO
                 {
                     try
                     {
-                        resp = obj.App_CheckForSOPEveryEntry_1_0(_institutionCode, _Key, _branchID);
+                        resp = service.App_CheckForSOPEveryEntry_1_0(_institutionCode, _Key, _branchID);
                     }
                     catch
                     {
@@ -4270,7 +4270,7 @@ namespace RALNONO
                 {
                     try
                     {
-                        resp = obj.App_ActivityLogAckPromptResponse_0_1(_institutionCode, _Key, _branchID, ackResp);
+                        resp = service.App_ActivityLogAckPromptResponse_0_1(_institutionCode, _Key, _branchID, ackResp);
                     }
                     catch
                     {
@@ -4312,7 +4312,7 @@ namespace RALNONO
                 {
                     try
                     {
-                        resp = obj.App_CompleteSOPEveryEntry_1_0(_institutionCode, _Key, _branchID, ackResp, SOPEntryItem.ToString(), SOPEntryBranch.ToString());
+                        resp = service.App_CompleteSOPEveryEntry_1_0(_institutionCode, _Key, _branchID, ackResp, SOPEntryItem.ToString(), SOPEntryBranch.ToString());
                     }
                     catch
                     {
@@ -4470,7 +4470,7 @@ namespace RALNONO
             {
                 if (DI == null)
                 {
-                    DI = new DiagInfo(obj, _Key, ViewNetworkDiagnostics);
+                    DI = new DiagInfo(service, _Key, ViewNetworkDiagnostics);
                     DI.InitDiagEntries();
                 }
 
@@ -4571,8 +4571,8 @@ namespace RALNONO
                 {
                     try
                     {
-                        RALNONO.JalreZa.Service obj = new RALNONO.JalreZa.Service();
-                        obj.StoreDeviceInfo(di);
+                        RALNONO.JalreZa.Service service = new RALNONO.JalreZa.Service();
+                        service.StoreDeviceInfo(di);
                     }
                     catch (Exception ex)
                     {
@@ -4601,8 +4601,8 @@ namespace RALNONO
                         try
                         {
                             Console.WriteLine(_Key);
-                            RALNONO.JalreZa.Service obj = new RALNONO.JalreZa.Service();
-                            val = obj.App_Get_Institution_1_7(_Key);
+                            RALNONO.JalreZa.Service service = new RALNONO.JalreZa.Service();
+                            val = service.App_Get_Institution_1_7(_Key);
                         }
                         catch
                         {
