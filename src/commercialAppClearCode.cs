@@ -23,7 +23,7 @@ namespace RALNONO
     public class commercialAppClearCode : Activity
     {
 
-        JalreZa.Service obj;
+        JalreZa.Service service;
 
         Button signInBtn, cancelBtn;
 
@@ -58,8 +58,8 @@ namespace RALNONO
 
             ActionBar.Hide();
 
-            obj = new JalreZa.Service();
-            obj.Timeout = 8000;
+            service = new JalreZa.Service();
+            service.Timeout = 8000;
 
             SetContentView(Resource.Layout.CommercialAppClearCode);
 
@@ -154,7 +154,7 @@ namespace RALNONO
                     {
                         try
                         {
-                            response = obj.App_CA_Check_Clear_Code_1_0(_key, _branchID, decimal.Parse(sendLong.ToString()), decimal.Parse(sendLat.ToString()), true, _clearCode);
+                            response = service.App_CA_Check_Clear_Code_1_0(_key, _branchID, decimal.Parse(sendLong.ToString()), decimal.Parse(sendLat.ToString()), true, _clearCode);
                         }
                         catch
                         {
@@ -196,7 +196,7 @@ namespace RALNONO
                         {
                             try
                             {
-                                response = obj.App_CA_Close_ExitOREntrance_1_4(_key, _clearCode, decimal.Parse(sendLat.ToString()), decimal.Parse(sendLong.ToString()), Int32.Parse(phoneAccuracy), networkSSID, connections, bandwidths, _branchID);
+                                response = service.App_CA_Close_ExitOREntrance_1_4(_key, _clearCode, decimal.Parse(sendLat.ToString()), decimal.Parse(sendLong.ToString()), Int32.Parse(phoneAccuracy), networkSSID, connections, bandwidths, _branchID);
                             }
                             catch
                             {
@@ -225,7 +225,7 @@ namespace RALNONO
                         {
                             try
                             {
-                                response = obj.App_CA_Close_ExitOREntrance_1_4(_key, _clearCode, decimal.Parse(sendLat.ToString()), decimal.Parse(sendLong.ToString()), Int32.Parse(phoneAccuracy), networkSSID, connections, bandwidths, _branchID);
+                                response = service.App_CA_Close_ExitOREntrance_1_4(_key, _clearCode, decimal.Parse(sendLat.ToString()), decimal.Parse(sendLong.ToString()), Int32.Parse(phoneAccuracy), networkSSID, connections, bandwidths, _branchID);
                             }
                             catch
                             {
