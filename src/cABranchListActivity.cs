@@ -351,26 +351,26 @@ namespace RALNONO
             {
                 try
                 {
-                    RALNONO.JalreZa.Service objWS = new RALNONO.JalreZa.Service();
-                    objWS.Timeout = 8000;
+                    RALNONO.JalreZa.Service service = new RALNONO.JalreZa.Service();
+                    service.Timeout = 8000;
                     String val = "";
 
                     //get branches---------------------------------------
                     try
                     {
-                        val = objWS.App_Get_Branches(_Key);
+                        val = service.App_Get_Branches(_Key);
                     }
                     catch
                     {
                         try
                         {
-                            val = objWS.App_Get_Branches(_Key);
+                            val = service.App_Get_Branches(_Key);
                         }
                         catch
                         {
                             try
                             {
-                                val = objWS.App_Get_Branches(_Key);
+                                val = service.App_Get_Branches(_Key);
                             }
                             catch
                             {
