@@ -239,8 +239,7 @@ namespace RALNONO
             EnterExitCCRequired = Intent.GetBooleanExtra("EnterExitCCRequired", false);
 
             //Get our key from prefs
-            string regKey = prefs.GetString("RegistrationKey", "");
-            _Key = regKey;
+            _Key = prefs.GetString("RegistrationKey", "");
 
             lastDate = GetSharedPreferences("LastDate", FileCreationMode.Private);
             dateUpdated = lastDate.GetString("LastDate", "");
@@ -4709,18 +4708,15 @@ namespace RALNONO
                             }
                             else if (reader.Name.Equals("AckEventPromptText"))
                             {
-                                string strVal = reader.ReadString();
-                                AckEventPromptText = strVal;
+                                AckEventPromptText = reader.ReadString();
                             }
                             else if (reader.Name.Equals("AckEventPromptAgreeVal"))
                             {
-                                string strVal = reader.ReadString();
-                                AckEventAgreeVal = strVal;
+                                AckEventAgreeVal = reader.ReadString();
                             }
                             else if (reader.Name.Equals("AckEventPromptDisagreeVal"))
                             {
-                                string strVal = reader.ReadString();
-                                AckEventDisagreeVal = strVal;
+                                AckEventDisagreeVal = reader.ReadString();
                             }
                             else
                             {
