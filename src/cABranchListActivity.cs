@@ -58,8 +58,7 @@ namespace RALNONO
             branchList = FindViewById<ListView>(Resource.Id.branchListView);
             branchList.ItemClick += listView_ItemClick;
 
-            String key = this.GetSharedPreferences("Registration", FileCreationMode.Private).GetString("RegistrationKey", "");
-            _Key = key;
+            _Key = this.GetSharedPreferences("Registration", FileCreationMode.Private).GetString("RegistrationKey", "");
             cm = (ConnectivityManager)GetSystemService(ConnectivityService);
             String str = this.GetSharedPreferences("Validation", FileCreationMode.Private).GetString("Validation", "");
             phoneLat = double.Parse(Intent.GetStringExtra("Latitude") ?? "");
