@@ -2501,9 +2501,9 @@ namespace RALNONO
 
             });
             //Create the alert dialog box
-            Dialog dialogq = alert.Create();
+            Dialog dialog = alert.Create();
             //Place the dialog box on the screen
-            dialogq.Show();
+            dialog.Show();
         }
 
         private void checkDateWebService()
@@ -3143,18 +3143,18 @@ namespace RALNONO
 
                 });
                 //Create the alert dialog box
-                Dialog dialogq = alert.Create();
+                Dialog dialog = alert.Create();
                 //Place the dialog box on the screen
-                dialogq.Show();
+                dialog.Show();
             });
         }
 
         public void ActiveShooter_Click()
         {
-            var test = (DateTime.Now - whenActiveShooterClicked).TotalSeconds;
+            var secondsSinceClick = (DateTime.Now - whenActiveShooterClicked).TotalSeconds;
             if (activeShooterClicked)
             {
-                if (test <= 4)
+                if (secondsSinceClick <= 4)
                 {
                     beginActiveShooter();
                 }
