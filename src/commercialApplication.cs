@@ -953,11 +953,11 @@ namespace RALNONO
                     firstValue = arr[0];
                     decimalValue = "";
                 }
-                x = Int32.Parse(firstValue.ToString());
+                x = Int32.Parse(firstValue);
                 if (decimalValue != "")
                 {
                     x = x + 1;
-                    double decimalResult = Double.Parse(decimalValue.ToString());
+                    double decimalResult = Double.Parse(decimalValue);
                     decimalResult = decimalResult / Math.Pow(10, decimalValue.Length);
                     decimalResult = decimalResult * 60;
                     decimalResult = Math.Round(decimalResult, 0);
@@ -1065,11 +1065,11 @@ namespace RALNONO
                     firstValue = arr[0];
                     decimalValue = "";
                 }
-                x = Int32.Parse(firstValue.ToString());
+                x = Int32.Parse(firstValue);
                 if (decimalValue != "")
                 {
                     x = x + 1;
-                    double decimalResult = Double.Parse(decimalValue.ToString());
+                    double decimalResult = Double.Parse(decimalValue);
                     decimalResult = decimalResult / Math.Pow(10, decimalValue.Length);
                     decimalResult = decimalResult * 60;
                     decimalResult = Math.Round(decimalResult, 0);
@@ -1255,11 +1255,11 @@ namespace RALNONO
                                     firstValue = arr[0];
                                     decimalValue = "";
                                 }
-                                x = Int32.Parse(firstValue.ToString());
+                                x = Int32.Parse(firstValue);
                                 if (decimalValue != "")
                                 {
                                     x = x + 1;
-                                    double decimalResult = Double.Parse(decimalValue.ToString());
+                                    double decimalResult = Double.Parse(decimalValue);
                                     decimalResult = decimalResult / Math.Pow(10, decimalValue.Length);
                                     decimalResult = decimalResult * 60;
                                     decimalResult = Math.Round(decimalResult, 0);
@@ -1308,11 +1308,11 @@ namespace RALNONO
                                     firstValue = arr[0];
                                     decimalValue = "";
                                 }
-                                x = Int32.Parse(firstValue.ToString());
+                                x = Int32.Parse(firstValue);
                                 if (decimalValue != "")
                                 {
                                     x = x + 1;
-                                    double decimalResult = Double.Parse(decimalValue.ToString());
+                                    double decimalResult = Double.Parse(decimalValue);
                                     decimalResult = decimalResult / Math.Pow(10, decimalValue.Length);
                                     decimalResult = decimalResult * 60;
                                     decimalResult = Math.Round(decimalResult, 0);
@@ -1578,11 +1578,11 @@ namespace RALNONO
                     firstValue = arr[0];
                     decimalValue = "";
                 }
-                x = Int32.Parse(firstValue.ToString());
+                x = Int32.Parse(firstValue);
                 if (decimalValue != "")
                 {
                     x = x + 1;
-                    double decimalResult = Double.Parse(decimalValue.ToString());
+                    double decimalResult = Double.Parse(decimalValue);
                     decimalResult = decimalResult / Math.Pow(10, decimalValue.Length);
                     decimalResult = decimalResult * 60;
                     decimalResult = Math.Round(decimalResult, 0);
@@ -2125,11 +2125,11 @@ namespace RALNONO
                         firstValue = arr[0];
                         decimalValue = "";
                     }
-                    x = Int32.Parse(firstValue.ToString());
+                    x = Int32.Parse(firstValue);
                     if (decimalValue != "")
                     {
                         x = x + 1;
-                        double decimalResult = Double.Parse(decimalValue.ToString());
+                        double decimalResult = Double.Parse(decimalValue);
                         decimalResult = decimalResult / Math.Pow(10, decimalValue.Length);
                         decimalResult = decimalResult * 60;
                         decimalResult = Math.Round(decimalResult, 0);
@@ -2222,11 +2222,11 @@ namespace RALNONO
                     firstValue = arr[0];
                     decimalValue = "";
                 }
-                x = Int32.Parse(firstValue.ToString());
+                x = Int32.Parse(firstValue);
                 if (decimalValue != "")
                 {
                     x = x + 1;
-                    double decimalResult = Double.Parse(decimalValue.ToString());
+                    double decimalResult = Double.Parse(decimalValue);
                     decimalResult = decimalResult / Math.Pow(10, decimalValue.Length);
                     decimalResult = decimalResult * 60;
                     decimalResult = Math.Round(decimalResult, 0);
@@ -3566,14 +3566,14 @@ namespace RALNONO
                 intent.SetAction(Android.Provider.Settings.ActionApplicationDetailsSettings);
 
                 //Convert string of the package name into a URI object
-                var uri = Android.Net.Uri.FromParts("package", ((Activity)Activity).PackageName, null);
+                var uri = Android.Net.Uri.FromParts("package", Activity.PackageName, null);
 
                 //Assign uri to intent's action
                 intent.SetData(uri);
                 intent.SetFlags(ActivityFlags.NewTask);
 
                 //Start application details activity
-                ((Activity)Activity).StartActivity(intent);
+                Activity.StartActivity(intent);
             }
         }
 
