@@ -115,7 +115,7 @@ namespace RALNONO
         {
             this.GetSharedPreferences("LastDate", FileCreationMode.Private).GetString("LastDate", "");
             StreamReader sr = new StreamReader(filename);
-            string str = (sr.ReadToEnd()).ToString();
+            string str = sr.ReadToEnd();
             sr.Close();
             if (str != "")
             {
