@@ -103,7 +103,7 @@ namespace RALNONO
                 if (view != null && view.GetType() == typeof(EditText))
                 {
                     InputMethodManager manager = GetSystemService(Context.InputMethodService) as InputMethodManager;
-                    manager.HideSoftInputFromWindow(view.WindowToken, 0);
+                    manager.HideSoftInputFromWindow(view.WindowToken, HideSoftInputFlags.None);
                 }
             });
         }
