@@ -142,9 +142,9 @@ namespace RALNONO
                 Location.DistanceBetween(lat, lgn, phoneLat, phoneLong, results);
                 dt.Rows[dt.Rows.IndexOf(dr)]["DistanceToLocation"] = Math.Round(results[0], 2);
 
-                foreach (float i in results)
+                foreach (float distance in results)
                 {
-                    if (gpsRange >= i)
+                    if (gpsRange >= distance)
                     {
                         dtResult.ImportRow(dr);
                     }
