@@ -12,11 +12,11 @@ namespace RALNONO
 
         public event SignalStrengthChangedDelegate SignalStrengthChanged;
 
-        public override void OnSignalStrengthsChanged(SignalStrength nSS)
+        public override void OnSignalStrengthsChanged(SignalStrength signalStrength)
         {
             if (SignalStrengthChanged != null)
             {
-                SignalStrengthChanged(nSS.CdmaDbm, nSS.CdmaEcio, nSS.EvdoDbm, nSS.EvdoEcio, nSS.EvdoSnr, nSS.GsmBitErrorRate, nSS.GsmSignalStrength, nSS.IsGsm);
+                SignalStrengthChanged(signalStrength.CdmaDbm, signalStrength.CdmaEcio, signalStrength.EvdoDbm, signalStrength.EvdoEcio, signalStrength.EvdoSnr, signalStrength.GsmBitErrorRate, signalStrength.GsmSignalStrength, signalStrength.IsGsm);
             }
         }
     }
