@@ -55,7 +55,7 @@ namespace RALNONO
         public readonly string KeyLocation = "location";
         public readonly string KeyLastUpdatedTimeString = "last-updated-time-string";
 
-        RALNONO.JalreZa.Service obj;
+        RALNONO.JalreZa.Service service;
         string needsBothCoords;
         string typeGPS;
         double phoneAccuracy;
@@ -217,8 +217,8 @@ namespace RALNONO
             helper = new DebugHelper(true, true);
 
             //Initial GPS stuffs
-            obj = new RALNONO.JalreZa.Service();
-            obj.Timeout = 10000;
+            service = new RALNONO.JalreZa.Service();
+            service.Timeout = 10000;
 
             //DeviceInfo
             currInfo = new RALNONO.JalreZa.clsDeviceInfo();
@@ -239,8 +239,7 @@ namespace RALNONO
             EnterExitCCRequired = Intent.GetBooleanExtra("EnterExitCCRequired", false);
 
             //Get our key from prefs
-            string regKey = prefs.GetString("RegistrationKey", "");
-            _Key = regKey;
+            _Key = prefs.GetString("RegistrationKey", "");
 
             lastDate = GetSharedPreferences("LastDate", FileCreationMode.Private);
             dateUpdated = lastDate.GetString("LastDate", "");
@@ -429,7 +428,7 @@ namespace RALNONO
 
                         if (webServiceGetInstitution())
                         {
-                            DI = new DiagInfo(obj, _Key, ViewNetworkDiagnostics);
+                            DI = new DiagInfo(service, _Key, ViewNetworkDiagnostics);
                             DI.InitDiagEntries();
                             DI.UploadDiagErrors();
                         }
@@ -954,11 +953,11 @@ namespace RALNONO
                     firstValue = arr[0];
                     decimalValue = "";
                 }
-                x = Int32.Parse(firstValue.ToString());
+                x = Int32.Parse(firstValue);
                 if (decimalValue != "")
                 {
                     x = x + 1;
-                    double decimalResult = Double.Parse(decimalValue.ToString());
+                    double decimalResult = Double.Parse(decimalValue);
                     decimalResult = decimalResult / Math.Pow(10, decimalValue.Length);
                     decimalResult = decimalResult * 60;
                     decimalResult = Math.Round(decimalResult, 0);
@@ -1066,11 +1065,11 @@ namespace RALNONO
                     firstValue = arr[0];
                     decimalValue = "";
                 }
-                x = Int32.Parse(firstValue.ToString());
+                x = Int32.Parse(firstValue);
                 if (decimalValue != "")
                 {
                     x = x + 1;
-                    double decimalResult = Double.Parse(decimalValue.ToString());
+                    double decimalResult = Double.Parse(decimalValue);
                     decimalResult = decimalResult / Math.Pow(10, decimalValue.Length);
                     decimalResult = decimalResult * 60;
                     decimalResult = Math.Round(decimalResult, 0);
@@ -1256,11 +1255,11 @@ namespace RALNONO
                                     firstValue = arr[0];
                                     decimalValue = "";
                                 }
-                                x = Int32.Parse(firstValue.ToString());
+                                x = Int32.Parse(firstValue);
                                 if (decimalValue != "")
                                 {
                                     x = x + 1;
-                                    double decimalResult = Double.Parse(decimalValue.ToString());
+                                    double decimalResult = Double.Parse(decimalValue);
                                     decimalResult = decimalResult / Math.Pow(10, decimalValue.Length);
                                     decimalResult = decimalResult * 60;
                                     decimalResult = Math.Round(decimalResult, 0);
@@ -1309,11 +1308,11 @@ namespace RALNONO
                                     firstValue = arr[0];
                                     decimalValue = "";
                                 }
-                                x = Int32.Parse(firstValue.ToString());
+                                x = Int32.Parse(firstValue);
                                 if (decimalValue != "")
                                 {
                                     x = x + 1;
-                                    double decimalResult = Double.Parse(decimalValue.ToString());
+                                    double decimalResult = Double.Parse(decimalValue);
                                     decimalResult = decimalResult / Math.Pow(10, decimalValue.Length);
                                     decimalResult = decimalResult * 60;
                                     decimalResult = Math.Round(decimalResult, 0);
@@ -1579,11 +1578,11 @@ namespace RALNONO
                     firstValue = arr[0];
                     decimalValue = "";
                 }
-                x = Int32.Parse(firstValue.ToString());
+                x = Int32.Parse(firstValue);
                 if (decimalValue != "")
                 {
                     x = x + 1;
-                    double decimalResult = Double.Parse(decimalValue.ToString());
+                    double decimalResult = Double.Parse(decimalValue);
                     decimalResult = decimalResult / Math.Pow(10, decimalValue.Length);
                     decimalResult = decimalResult * 60;
                     decimalResult = Math.Round(decimalResult, 0);
@@ -1827,7 +1826,7 @@ namespace RALNONO
                 {
                     try
                     {
-                        val = obj.App_CA_Safe_Entrance_1_3(_Key, _branchID, Decimal.Parse(sendLong.ToString()), Decimal.Parse(sendLat.ToString()), Int32.Parse(phoneAccuracy.ToString()), networkSSID, connections, bandwidths);
+                        val = service.App_CA_Safe_Entrance_1_3(_Key, _branchID, Decimal.Parse(sendLong.ToString()), Decimal.Parse(sendLat.ToString()), Int32.Parse(phoneAccuracy.ToString()), networkSSID, connections, bandwidths);
                     }
                     catch
                     {
@@ -1952,7 +1951,7 @@ namespace RALNONO
                 {
                     try
                     {
-                        val = obj.App_CA_Safe_Exit_1_3(_Key, _branchID, Decimal.Parse(sendLong.ToString()), Decimal.Parse(sendLat.ToString()), Int32.Parse(phoneAccuracy.ToString()), networkSSID, connections, bandwidths);
+                        val = service.App_CA_Safe_Exit_1_3(_Key, _branchID, Decimal.Parse(sendLong.ToString()), Decimal.Parse(sendLat.ToString()), Int32.Parse(phoneAccuracy.ToString()), networkSSID, connections, bandwidths);
                     }
                     catch
                     {
@@ -2074,19 +2073,19 @@ namespace RALNONO
             string val = "";
             try
             {
-                val = obj.App_CA_Remainder_1_0(_Key);
+                val = service.App_CA_Remainder_1_0(_Key);
             }
             catch
             {
                 try
                 {
-                    val = obj.App_CA_Remainder_1_0(_Key);
+                    val = service.App_CA_Remainder_1_0(_Key);
                 }
                 catch
                 {
                     try
                     {
-                        val = obj.App_CA_Remainder_1_0(_Key);
+                        val = service.App_CA_Remainder_1_0(_Key);
                     }
                     catch
                     {
@@ -2126,11 +2125,11 @@ namespace RALNONO
                         firstValue = arr[0];
                         decimalValue = "";
                     }
-                    x = Int32.Parse(firstValue.ToString());
+                    x = Int32.Parse(firstValue);
                     if (decimalValue != "")
                     {
                         x = x + 1;
-                        double decimalResult = Double.Parse(decimalValue.ToString());
+                        double decimalResult = Double.Parse(decimalValue);
                         decimalResult = decimalResult / Math.Pow(10, decimalValue.Length);
                         decimalResult = decimalResult * 60;
                         decimalResult = Math.Round(decimalResult, 0);
@@ -2179,19 +2178,19 @@ namespace RALNONO
             string val = "";
             try
             {
-                val = obj.App_CA_Remainder_1_0(_Key);
+                val = service.App_CA_Remainder_1_0(_Key);
             }
             catch
             {
                 try
                 {
-                    val = obj.App_CA_Remainder_1_0(_Key);
+                    val = service.App_CA_Remainder_1_0(_Key);
                 }
                 catch
                 {
                     try
                     {
-                        val = obj.App_CA_Remainder_1_0(_Key);
+                        val = service.App_CA_Remainder_1_0(_Key);
                     }
                     catch
                     {
@@ -2223,11 +2222,11 @@ namespace RALNONO
                     firstValue = arr[0];
                     decimalValue = "";
                 }
-                x = Int32.Parse(firstValue.ToString());
+                x = Int32.Parse(firstValue);
                 if (decimalValue != "")
                 {
                     x = x + 1;
-                    double decimalResult = Double.Parse(decimalValue.ToString());
+                    double decimalResult = Double.Parse(decimalValue);
                     decimalResult = decimalResult / Math.Pow(10, decimalValue.Length);
                     decimalResult = decimalResult * 60;
                     decimalResult = Math.Round(decimalResult, 0);
@@ -2371,7 +2370,7 @@ namespace RALNONO
                 for (int i = 0; i < 3; i++)
                 {
                     updateNetworkInfo();
-                    val = obj.App_CA_Panic_1_1(_Key, Decimal.Parse(sendLong.ToString()), Decimal.Parse(sendLat.ToString()), Int32.Parse(phoneAccuracy.ToString()), networkSSID, connections, bandwidths);
+                    val = service.App_CA_Panic_1_1(_Key, Decimal.Parse(sendLong.ToString()), Decimal.Parse(sendLat.ToString()), Int32.Parse(phoneAccuracy.ToString()), networkSSID, connections, bandwidths);
                     if (val != "")
                     {
                         Console.WriteLine(val);
@@ -2502,9 +2501,9 @@ namespace RALNONO
 
             });
             //Create the alert dialog box
-            Dialog dialogq = alert.Create();
+            Dialog dialog = alert.Create();
             //Place the dialog box on the screen
-            dialogq.Show();
+            dialog.Show();
         }
 
         private void checkDateWebService()
@@ -2512,19 +2511,19 @@ namespace RALNONO
             string val = "";
             try
             {
-                val = obj.App_Get_LastDate(_Key);
+                val = service.App_Get_LastDate(_Key);
             }
             catch
             {
                 try
                 {
-                    val = obj.App_Get_LastDate(_Key);
+                    val = service.App_Get_LastDate(_Key);
                 }
                 catch
                 {
                     try
                     {
-                        val = obj.App_Get_LastDate(_Key);
+                        val = service.App_Get_LastDate(_Key);
                     }
                     catch
                     {
@@ -2646,25 +2645,25 @@ namespace RALNONO
             {
                 try
                 {
-                    RALNONO.JalreZa.Service obj = new RALNONO.JalreZa.Service();
+                    RALNONO.JalreZa.Service service = new RALNONO.JalreZa.Service();
 
-                    obj.Timeout = 10000;
+                    service.Timeout = 10000;
                     string val = "";
                     try
                     {
-                        val = obj.App_Get_Branches(_Key);
+                        val = service.App_Get_Branches(_Key);
                     }
                     catch
                     {
                         try
                         {
-                            val = obj.App_Get_Branches(_Key);
+                            val = service.App_Get_Branches(_Key);
                         }
                         catch
                         {
                             try
                             {
-                                val = obj.App_Get_Branches(_Key);
+                                val = service.App_Get_Branches(_Key);
                             }
                             catch
                             {
@@ -3052,9 +3051,9 @@ namespace RALNONO
                 {
                     try
                     {
-                        RALNONO.JalreZa.Service obj = new RALNONO.JalreZa.Service();
+                        RALNONO.JalreZa.Service service = new RALNONO.JalreZa.Service();
 
-                        val = obj.App_Out_Of_Range_1_0(_Key, dt.Rows[0].ItemArray[0].ToString(), Convert.ToDecimal(lg), Convert.ToDecimal(lt), acc);
+                        val = service.App_Out_Of_Range_1_0(_Key, dt.Rows[0].ItemArray[0].ToString(), Convert.ToDecimal(lg), Convert.ToDecimal(lt), acc);
                     }
                     catch
                     {
@@ -3144,18 +3143,18 @@ namespace RALNONO
 
                 });
                 //Create the alert dialog box
-                Dialog dialogq = alert.Create();
+                Dialog dialog = alert.Create();
                 //Place the dialog box on the screen
-                dialogq.Show();
+                dialog.Show();
             });
         }
 
         public void ActiveShooter_Click()
         {
-            var test = (DateTime.Now - whenActiveShooterClicked).TotalSeconds;
+            var secondsSinceClick = (DateTime.Now - whenActiveShooterClicked).TotalSeconds;
             if (activeShooterClicked)
             {
-                if (test <= 4)
+                if (secondsSinceClick <= 4)
                 {
                     beginActiveShooter();
                 }
@@ -3288,7 +3287,7 @@ namespace RALNONO
                     try
                     {
                         Console.WriteLine(_Key + _branchID + Decimal.Parse(sendLong.ToString()).ToString() + Decimal.Parse(sendLat.ToString()).ToString() + Int32.Parse(phoneAccuracy.ToString()).ToString());
-                        val = obj.App_CA_ActiveShooter_1_1(_Key, _branchID, Decimal.Parse(sendLong.ToString()), Decimal.Parse(sendLat.ToString()), Int32.Parse(phoneAccuracy.ToString()), networkSSID, connections, bandwidths);
+                        val = service.App_CA_ActiveShooter_1_1(_Key, _branchID, Decimal.Parse(sendLong.ToString()), Decimal.Parse(sendLat.ToString()), Int32.Parse(phoneAccuracy.ToString()), networkSSID, connections, bandwidths);
                     }
                     catch
                     {
@@ -3567,14 +3566,14 @@ namespace RALNONO
                 intent.SetAction(Android.Provider.Settings.ActionApplicationDetailsSettings);
 
                 //Convert string of the package name into a URI object
-                var uri = Android.Net.Uri.FromParts("package", ((Activity)Activity).PackageName, null);
+                var uri = Android.Net.Uri.FromParts("package", Activity.PackageName, null);
 
                 //Assign uri to intent's action
                 intent.SetData(uri);
                 intent.SetFlags(ActivityFlags.NewTask);
 
                 //Start application details activity
-                ((Activity)Activity).StartActivity(intent);
+                Activity.StartActivity(intent);
             }
         }
 
@@ -3821,7 +3820,7 @@ namespace RALNONO
             {
                 try
                 {
-                    val = obj.App_CA_Close_ExitOREntrance_1_4(_Key, "", Decimal.Parse(sendLat.ToString()), Decimal.Parse(sendLong.ToString()), this.checkAcc, networkSSID, connections, bandwidths, _branchID);
+                    val = service.App_CA_Close_ExitOREntrance_1_4(_Key, "", Decimal.Parse(sendLat.ToString()), Decimal.Parse(sendLong.ToString()), this.checkAcc, networkSSID, connections, bandwidths, _branchID);
                 }
                 catch
                 {
@@ -4102,7 +4101,7 @@ namespace RALNONO
                 {
                     try
                     {
-                        resp = obj.App_ActivityLogAckCheckEntries_0_1(_institutionCode, _Key, _branchID);
+                        resp = service.App_ActivityLogAckCheckEntries_0_1(_institutionCode, _Key, _branchID);
                     }
                     catch
                     {
@@ -4143,7 +4142,7 @@ namespace RALNONO
                 {
                     try
                     {
-                        resp = obj.App_CheckForSOPEveryEntry_1_0(_institutionCode, _Key, _branchID);
+                        resp = service.App_CheckForSOPEveryEntry_1_0(_institutionCode, _Key, _branchID);
                     }
                     catch
                     {
@@ -4270,7 +4269,7 @@ namespace RALNONO
                 {
                     try
                     {
-                        resp = obj.App_ActivityLogAckPromptResponse_0_1(_institutionCode, _Key, _branchID, ackResp);
+                        resp = service.App_ActivityLogAckPromptResponse_0_1(_institutionCode, _Key, _branchID, ackResp);
                     }
                     catch
                     {
@@ -4312,7 +4311,7 @@ namespace RALNONO
                 {
                     try
                     {
-                        resp = obj.App_CompleteSOPEveryEntry_1_0(_institutionCode, _Key, _branchID, ackResp, SOPEntryItem.ToString(), SOPEntryBranch.ToString());
+                        resp = service.App_CompleteSOPEveryEntry_1_0(_institutionCode, _Key, _branchID, ackResp, SOPEntryItem.ToString(), SOPEntryBranch.ToString());
                     }
                     catch
                     {
@@ -4470,7 +4469,7 @@ namespace RALNONO
             {
                 if (DI == null)
                 {
-                    DI = new DiagInfo(obj, _Key, ViewNetworkDiagnostics);
+                    DI = new DiagInfo(service, _Key, ViewNetworkDiagnostics);
                     DI.InitDiagEntries();
                 }
 
@@ -4571,8 +4570,8 @@ namespace RALNONO
                 {
                     try
                     {
-                        RALNONO.JalreZa.Service obj = new RALNONO.JalreZa.Service();
-                        obj.StoreDeviceInfo(di);
+                        RALNONO.JalreZa.Service service = new RALNONO.JalreZa.Service();
+                        service.StoreDeviceInfo(di);
                     }
                     catch (Exception ex)
                     {
@@ -4601,8 +4600,8 @@ namespace RALNONO
                         try
                         {
                             Console.WriteLine(_Key);
-                            RALNONO.JalreZa.Service obj = new RALNONO.JalreZa.Service();
-                            val = obj.App_Get_Institution_1_7(_Key);
+                            RALNONO.JalreZa.Service service = new RALNONO.JalreZa.Service();
+                            val = service.App_Get_Institution_1_7(_Key);
                         }
                         catch
                         {
@@ -4709,18 +4708,15 @@ namespace RALNONO
                             }
                             else if (reader.Name.Equals("AckEventPromptText"))
                             {
-                                string strVal = reader.ReadString();
-                                AckEventPromptText = strVal;
+                                AckEventPromptText = reader.ReadString();
                             }
                             else if (reader.Name.Equals("AckEventPromptAgreeVal"))
                             {
-                                string strVal = reader.ReadString();
-                                AckEventAgreeVal = strVal;
+                                AckEventAgreeVal = reader.ReadString();
                             }
                             else if (reader.Name.Equals("AckEventPromptDisagreeVal"))
                             {
-                                string strVal = reader.ReadString();
-                                AckEventDisagreeVal = strVal;
+                                AckEventDisagreeVal = reader.ReadString();
                             }
                             else
                             {

@@ -58,8 +58,7 @@ namespace RALNONO
             branchList = FindViewById<ListView>(Resource.Id.branchListView);
             branchList.ItemClick += listView_ItemClick;
 
-            String key = this.GetSharedPreferences("Registration", FileCreationMode.Private).GetString("RegistrationKey", "");
-            _Key = key;
+            _Key = this.GetSharedPreferences("Registration", FileCreationMode.Private).GetString("RegistrationKey", "");
             cm = (ConnectivityManager)GetSystemService(ConnectivityService);
             String str = this.GetSharedPreferences("Validation", FileCreationMode.Private).GetString("Validation", "");
             phoneLat = double.Parse(Intent.GetStringExtra("Latitude") ?? "");
@@ -116,7 +115,7 @@ namespace RALNONO
         {
             this.GetSharedPreferences("LastDate", FileCreationMode.Private).GetString("LastDate", "");
             StreamReader sr = new StreamReader(filename);
-            string str = (sr.ReadToEnd()).ToString();
+            string str = sr.ReadToEnd();
             sr.Close();
             if (str != "")
             {
@@ -143,9 +142,9 @@ namespace RALNONO
                 Location.DistanceBetween(lat, lgn, phoneLat, phoneLong, results);
                 dt.Rows[dt.Rows.IndexOf(dr)]["DistanceToLocation"] = Math.Round(results[0], 2);
 
-                foreach (float i in results)
+                foreach (float distance in results)
                 {
-                    if (gpsRange >= i)
+                    if (gpsRange >= distance)
                     {
                         dtResult.ImportRow(dr);
                     }
@@ -351,26 +350,26 @@ namespace RALNONO
             {
                 try
                 {
-                    RALNONO.JalreZa.Service objWS = new RALNONO.JalreZa.Service();
-                    objWS.Timeout = 8000;
+                    RALNONO.JalreZa.Service service = new RALNONO.JalreZa.Service();
+                    service.Timeout = 8000;
                     String val = "";
 
                     //get branches---------------------------------------
                     try
                     {
-                        val = objWS.App_Get_Branches(_Key);
+                        val = service.App_Get_Branches(_Key);
                     }
                     catch
                     {
                         try
                         {
-                            val = objWS.App_Get_Branches(_Key);
+                            val = service.App_Get_Branches(_Key);
                         }
                         catch
                         {
                             try
                             {
-                                val = objWS.App_Get_Branches(_Key);
+                                val = service.App_Get_Branches(_Key);
                             }
                             catch
                             {
