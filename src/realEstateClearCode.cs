@@ -108,26 +108,26 @@ namespace RALNONO
             NetworkInfo activeConnection = cm.ActiveNetworkInfo;
             if ((activeConnection != null) && activeConnection.IsConnected)
             {
-                RALNONO.JalreZa.Service xmlUpdateCheck = new RALNONO.JalreZa.Service();
-                xmlUpdateCheck.Timeout = 8000;
+                RALNONO.JalreZa.Service checkService = new RALNONO.JalreZa.Service();
+                checkService.Timeout = 8000;
                 _clearCode = clearCodeTextView.Text;
                 string val = "";
                 
                 try
                 {
-                    val = xmlUpdateCheck.App_RE_Check_Clear_Code_1_0(_key, _branchID, decimal.Parse(sendLong.ToString()), decimal.Parse(sendLat.ToString()), true, _clearCode);
+                    val = checkService.App_RE_Check_Clear_Code_1_0(_key, _branchID, decimal.Parse(sendLong.ToString()), decimal.Parse(sendLat.ToString()), true, _clearCode);
                 }
                 catch
                 {
                     try
                     {
-                        val = xmlUpdateCheck.App_RE_Check_Clear_Code_1_0(_key, _branchID, decimal.Parse(sendLong.ToString()), decimal.Parse(sendLat.ToString()), true, _clearCode);
+                        val = checkService.App_RE_Check_Clear_Code_1_0(_key, _branchID, decimal.Parse(sendLong.ToString()), decimal.Parse(sendLat.ToString()), true, _clearCode);
                     }
                     catch
                     {
                         try
                         {
-                            val = xmlUpdateCheck.App_RE_Check_Clear_Code_1_0(_key, _branchID, decimal.Parse(sendLong.ToString()), decimal.Parse(sendLat.ToString()), true, _clearCode);
+                            val = checkService.App_RE_Check_Clear_Code_1_0(_key, _branchID, decimal.Parse(sendLong.ToString()), decimal.Parse(sendLat.ToString()), true, _clearCode);
                         }
 						catch
 						{
@@ -143,23 +143,23 @@ namespace RALNONO
                 {
                     if(activity == "extend")
                     {
-                        RALNONO.JalreZa.Service xmlUpdateExit = new RALNONO.JalreZa.Service();
-                        xmlUpdateExit.Timeout = 8000;
+                        RALNONO.JalreZa.Service exitService = new RALNONO.JalreZa.Service();
+                        exitService.Timeout = 8000;
                         try
                         {
-                            val = xmlUpdateExit.App_RE_Extend_Showing_1_1(_key, _branchID, _clearCode, halfTime);
+                            val = exitService.App_RE_Extend_Showing_1_1(_key, _branchID, _clearCode, halfTime);
                         }
                         catch
                         {
                             try
                             {
-                                val = xmlUpdateExit.App_RE_Extend_Showing_1_1(_key, _branchID, _clearCode, halfTime);
+                                val = exitService.App_RE_Extend_Showing_1_1(_key, _branchID, _clearCode, halfTime);
                             }
                             catch
                             {
                                 try
                                 {
-                                    val = xmlUpdateExit.App_RE_Extend_Showing_1_1(_key, _branchID, _clearCode, halfTime);
+                                    val = exitService.App_RE_Extend_Showing_1_1(_key, _branchID, _clearCode, halfTime);
                                 }
                                 catch
                                 {
@@ -173,23 +173,23 @@ namespace RALNONO
                     }
                     else
                     {
-                        RALNONO.JalreZa.Service xmlUpdateExit = new RALNONO.JalreZa.Service();
-                        xmlUpdateExit.Timeout = 8000;
+                        RALNONO.JalreZa.Service exitService = new RALNONO.JalreZa.Service();
+                        exitService.Timeout = 8000;
                         try
                         {
-                            val = xmlUpdateExit.App_RE_Close_ExitORShowing_1_0(_key, _branchID, _clearCode);
+                            val = exitService.App_RE_Close_ExitORShowing_1_0(_key, _branchID, _clearCode);
                         }
                         catch
                         {
                             try
                             {
-                                val = xmlUpdateExit.App_RE_Close_ExitORShowing_1_0(_key, _branchID, _clearCode);
+                                val = exitService.App_RE_Close_ExitORShowing_1_0(_key, _branchID, _clearCode);
                             }
                             catch
                             {
                                 try
                                 {
-                                    val = xmlUpdateExit.App_RE_Close_ExitORShowing_1_0(_key, _branchID, _clearCode);
+                                    val = exitService.App_RE_Close_ExitORShowing_1_0(_key, _branchID, _clearCode);
                                 }
                                 catch
                                 {
@@ -207,23 +207,23 @@ namespace RALNONO
                     {
                         if (activity == "extend")
                         {
-                            RALNONO.JalreZa.Service xmlUpdateExit = new RALNONO.JalreZa.Service();
-                            xmlUpdateExit.Timeout = 8000;
+                            RALNONO.JalreZa.Service exitService = new RALNONO.JalreZa.Service();
+                            exitService.Timeout = 8000;
                             try
                             {
-                                val = xmlUpdateExit.App_RE_Extend_Showing_1_1(_key, _branchID, _clearCode, halfTime);
+                                val = exitService.App_RE_Extend_Showing_1_1(_key, _branchID, _clearCode, halfTime);
                             }
                             catch
                             {
                                 try
                                 {
-                                    val = xmlUpdateExit.App_RE_Extend_Showing_1_1(_key, _branchID, _clearCode, halfTime);
+                                    val = exitService.App_RE_Extend_Showing_1_1(_key, _branchID, _clearCode, halfTime);
                                 }
                                 catch
                                 {
                                     try
                                     {
-                                        val = xmlUpdateExit.App_RE_Extend_Showing_1_1(_key, _branchID, _clearCode, halfTime);
+                                        val = exitService.App_RE_Extend_Showing_1_1(_key, _branchID, _clearCode, halfTime);
                                     }
                                     catch
                                     {
@@ -236,23 +236,23 @@ namespace RALNONO
                         }
                         else
                         {
-                            RALNONO.JalreZa.Service xmlUpdateExit = new RALNONO.JalreZa.Service();
-                            xmlUpdateExit.Timeout = 8000;
+                            RALNONO.JalreZa.Service exitService = new RALNONO.JalreZa.Service();
+                            exitService.Timeout = 8000;
                             try
                             {
-                                val = xmlUpdateExit.App_RE_Close_ExitORShowing_1_0(_key, _branchID, _clearCode);
+                                val = exitService.App_RE_Close_ExitORShowing_1_0(_key, _branchID, _clearCode);
                             }
                             catch
                             {
                                 try
                                 {
-                                    val = xmlUpdateExit.App_RE_Close_ExitORShowing_1_0(_key, _branchID, _clearCode);
+                                    val = exitService.App_RE_Close_ExitORShowing_1_0(_key, _branchID, _clearCode);
                                 }
                                 catch
                                 {
                                     try
                                     {
-                                        val = xmlUpdateExit.App_RE_Close_ExitORShowing_1_0(_key, _branchID, _clearCode);
+                                        val = exitService.App_RE_Close_ExitORShowing_1_0(_key, _branchID, _clearCode);
                                     }
                                     catch
                                     {
