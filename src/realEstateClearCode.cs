@@ -51,10 +51,10 @@ namespace RALNONO
             sendLat = Double.Parse (Intent.GetStringExtra ("Latitude") ?? "");
             sendLong = Double.Parse (Intent.GetStringExtra ("Longitude") ?? "");
             activity = Intent.GetStringExtra("activity") ?? "";
-            string tempt = Intent.GetStringExtra("halfTime") ?? "";
-            if(tempt != "")
+            string halfTimeText = Intent.GetStringExtra("halfTime") ?? "";
+            if(halfTimeText != "")
             {
-                halfTime = int.Parse (tempt);
+                halfTime = int.Parse (halfTimeText);
             }
             cancelBtn = FindViewById<Button>(Resource.Id.btnCancel);
             cancelBtn.Click += delegate {
@@ -318,9 +318,9 @@ namespace RALNONO
                                         reader.Close();
                                         status = "Ready";
                                         hideKeyboard();
-                                        Intent intent1 = new Intent(this, typeof(RealEstate));
-                                        intent1.PutExtra("status", status);
-                                        SetResult(Result.Ok, intent1);
+                                        Intent intent = new Intent(this, typeof(RealEstate));
+                                        intent.PutExtra("status", status);
+                                        SetResult(Result.Ok, intent);
                                         Finish();
                                     }
                                     else
@@ -334,9 +334,9 @@ namespace RALNONO
                                             status = tempSQL;
                                         }
                                         hideKeyboard();
-                                        Intent intent1 = new Intent(this, typeof(RealEstate));
-                                        intent1.PutExtra("status", status);
-                                        SetResult(Result.Ok, intent1);
+                                        Intent intent = new Intent(this, typeof(RealEstate));
+                                        intent.PutExtra("status", status);
+                                        SetResult(Result.Ok, intent);
                                         Finish();
                                         
 
@@ -468,10 +468,10 @@ namespace RALNONO
         protected void cancelButton_Click()
         {
             hideKeyboard();
-            Intent intent3 = new Intent(this, typeof(RealEstate));
+            Intent intent = new Intent(this, typeof(RealEstate));
             status = "";
-            intent3.PutExtra("status", status);
-            SetResult(Result.Ok, intent3);
+            intent.PutExtra("status", status);
+            SetResult(Result.Ok, intent);
             Finish();
         }
 
