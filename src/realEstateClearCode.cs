@@ -81,8 +81,7 @@ namespace RALNONO
         private void hideKeyboard()
         {
             Android.Views.InputMethods.InputMethodManager Imm = this.GetSystemService(Android.Content.Context.InputMethodService) as Android.Views.InputMethods.InputMethodManager;
-            IBinder ibinder = clearCodeTextView.WindowToken;
-            Imm.HideSoftInputFromWindow(ibinder, Android.Views.InputMethods.HideSoftInputFlags.None);
+            Imm.HideSoftInputFromWindow(clearCodeTextView.WindowToken, Android.Views.InputMethods.HideSoftInputFlags.None);
         }
 
         protected override void OnPause()
