@@ -81,7 +81,7 @@ namespace RALNONO
         int secondsCount;
         int alarmDelay;
         int exitSecondsCount;
-        private AlertDialog dialoged;
+        private AlertDialog progressDialog;
 		DateTime networkGPSUpdated;
 		DateTime lastUpdated;
 		DateTime gpsSignal;
@@ -1012,9 +1012,9 @@ namespace RALNONO
 			{
 				switchScreen = false;
 
-                dialoged = new ProgressDialog(this, AlertDialog.ThemeHoloDark);
-                dialoged.SetTitle("Please Wait....");
-                dialoged.Show();
+                progressDialog = new ProgressDialog(this, AlertDialog.ThemeHoloDark);
+                progressDialog.SetTitle("Please Wait....");
+                progressDialog.Show();
 
                 Task.Run(() =>
                      {
@@ -1071,7 +1071,7 @@ namespace RALNONO
                              }
                              else
                              {
-                                 dialoged.Dismiss();
+                                 progressDialog.Dismiss();
                              }
                          }
                          else
@@ -1111,9 +1111,9 @@ namespace RALNONO
                          }
                          catch (Exception)
                          {
-                             if (dialoged.IsShowing)
+                             if (progressDialog.IsShowing)
                              {
-                                 dialoged.Dismiss();
+                                 progressDialog.Dismiss();
                              }
 
                              string val = "Warning! The photo or information has NOT been successfully uploaded!";
@@ -1921,9 +1921,9 @@ namespace RALNONO
 
 		private void sendData(String val)
         {
-			byte[] tott = new UTF8Encoding().GetBytes(val); ;
+			byte[] bytes = new UTF8Encoding().GetBytes(val);
 
-			var dArray = System.Convert.ToBase64String(tott);
+			var dArray = System.Convert.ToBase64String(bytes);
 
             dataWebService(dArray, 0);
   
@@ -1987,9 +1987,9 @@ namespace RALNONO
 		private void popUpForData(string val, string data)
 		{
 
-            if (dialoged != null && dialoged.IsShowing)
+            if (progressDialog != null && progressDialog.IsShowing)
             {
-                dialoged.Dismiss();
+                progressDialog.Dismiss();
             }
 
             var title = "Photo Upload";
@@ -1998,19 +1998,19 @@ namespace RALNONO
                 title = data;
             }
 
-                var builded = new AlertDialog.Builder(this);
+                var builder = new AlertDialog.Builder(this);
             
-                    builded.SetTitle(title);
-                    builded.SetMessage(val);
-                    builded.SetCancelable(false);
+                    builder.SetTitle(title);
+                    builder.SetMessage(val);
+                    builder.SetCancelable(false);
 
-                    builded.SetPositiveButton("OK", (s, e) =>
+                    builder.SetPositiveButton("OK", (s, e) =>
 				    {
 				    });
 
 				RunOnUiThread(()=>{
 
-                    builded.Show();
+                    builder.Show();
 
                     });
 
@@ -2293,9 +2293,9 @@ namespace RALNONO
 		}
 
 		void threadForCoordinates(){
-			dialoged = new ProgressDialog(this, AlertDialog.ThemeDeviceDefaultDark);
-			dialoged.SetTitle("Obtaining GPS....");
-			dialoged.Show();
+			progressDialog = new ProgressDialog(this, AlertDialog.ThemeDeviceDefaultDark);
+			progressDialog.SetTitle("Obtaining GPS....");
+			progressDialog.Show();
 
 
 			Task.Run(() =>
@@ -2314,7 +2314,7 @@ namespace RALNONO
 					{
             			RunOnUiThread(()=>{
 
-							dialoged.Dismiss();
+							progressDialog.Dismiss();
 
 							showAProperty_Click();
 						
@@ -2324,7 +2324,7 @@ namespace RALNONO
 
 				}
 				RunOnUiThread(()=>{
-					dialoged.Dismiss();
+					progressDialog.Dismiss();
 
 					showAProperty_Click();
 				
@@ -2743,9 +2743,9 @@ namespace RALNONO
             bool val = false;
             try
             {
-			WifiManager wifiManager1 = (WifiManager)GetSystemService(Context.WifiService);
+			WifiManager wifiManager = (WifiManager)GetSystemService(Context.WifiService);
 
-			if (wifiManager1.IsWifiEnabled)
+			if (wifiManager.IsWifiEnabled)
 			{
                 val = true;
 			}
