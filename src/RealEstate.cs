@@ -1044,7 +1044,7 @@ namespace RALNONO
                                  double height = bmp.Height;
                                  double width = bmp.Width;
 
-                                 double ratio = Convert.ToInt32(500) / height;
+                                 double ratio = 500 / height;
 
                                  height = height * ratio;
                                  width = width * ratio;
@@ -1081,7 +1081,7 @@ namespace RALNONO
                              double height = photo.Height;
                              double width = photo.Width;
 
-                             double ratio = Convert.ToInt32(500) / height;
+                             double ratio = 500 / height;
 
                              height = height * ratio;
                              width = width * ratio;
@@ -2398,8 +2398,8 @@ namespace RALNONO
 				alert.SetPositiveButton("Continue", (s, e) =>
 				{
 					int timePickMin, timePickHour;
-					timePickMin = int.Parse(minPicker.Value.ToString());
-					timePickHour = int.Parse(hourPicker.Value.ToString());
+					timePickMin = minPicker.Value;
+					timePickHour = hourPicker.Value;
 
 					timePickHour *= 60;
 
@@ -2471,8 +2471,8 @@ namespace RALNONO
                 alert.SetPositiveButton("Continue", (s, e) =>
                 {
                     int timePickMin, timePickHour;
-                    timePickMin = int.Parse(minPicker.Value.ToString());
-                    timePickHour = int.Parse(hourPicker.Value.ToString());
+                    timePickMin = minPicker.Value;
+                    timePickHour = hourPicker.Value;
 
                     timePickHour *= 60;
 
@@ -2972,8 +2972,8 @@ namespace RALNONO
 
         public bool CheckPermissions()
         {
-            return (int)ContextCompat.CheckSelfPermission(this,
-                                                     Manifest.Permission.AccessFineLocation) == (int)Android.Content.PM.Permission.Granted;
+            return ContextCompat.CheckSelfPermission(this,
+                                                     Manifest.Permission.AccessFineLocation) == Android.Content.PM.Permission.Granted;
         }
 
         public override void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Android.Content.PM.Permission[] grantResults)
