@@ -224,9 +224,7 @@ namespace RALNONO
 
             ISharedPreferences registrationPrefs = this.GetSharedPreferences("Registration", FileCreationMode.Private);
 
-            String savedText = registrationPrefs.GetString("RegistrationKey", "");
-
-            _Key = savedText;
+            _Key = registrationPrefs.GetString("RegistrationKey", "");
 
             ISharedPreferences settingsNeedsCoords = this.GetSharedPreferences("NeedsCoords", FileCreationMode.Private);
             needsBothCoords = settingsNeedsCoords.GetString("NeedsCoordinates", "");
@@ -1116,9 +1114,7 @@ namespace RALNONO
                                  progressDialog.Dismiss();
                              }
 
-                             string val = "Warning! The photo or information has NOT been successfully uploaded!";
-
-                             popUpForData(val, "Warning!");
+                             popUpForData("Warning! The photo or information has NOT been successfully uploaded!", "Warning!");
                              
                          }
                      });
@@ -1451,9 +1447,8 @@ namespace RALNONO
                                             else
 					                        {
 						
-                                                string val = "exit";
                                                 Intent intent = new Intent(this, typeof(realEstateClearCode));
-                                                intent.PutExtra("activity", val);
+                                                intent.PutExtra("activity", "exit");
                                                 intent.PutExtra("Latitude", sendLat.ToString());
                                                 intent.PutExtra("Longitude", sendLong.ToString());
 						                        intent.PutExtra("key", _Key);
@@ -1497,9 +1492,8 @@ namespace RALNONO
 
         private void startExtend()
         {
-            string val = "extend";
             Intent intent = new Intent(this, typeof(realEstateClearCode));
-            intent.PutExtra("activity", val);
+            intent.PutExtra("activity", "extend");
             intent.PutExtra("Latitude", sendLat.ToString());
             intent.PutExtra("Longitude", sendLong.ToString());
             intent.PutExtra("key", _Key);
@@ -1903,9 +1897,7 @@ namespace RALNONO
                 hideKeyboard(this.input);
 				keyBoardShown = false;
 
-                string htmlVal = this.input.Text.ToString();
-
-				sendData(htmlVal);
+				sendData(this.input.Text.ToString());
 			});
 
 			alert.SetNegativeButton("Cancel", (s, e) =>
@@ -1955,18 +1947,15 @@ namespace RALNONO
 
 			if (_status == "Complete" && numberVal == 1)
 			{
-				string val2 = "The photo has been successfully uploaded.";
-				popUpForData(val2,"");
+				popUpForData("The photo has been successfully uploaded.","");
 			}
 			else if (_status == "Complete" && numberVal == 0)
 			{
-				string val2 = "The information has been successfully uploaded.";
-				popUpForString(val2);
+				popUpForString("The information has been successfully uploaded.");
 			}
 			else
 			{
-				string val2 = "Warning! The photo or information has NOT been successfully uploaded!";
-				popUpForData(val2,"Warning!");
+				popUpForData("Warning! The photo or information has NOT been successfully uploaded!","Warning!");
 			}
 
 			try
@@ -2237,9 +2226,8 @@ namespace RALNONO
 				                }
                                 else
 					            {
-					                    string val = "completeExit";
 					                    Intent intent = new Intent(this, typeof(realEstateClearCode));
-					                    intent.PutExtra("activity", val);
+					                    intent.PutExtra("activity", "completeExit");
 					                    intent.PutExtra("Latitude", sendLat.ToString());
 					                    intent.PutExtra("Longitude", sendLong.ToString());
 					                    intent.PutExtra("key", _Key);
