@@ -28,7 +28,6 @@ using Plugin.Connectivity;
 using Plugin.Connectivity.Abstractions;
 
 using Android;
-using Android.Runtime;
 using Android.Support.Design.Widget;
 using Android.Support.V4.App;
 using Android.Support.V4.Content;
