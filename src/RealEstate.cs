@@ -28,7 +28,6 @@ using Plugin.Connectivity;
 using Plugin.Connectivity.Abstractions;
 
 using Android;
-using Android.Runtime;
 using Android.Support.Design.Widget;
 using Android.Support.V4.App;
 using Android.Support.V4.Content;
@@ -81,7 +80,7 @@ namespace RALNONO
         int secondsCount;
         int alarmDelay;
         int exitSecondsCount;
-        private AlertDialog dialoged;
+        private AlertDialog progressDialog;
 		DateTime networkGPSUpdated;
 		DateTime lastUpdated;
 		DateTime gpsSignal;
@@ -224,9 +223,7 @@ namespace RALNONO
 
             ISharedPreferences registrationPrefs = this.GetSharedPreferences("Registration", FileCreationMode.Private);
 
-            String savedText = registrationPrefs.GetString("RegistrationKey", "");
-
-            _Key = savedText;
+            _Key = registrationPrefs.GetString("RegistrationKey", "");
 
             ISharedPreferences settingsNeedsCoords = this.GetSharedPreferences("NeedsCoords", FileCreationMode.Private);
             needsBothCoords = settingsNeedsCoords.GetString("NeedsCoordinates", "");
@@ -1012,9 +1009,9 @@ namespace RALNONO
 			{
 				switchScreen = false;
 
-                dialoged = new ProgressDialog(this, AlertDialog.ThemeHoloDark);
-                dialoged.SetTitle("Please Wait....");
-                dialoged.Show();
+                progressDialog = new ProgressDialog(this, AlertDialog.ThemeHoloDark);
+                progressDialog.SetTitle("Please Wait....");
+                progressDialog.Show();
 
                 Task.Run(() =>
                      {
@@ -1044,7 +1041,7 @@ namespace RALNONO
                                  double height = bmp.Height;
                                  double width = bmp.Width;
 
-                                 double ratio = Convert.ToInt32(500) / height;
+                                 double ratio = 500 / height;
 
                                  height = height * ratio;
                                  width = width * ratio;
@@ -1071,7 +1068,7 @@ namespace RALNONO
                              }
                              else
                              {
-                                 dialoged.Dismiss();
+                                 progressDialog.Dismiss();
                              }
                          }
                          else
@@ -1081,7 +1078,7 @@ namespace RALNONO
                              double height = photo.Height;
                              double width = photo.Width;
 
-                             double ratio = Convert.ToInt32(500) / height;
+                             double ratio = 500 / height;
 
                              height = height * ratio;
                              width = width * ratio;
@@ -1111,14 +1108,12 @@ namespace RALNONO
                          }
                          catch (Exception)
                          {
-                             if (dialoged.IsShowing)
+                             if (progressDialog.IsShowing)
                              {
-                                 dialoged.Dismiss();
+                                 progressDialog.Dismiss();
                              }
 
-                             string val = "Warning! The photo or information has NOT been successfully uploaded!";
-
-                             popUpForData(val, "Warning!");
+                             popUpForData("Warning! The photo or information has NOT been successfully uploaded!", "Warning!");
                              
                          }
                      });
@@ -1451,9 +1446,8 @@ namespace RALNONO
                                             else
 					                        {
 						
-                                                string val = "exit";
                                                 Intent intent = new Intent(this, typeof(realEstateClearCode));
-                                                intent.PutExtra("activity", val);
+                                                intent.PutExtra("activity", "exit");
                                                 intent.PutExtra("Latitude", sendLat.ToString());
                                                 intent.PutExtra("Longitude", sendLong.ToString());
 						                        intent.PutExtra("key", _Key);
@@ -1497,9 +1491,8 @@ namespace RALNONO
 
         private void startExtend()
         {
-            string val = "extend";
             Intent intent = new Intent(this, typeof(realEstateClearCode));
-            intent.PutExtra("activity", val);
+            intent.PutExtra("activity", "extend");
             intent.PutExtra("Latitude", sendLat.ToString());
             intent.PutExtra("Longitude", sendLong.ToString());
             intent.PutExtra("key", _Key);
@@ -1903,9 +1896,7 @@ namespace RALNONO
                 hideKeyboard(this.input);
 				keyBoardShown = false;
 
-                string htmlVal = this.input.Text.ToString();
-
-				sendData(htmlVal);
+				sendData(this.input.Text.ToString());
 			});
 
 			alert.SetNegativeButton("Cancel", (s, e) =>
@@ -1921,9 +1912,9 @@ namespace RALNONO
 
 		private void sendData(String val)
         {
-			byte[] tott = new UTF8Encoding().GetBytes(val); ;
+			byte[] bytes = new UTF8Encoding().GetBytes(val);
 
-			var dArray = System.Convert.ToBase64String(tott);
+			var dArray = System.Convert.ToBase64String(bytes);
 
             dataWebService(dArray, 0);
   
@@ -1955,18 +1946,15 @@ namespace RALNONO
 
 			if (_status == "Complete" && numberVal == 1)
 			{
-				string val2 = "The photo has been successfully uploaded.";
-				popUpForData(val2,"");
+				popUpForData("The photo has been successfully uploaded.","");
 			}
 			else if (_status == "Complete" && numberVal == 0)
 			{
-				string val2 = "The information has been successfully uploaded.";
-				popUpForString(val2);
+				popUpForString("The information has been successfully uploaded.");
 			}
 			else
 			{
-				string val2 = "Warning! The photo or information has NOT been successfully uploaded!";
-				popUpForData(val2,"Warning!");
+				popUpForData("Warning! The photo or information has NOT been successfully uploaded!","Warning!");
 			}
 
 			try
@@ -1987,9 +1975,9 @@ namespace RALNONO
 		private void popUpForData(string val, string data)
 		{
 
-            if (dialoged != null && dialoged.IsShowing)
+            if (progressDialog != null && progressDialog.IsShowing)
             {
-                dialoged.Dismiss();
+                progressDialog.Dismiss();
             }
 
             var title = "Photo Upload";
@@ -1998,19 +1986,19 @@ namespace RALNONO
                 title = data;
             }
 
-                var builded = new AlertDialog.Builder(this);
+                var builder = new AlertDialog.Builder(this);
             
-                    builded.SetTitle(title);
-                    builded.SetMessage(val);
-                    builded.SetCancelable(false);
+                    builder.SetTitle(title);
+                    builder.SetMessage(val);
+                    builder.SetCancelable(false);
 
-                    builded.SetPositiveButton("OK", (s, e) =>
+                    builder.SetPositiveButton("OK", (s, e) =>
 				    {
 				    });
 
 				RunOnUiThread(()=>{
 
-                    builded.Show();
+                    builder.Show();
 
                     });
 
@@ -2237,9 +2225,8 @@ namespace RALNONO
 				                }
                                 else
 					            {
-					                    string val = "completeExit";
 					                    Intent intent = new Intent(this, typeof(realEstateClearCode));
-					                    intent.PutExtra("activity", val);
+					                    intent.PutExtra("activity", "completeExit");
 					                    intent.PutExtra("Latitude", sendLat.ToString());
 					                    intent.PutExtra("Longitude", sendLong.ToString());
 					                    intent.PutExtra("key", _Key);
@@ -2293,9 +2280,9 @@ namespace RALNONO
 		}
 
 		void threadForCoordinates(){
-			dialoged = new ProgressDialog(this, AlertDialog.ThemeDeviceDefaultDark);
-			dialoged.SetTitle("Obtaining GPS....");
-			dialoged.Show();
+			progressDialog = new ProgressDialog(this, AlertDialog.ThemeDeviceDefaultDark);
+			progressDialog.SetTitle("Obtaining GPS....");
+			progressDialog.Show();
 
 
 			Task.Run(() =>
@@ -2314,7 +2301,7 @@ namespace RALNONO
 					{
             			RunOnUiThread(()=>{
 
-							dialoged.Dismiss();
+							progressDialog.Dismiss();
 
 							showAProperty_Click();
 						
@@ -2324,7 +2311,7 @@ namespace RALNONO
 
 				}
 				RunOnUiThread(()=>{
-					dialoged.Dismiss();
+					progressDialog.Dismiss();
 
 					showAProperty_Click();
 				
@@ -2398,8 +2385,8 @@ namespace RALNONO
 				alert.SetPositiveButton("Continue", (s, e) =>
 				{
 					int timePickMin, timePickHour;
-					timePickMin = int.Parse(minPicker.Value.ToString());
-					timePickHour = int.Parse(hourPicker.Value.ToString());
+					timePickMin = minPicker.Value;
+					timePickHour = hourPicker.Value;
 
 					timePickHour *= 60;
 
@@ -2471,8 +2458,8 @@ namespace RALNONO
                 alert.SetPositiveButton("Continue", (s, e) =>
                 {
                     int timePickMin, timePickHour;
-                    timePickMin = int.Parse(minPicker.Value.ToString());
-                    timePickHour = int.Parse(hourPicker.Value.ToString());
+                    timePickMin = minPicker.Value;
+                    timePickHour = hourPicker.Value;
 
                     timePickHour *= 60;
 
@@ -2743,9 +2730,9 @@ namespace RALNONO
             bool val = false;
             try
             {
-			WifiManager wifiManager1 = (WifiManager)GetSystemService(Context.WifiService);
+			WifiManager wifiManager = (WifiManager)GetSystemService(Context.WifiService);
 
-			if (wifiManager1.IsWifiEnabled)
+			if (wifiManager.IsWifiEnabled)
 			{
                 val = true;
 			}
@@ -2972,8 +2959,8 @@ namespace RALNONO
 
         public bool CheckPermissions()
         {
-            return (int)ContextCompat.CheckSelfPermission(this,
-                                                     Manifest.Permission.AccessFineLocation) == (int)Android.Content.PM.Permission.Granted;
+            return ContextCompat.CheckSelfPermission(this,
+                                                     Manifest.Permission.AccessFineLocation) == Android.Content.PM.Permission.Granted;
         }
 
         public override void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Android.Content.PM.Permission[] grantResults)

@@ -51,10 +51,10 @@ namespace RALNONO
             sendLat = Double.Parse (Intent.GetStringExtra ("Latitude") ?? "");
             sendLong = Double.Parse (Intent.GetStringExtra ("Longitude") ?? "");
             activity = Intent.GetStringExtra("activity") ?? "";
-            string tempt = Intent.GetStringExtra("halfTime") ?? "";
-            if(tempt != "")
+            string halfTimeText = Intent.GetStringExtra("halfTime") ?? "";
+            if(halfTimeText != "")
             {
-                halfTime = int.Parse (tempt);
+                halfTime = int.Parse (halfTimeText);
             }
             cancelBtn = FindViewById<Button>(Resource.Id.btnCancel);
             cancelBtn.Click += delegate {
@@ -81,8 +81,7 @@ namespace RALNONO
         private void hideKeyboard()
         {
             Android.Views.InputMethods.InputMethodManager Imm = this.GetSystemService(Android.Content.Context.InputMethodService) as Android.Views.InputMethods.InputMethodManager;
-            IBinder ibinder = clearCodeTextView.WindowToken;
-            Imm.HideSoftInputFromWindow(ibinder, Android.Views.InputMethods.HideSoftInputFlags.None);
+            Imm.HideSoftInputFromWindow(clearCodeTextView.WindowToken, Android.Views.InputMethods.HideSoftInputFlags.None);
         }
 
         protected override void OnPause()
@@ -108,26 +107,26 @@ namespace RALNONO
             NetworkInfo activeConnection = cm.ActiveNetworkInfo;
             if ((activeConnection != null) && activeConnection.IsConnected)
             {
-                RALNONO.JalreZa.Service xmlUpdateCheck = new RALNONO.JalreZa.Service();
-                xmlUpdateCheck.Timeout = 8000;
+                RALNONO.JalreZa.Service checkService = new RALNONO.JalreZa.Service();
+                checkService.Timeout = 8000;
                 _clearCode = clearCodeTextView.Text;
                 string val = "";
                 
                 try
                 {
-                    val = xmlUpdateCheck.App_RE_Check_Clear_Code_1_0(_key, _branchID, decimal.Parse(sendLong.ToString()), decimal.Parse(sendLat.ToString()), true, _clearCode);
+                    val = checkService.App_RE_Check_Clear_Code_1_0(_key, _branchID, decimal.Parse(sendLong.ToString()), decimal.Parse(sendLat.ToString()), true, _clearCode);
                 }
                 catch
                 {
                     try
                     {
-                        val = xmlUpdateCheck.App_RE_Check_Clear_Code_1_0(_key, _branchID, decimal.Parse(sendLong.ToString()), decimal.Parse(sendLat.ToString()), true, _clearCode);
+                        val = checkService.App_RE_Check_Clear_Code_1_0(_key, _branchID, decimal.Parse(sendLong.ToString()), decimal.Parse(sendLat.ToString()), true, _clearCode);
                     }
                     catch
                     {
                         try
                         {
-                            val = xmlUpdateCheck.App_RE_Check_Clear_Code_1_0(_key, _branchID, decimal.Parse(sendLong.ToString()), decimal.Parse(sendLat.ToString()), true, _clearCode);
+                            val = checkService.App_RE_Check_Clear_Code_1_0(_key, _branchID, decimal.Parse(sendLong.ToString()), decimal.Parse(sendLat.ToString()), true, _clearCode);
                         }
 						catch
 						{
@@ -143,23 +142,23 @@ namespace RALNONO
                 {
                     if(activity == "extend")
                     {
-                        RALNONO.JalreZa.Service xmlUpdateExit = new RALNONO.JalreZa.Service();
-                        xmlUpdateExit.Timeout = 8000;
+                        RALNONO.JalreZa.Service exitService = new RALNONO.JalreZa.Service();
+                        exitService.Timeout = 8000;
                         try
                         {
-                            val = xmlUpdateExit.App_RE_Extend_Showing_1_1(_key, _branchID, _clearCode, halfTime);
+                            val = exitService.App_RE_Extend_Showing_1_1(_key, _branchID, _clearCode, halfTime);
                         }
                         catch
                         {
                             try
                             {
-                                val = xmlUpdateExit.App_RE_Extend_Showing_1_1(_key, _branchID, _clearCode, halfTime);
+                                val = exitService.App_RE_Extend_Showing_1_1(_key, _branchID, _clearCode, halfTime);
                             }
                             catch
                             {
                                 try
                                 {
-                                    val = xmlUpdateExit.App_RE_Extend_Showing_1_1(_key, _branchID, _clearCode, halfTime);
+                                    val = exitService.App_RE_Extend_Showing_1_1(_key, _branchID, _clearCode, halfTime);
                                 }
                                 catch
                                 {
@@ -173,23 +172,23 @@ namespace RALNONO
                     }
                     else
                     {
-                        RALNONO.JalreZa.Service xmlUpdateExit = new RALNONO.JalreZa.Service();
-                        xmlUpdateExit.Timeout = 8000;
+                        RALNONO.JalreZa.Service exitService = new RALNONO.JalreZa.Service();
+                        exitService.Timeout = 8000;
                         try
                         {
-                            val = xmlUpdateExit.App_RE_Close_ExitORShowing_1_0(_key, _branchID, _clearCode);
+                            val = exitService.App_RE_Close_ExitORShowing_1_0(_key, _branchID, _clearCode);
                         }
                         catch
                         {
                             try
                             {
-                                val = xmlUpdateExit.App_RE_Close_ExitORShowing_1_0(_key, _branchID, _clearCode);
+                                val = exitService.App_RE_Close_ExitORShowing_1_0(_key, _branchID, _clearCode);
                             }
                             catch
                             {
                                 try
                                 {
-                                    val = xmlUpdateExit.App_RE_Close_ExitORShowing_1_0(_key, _branchID, _clearCode);
+                                    val = exitService.App_RE_Close_ExitORShowing_1_0(_key, _branchID, _clearCode);
                                 }
                                 catch
                                 {
@@ -207,23 +206,23 @@ namespace RALNONO
                     {
                         if (activity == "extend")
                         {
-                            RALNONO.JalreZa.Service xmlUpdateExit = new RALNONO.JalreZa.Service();
-                            xmlUpdateExit.Timeout = 8000;
+                            RALNONO.JalreZa.Service exitService = new RALNONO.JalreZa.Service();
+                            exitService.Timeout = 8000;
                             try
                             {
-                                val = xmlUpdateExit.App_RE_Extend_Showing_1_1(_key, _branchID, _clearCode, halfTime);
+                                val = exitService.App_RE_Extend_Showing_1_1(_key, _branchID, _clearCode, halfTime);
                             }
                             catch
                             {
                                 try
                                 {
-                                    val = xmlUpdateExit.App_RE_Extend_Showing_1_1(_key, _branchID, _clearCode, halfTime);
+                                    val = exitService.App_RE_Extend_Showing_1_1(_key, _branchID, _clearCode, halfTime);
                                 }
                                 catch
                                 {
                                     try
                                     {
-                                        val = xmlUpdateExit.App_RE_Extend_Showing_1_1(_key, _branchID, _clearCode, halfTime);
+                                        val = exitService.App_RE_Extend_Showing_1_1(_key, _branchID, _clearCode, halfTime);
                                     }
                                     catch
                                     {
@@ -236,23 +235,23 @@ namespace RALNONO
                         }
                         else
                         {
-                            RALNONO.JalreZa.Service xmlUpdateExit = new RALNONO.JalreZa.Service();
-                            xmlUpdateExit.Timeout = 8000;
+                            RALNONO.JalreZa.Service exitService = new RALNONO.JalreZa.Service();
+                            exitService.Timeout = 8000;
                             try
                             {
-                                val = xmlUpdateExit.App_RE_Close_ExitORShowing_1_0(_key, _branchID, _clearCode);
+                                val = exitService.App_RE_Close_ExitORShowing_1_0(_key, _branchID, _clearCode);
                             }
                             catch
                             {
                                 try
                                 {
-                                    val = xmlUpdateExit.App_RE_Close_ExitORShowing_1_0(_key, _branchID, _clearCode);
+                                    val = exitService.App_RE_Close_ExitORShowing_1_0(_key, _branchID, _clearCode);
                                 }
                                 catch
                                 {
                                     try
                                     {
-                                        val = xmlUpdateExit.App_RE_Close_ExitORShowing_1_0(_key, _branchID, _clearCode);
+                                        val = exitService.App_RE_Close_ExitORShowing_1_0(_key, _branchID, _clearCode);
                                     }
                                     catch
                                     {
@@ -318,9 +317,9 @@ namespace RALNONO
                                         reader.Close();
                                         status = "Ready";
                                         hideKeyboard();
-                                        Intent intent1 = new Intent(this, typeof(RealEstate));
-                                        intent1.PutExtra("status", status);
-                                        SetResult(Result.Ok, intent1);
+                                        Intent intent = new Intent(this, typeof(RealEstate));
+                                        intent.PutExtra("status", status);
+                                        SetResult(Result.Ok, intent);
                                         Finish();
                                     }
                                     else
@@ -334,9 +333,9 @@ namespace RALNONO
                                             status = tempSQL;
                                         }
                                         hideKeyboard();
-                                        Intent intent1 = new Intent(this, typeof(RealEstate));
-                                        intent1.PutExtra("status", status);
-                                        SetResult(Result.Ok, intent1);
+                                        Intent intent = new Intent(this, typeof(RealEstate));
+                                        intent.PutExtra("status", status);
+                                        SetResult(Result.Ok, intent);
                                         Finish();
                                         
 
@@ -468,10 +467,10 @@ namespace RALNONO
         protected void cancelButton_Click()
         {
             hideKeyboard();
-            Intent intent3 = new Intent(this, typeof(RealEstate));
+            Intent intent = new Intent(this, typeof(RealEstate));
             status = "";
-            intent3.PutExtra("status", status);
-            SetResult(Result.Ok, intent3);
+            intent.PutExtra("status", status);
+            SetResult(Result.Ok, intent);
             Finish();
         }
 
