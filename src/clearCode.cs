@@ -140,7 +140,7 @@ namespace RALNONO
                 if (view != null && view.GetType() == typeof(EditText))
                 {
                     InputMethodManager imm = (InputMethodManager)GetSystemService(Context.InputMethodService);
-                    imm.HideSoftInputFromWindow(view.WindowToken, 0);
+                    imm.HideSoftInputFromWindow(view.WindowToken, HideSoftInputFlags.None);
                 }
             });
         }
