@@ -593,12 +593,12 @@ namespace RALNONO
             RunOnUiThread(() =>
             {
                 unGrayOutButtons();
-                var name = "There is no internet connection available.";
+                var message = "There is no internet connection available.";
 
                 Android.App.AlertDialog.Builder alerts2 = new Android.App.AlertDialog.Builder(this, Android.App.AlertDialog.ThemeHoloLight);
 
                 alerts2.SetTitle("Internet Connection Error");
-                alerts2.SetMessage(name);
+                alerts2.SetMessage(message);
                 alerts2.SetCancelable(false);
                 alerts2.SetPositiveButton("OK", (s, e) => { });
                 Dialog dialog2 = alerts2.Create();
@@ -711,12 +711,12 @@ namespace RALNONO
         {
             RunOnUiThread(() =>
             {
-                var name = "Branch May only be closed from an AllClear status.";
+                var message = "Branch May only be closed from an AllClear status.";
 
                 Android.App.AlertDialog.Builder alerts2 = new Android.App.AlertDialog.Builder(this, Android.App.AlertDialog.ThemeHoloLight);
 
                 alerts2.SetTitle("Institution Error");
-                alerts2.SetMessage(name);
+                alerts2.SetMessage(message);
                 alerts2.SetCancelable(false);
                 alerts2.SetPositiveButton("OK", (s, e) => { cancelButton_Click(); });
                 Dialog dialog2 = alerts2.Create();
