@@ -989,18 +989,18 @@ namespace RALNONO
 
         public void GenerateNotification(string message)
         {
-            int num = int.Parse(DateTime.Now.ToString("HHmmssfff"));
+            int notificationId = int.Parse(DateTime.Now.ToString("HHmmssfff"));
             var bigTextStyle = new NotificationCompat.BigTextStyle();
             bigTextStyle.BigText(message);
             bigTextStyle.SetSummaryText(message);
             var notification = new NotificationCompat.Builder(this, "ErrorChannel")
-                .SetContentTitle("AllClear Notification " + num.ToString())
+                .SetContentTitle("AllClear Notification " + notificationId.ToString())
                 .SetContentText(message)
                 .SetStyle(bigTextStyle)
                 .SetSmallIcon(Resource.Drawable.icon)
                 .Build();
             var notificationManager = (NotificationManager)GetSystemService(Context.NotificationService);
-            notificationManager.Notify(num, notification);
+            notificationManager.Notify(notificationId, notification);
         }
     }
 }
