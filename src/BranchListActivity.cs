@@ -75,8 +75,7 @@ namespace RALNONO
 			branchList.ItemClick += listView_ItemClick;
 
 			var prefs = GetSharedPreferences("Registration", FileCreationMode.Private);
-			string keyStr = prefs.GetString("RegistrationKey", "");
-			_Key = keyStr;
+			_Key = prefs.GetString("RegistrationKey", "");
             cm = (ConnectivityManager)GetSystemService(ConnectivityService);
 			var prefValsResRead = GetSharedPreferences("Validation", FileCreationMode.Private);
 
