@@ -472,29 +472,29 @@ namespace RALNONO
             {
                 RALNONO.JalreZa.Service serviceClass = new RALNONO.JalreZa.Service();
                 serviceClass.Timeout = 8000;
-                String jsonResult = "";
+                String xmlResult = "";
                 
                 for (int i = 0; i < 3; i++)
                 {
                     try
                     {
-                        jsonResult = serviceClass.App_Report_Branch_Status_1_1(_Key, branchID, Decimal.Parse(phoneLong.ToString()), Decimal.Parse(phoneLat.ToString()), true);
+                        xmlResult = serviceClass.App_Report_Branch_Status_1_1(_Key, branchID, Decimal.Parse(phoneLong.ToString()), Decimal.Parse(phoneLat.ToString()), true);
                     }
                     catch (Exception e)
                     {
                         Console.WriteLine("appReport failed to connect: " + e.ToString());
-                        jsonResult = "";
+                        xmlResult = "";
                     }
 
-                    if (jsonResult != "")
+                    if (xmlResult != "")
                     {
-                        Console.WriteLine(jsonResult.ToString());
-                        xmlParserReport(jsonResult);
+                        Console.WriteLine(xmlResult.ToString());
+                        xmlParserReport(xmlResult);
                         break;
                     }
                 }
 
-                if (jsonResult == "" || jsonResult == null)
+                if (xmlResult == "" || xmlResult == null)
                 {
                     displayCustomAlert("Cannot connect to the Internet", "Please verify your connection and try again.\n" + "\n" + "Code: 10003");
                 }
