@@ -521,7 +521,7 @@ namespace RALNONO
                             {
                                 if (reader.Name == "Branch_Name")
                                 {
-                                    String branchName = reader.ReadString();
+                                    reader.ReadString();
                                 }
                                 else if (reader.Name == "BranchID")
                                 {
@@ -533,15 +533,15 @@ namespace RALNONO
                                 }
                                 else if (reader.Name == "Latitude")
                                 {
-                                    String LatitudeStr = reader.ReadString();
+                                    reader.ReadString();
                                 }
                                 else if (reader.Name == "Longitude")
                                 {
-                                    String LongitudeStr = reader.ReadString();
+                                    reader.ReadString();
                                 }
                                 else if (reader.Name == "Change_Time")
                                 {
-                                    String StaticBuild = reader.ReadString();
+                                    reader.ReadString();
                                 }
                                 else if (reader.Name == "Clear_Code")
                                 {
