@@ -806,7 +806,7 @@ namespace RALNONO
                     Type = data.GetStringExtra("Type") ?? "";
                 }
 
-                if (requestCode == 1)
+                if (requestCode == RequestCheckSettings)
                 {
                     // This is the request code for the location settings check.
                     if (resultCode == Result.Ok)
