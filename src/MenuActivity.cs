@@ -399,8 +399,7 @@ namespace RALNONO
                         });
                     }
 
-                    string seedvalue = GetSharedPreferences("Registration", FileCreationMode.Private).GetString("RegistrationKey", "");
-                    _Key = seedvalue;
+                    _Key = GetSharedPreferences("Registration", FileCreationMode.Private).GetString("RegistrationKey", "");
                     //  Get shared preferences for date comparison
                     lastDate = GetSharedPreferences("LastDate", FileCreationMode.Private);
                     dateUpdated = lastDate.GetString("LastDate", "");
