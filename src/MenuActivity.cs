@@ -1266,8 +1266,8 @@ namespace RALNONO
                                 }
                                 else if (reader.Name == "Last_Exit_Failed")
                                 {
-                                    string val1 = reader.ReadString();
-                                    if (val1 != "0" && !inRange)
+                                    string lastExitFailed = reader.ReadString();
+                                    if (lastExitFailed != "0" && !inRange)
                                     {
                                         status = "Last Exit Failed";
                                     }
@@ -2945,10 +2945,10 @@ namespace RALNONO
                             }
                             else if (reader.Name == "Last_Exit_Failed")
                             {
-                                string val1 = reader.ReadString();
-                                if (val1 != "0")
+                                string lastExitFailed = reader.ReadString();
+                                if (lastExitFailed != "0")
                                 {
-                                    if (val1.Equals("1"))
+                                    if (lastExitFailed.Equals("1"))
                                     {
                                         status = "Timer Expired";
                                     }
