@@ -1883,21 +1883,15 @@ namespace RALNONO
                             }
                             else if (reader.Name.Equals("AckEventPromptText"))
                             {
-                                string aPrompt = reader.ReadString();
-
-                                AckEventPromptText = aPrompt;
+                                AckEventPromptText = reader.ReadString();
                             }
                             else if (reader.Name.Equals("AckEventPromptAgreeVal"))
                             {
-                                string aPrompt = reader.ReadString();
-
-                                AckEventAgreeVal = aPrompt;
+                                AckEventAgreeVal = reader.ReadString();
                             }
                             else if (reader.Name.Equals("AckEventPromptDisagreeVal"))
                             {
-                                string aPrompt = reader.ReadString();
-
-                                AckEventDisagreeVal = aPrompt;
+                                AckEventDisagreeVal = reader.ReadString();
                             }
                             else
                             {
@@ -5794,8 +5788,7 @@ namespace RALNONO
                                 }
                                 else if (reader.Name == "Clear_Code")
                                 {
-                                    string clear_code = reader.ReadString();
-                                    branchClearCode = clear_code;
+                                    branchClearCode = reader.ReadString();
                                 }
                                 else
                                 {
