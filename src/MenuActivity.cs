@@ -2089,14 +2089,14 @@ namespace RALNONO
                     float[] results = new float[1];
                     System.Double latDbl = Double.Parse(row["Latitude"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
                     System.Double longDbl = Double.Parse(row["Longitude"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
-                    double rangee = Double.Parse(row["GPSRange"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
+                    double range = Double.Parse(row["GPSRange"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
 
                     Android.Locations.Location.DistanceBetween(latDbl, longDbl, sendLat, sendLong, results);
 
                     foreach (float result in results)
                     {
                         //  Check if result is within the branch range
-                        if (result <= rangee)
+                        if (result <= range)
                         {
                             numInRange++;
                         }
@@ -4107,13 +4107,13 @@ namespace RALNONO
                     float[] results = new float[1];
                     System.Double latDbl = Double.Parse(row["Latitude"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
                     System.Double longDbl = Double.Parse(row["Longitude"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
-                    double rangee = Double.Parse(row["GPSRange"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
+                    double range = Double.Parse(row["GPSRange"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
                     Android.Locations.Location.DistanceBetween(
                         latDbl, longDbl, (System.Convert.ToDouble(checkLat)), (System.Convert.ToDouble(checkLong)), results);
 
                     foreach (float result in results)
                     {
-                        if (result <= rangee)
+                        if (result <= range)
                         {
                             string bID = row["BranchID"].ToString();
                             string bName = row["BranchName"].ToString();
