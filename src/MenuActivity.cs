@@ -3798,7 +3798,7 @@ namespace RALNONO
         {
             try
             {
-                string tempID = "";
+                string branchID = "";
 
                 XmlReader reader = XmlReader.Create(new MemoryStream(Encoding.ASCII.GetBytes(val)));
 
@@ -3819,8 +3819,8 @@ namespace RALNONO
                             }
                             else if (reader.Name == "BranchID")
                             {
-                                tempID = reader.ReadString();
-                                if (tempID == "")
+                                branchID = reader.ReadString();
+                                if (branchID == "")
                                 {
 
                                     if (status == "EMP_EXCL" || status == "NO_EMP")
@@ -3872,23 +3872,23 @@ namespace RALNONO
                                 {
                                     case "NONE":
                                         currInFlightTrans = InFlightTransaction.None;
-                                        _BranchID = tempID;
+                                        _BranchID = branchID;
                                         break;
                                     case "Safe_Entry":
                                         currInFlightTrans = InFlightTransaction.SafeEntry;
-                                        _BranchID = tempID;
+                                        _BranchID = branchID;
                                         break;
                                     case "Safe_Exit":
                                         currInFlightTrans = InFlightTransaction.SaveExit;
-                                        _BranchID = tempID;
+                                        _BranchID = branchID;
                                         break;
                                     case "In_Process_Open":
                                         currInFlightTrans = InFlightTransaction.Open;
-                                        _BranchID = tempID;
+                                        _BranchID = branchID;
                                         break;
                                     case "In_Process_Close":
                                         currInFlightTrans = InFlightTransaction.Close;
-                                        _BranchID = tempID;
+                                        _BranchID = branchID;
                                         break;
                                     default:
                                         currInFlightTrans = InFlightTransaction.None;
