@@ -6088,7 +6088,7 @@ namespace RALNONO
                 if (location != null)
                 {
                     gpsSignal = DateTime.Now;
-                    phoneAccuracy = Math.Round((double)location.Accuracy, 0);
+                    phoneAccuracy = Math.Round(location.Accuracy, 0);
                     sendLat = location.Latitude;
                     sendLong = location.Longitude;
 
