@@ -4858,7 +4858,7 @@ namespace RALNONO
                     try
                     {
                         helper.LogOutput(_Key, _Key + _BranchID + Decimal.Parse(sendLong.ToString()) + Decimal.Parse(sendLat.ToString()) + Int32.Parse(phoneAccuracy.ToString()));
-                        val = webServ.App_Out_Of_Range_1_0(_Key, dt.Rows[0].ItemArray[0].ToString(), Convert.ToDecimal(lg), Convert.ToDecimal(lt), acc);
+                        val = webServ.App_Out_Of_Range_1_0(_Key, dt.Rows[0].ItemArray[0].ToString(), lg, lt, acc);
 
                     }
                     catch
