@@ -1330,8 +1330,7 @@ namespace RALNONO
                         //  get gps network
                         string networkDebugText = NetworkDebugText;
 
-                        bool checkConnection = canConnectToServer();
-                        if (checkConnection)
+                        if (canConnectToServer())
                         {
                             if (PromptAfterLunch(PromptType.Leave))
                             {
@@ -1619,8 +1618,7 @@ namespace RALNONO
 
                         WriteDiagLog("", "OnResume", false, true);
 
-                        var canConnectToServerVal = canConnectToServer();
-                        if (canConnectToServerVal)
+                        if (canConnectToServer())
                         {
                             DisableButtonsByFlags();
 
@@ -2241,8 +2239,7 @@ namespace RALNONO
                         string networkDebugText = NetworkDebugText;
 
                         //  check Connection to the internet
-                        bool checkConnection = canConnectToServer();
-                        if (checkConnection)
+                        if (canConnectToServer())
                         {
                             if (PromptAfterLunch(PromptType.Close) && empClose == "1")
                             {
@@ -2441,8 +2438,7 @@ namespace RALNONO
                         string networkDebugText = NetworkDebugText;
 
                         //  check Connection to the internet
-                        bool checkConnection = canConnectToServer();
-                        if (checkConnection)
+                        if (canConnectToServer())
                         {
                             exitActivities();
                         }
@@ -2755,8 +2751,7 @@ namespace RALNONO
                             string networkDebugText = NetworkDebugText;
 
                             //  check Connection to the internet
-                            bool checkConnection = canConnectToServer();
-                            if (checkConnection)
+                            if (canConnectToServer())
                             {
                                 bool onlySelectReset = false;
                                 if (open)
@@ -4306,8 +4301,7 @@ namespace RALNONO
                         string networkDebugText = NetworkDebugText;
 
                         //  check Connection to the internet
-                        bool checkConnection = canConnectToServer();
-                        if (checkConnection)
+                        if (canConnectToServer())
                         {
                             locationsList();
 
@@ -4585,8 +4579,7 @@ namespace RALNONO
                     string networkDebugText = NetworkDebugText;
 
                     //  check Connection to the internet
-                    bool checkConnection = canConnectToServer();
-                    if (checkConnection)
+                    if (canConnectToServer())
                     {
                         activeShooterWebService();
 
