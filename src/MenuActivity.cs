@@ -4502,8 +4502,7 @@ namespace RALNONO
 
         public void ActiveShooter_Click()
         {
-            DateTime timeNow = DateTime.Now;
-            if ((timeNow - whenPanicClicked).TotalSeconds <= 4)
+            if ((DateTime.Now - whenPanicClicked).TotalSeconds <= 4)
             {
                 whenPanicClicked = DateTime.Now.AddHours(-1);
 
