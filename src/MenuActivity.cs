@@ -2536,48 +2536,48 @@ namespace RALNONO
         private void errorReturnReader(String val)
         {
             string messageOut = "Please verify the information you have entered or check with your coordinator.";
-            string title = "";
+            string message = "";
 
             switch (val)
             {
 
                 case "NO_KEY":
-                    title = messageOut;
+                    message = messageOut;
                     break;
 
                 case "NO_EMP":
-                    title = "Employee Not Authorized.";
+                    message = "Employee Not Authorized.";
                     break;
 
                 case "NO_INST":
-                    title = messageOut;
+                    message = messageOut;
                     break;
 
                 case "NO_BRANCH":
-                    title = messageOut;
+                    message = messageOut;
                     break;
 
                 case "EMP_EXCL":
-                    title = "Employee Not Authorized.";
+                    message = "Employee Not Authorized.";
                     break;
 
                 case "NO_STAT":
-                    title = messageOut;
+                    message = messageOut;
                     break;
 
                 case "NO_RESPONSE":
-                    title = messageOut;
+                    message = messageOut;
                     break;
 
                 case "NO_COMM":
-                    title = messageOut;
+                    message = messageOut;
                     break;
 
                 case "OUT_RANGE":
-                    title = "Out of Range, Return";
+                    message = "Out of Range, Return";
                     break;
             }
-            displayPopUp(title);
+            displayPopUp(message);
         }
 
         //  Network Not Available Popup
