@@ -1764,7 +1764,7 @@ namespace RALNONO
         {
             try
             {
-                string valid = "";
+                string institutionCode = "";
                 XmlReader reader = XmlReader.Create(new MemoryStream(Encoding.ASCII.GetBytes(val)));
 
                 using (reader)
@@ -1776,7 +1776,7 @@ namespace RALNONO
                         {
                             if (reader.Name == "InstitutionCode")
                             {
-                                valid = reader.ReadString();
+                                institutionCode = reader.ReadString();
                             }
                             else if (reader.Name == "Institution_Name")
                             {
