@@ -75,8 +75,7 @@ namespace RALNONO
 			branchList.ItemClick += listView_ItemClick;
 
 			var prefs = GetSharedPreferences("Registration", FileCreationMode.Private);
-			string keyStr = prefs.GetString("RegistrationKey", "");
-			_Key = keyStr;
+			_Key = prefs.GetString("RegistrationKey", "");
             cm = (ConnectivityManager)GetSystemService(ConnectivityService);
 			var prefValsResRead = GetSharedPreferences("Validation", FileCreationMode.Private);
 
@@ -473,29 +472,29 @@ namespace RALNONO
             {
                 RALNONO.JalreZa.Service serviceClass = new RALNONO.JalreZa.Service();
                 serviceClass.Timeout = 8000;
-                String jsonResult = "";
+                String xmlResult = "";
                 
                 for (int i = 0; i < 3; i++)
                 {
                     try
                     {
-                        jsonResult = serviceClass.App_Report_Branch_Status_1_1(_Key, branchID, Decimal.Parse(phoneLong.ToString()), Decimal.Parse(phoneLat.ToString()), true);
+                        xmlResult = serviceClass.App_Report_Branch_Status_1_1(_Key, branchID, Decimal.Parse(phoneLong.ToString()), Decimal.Parse(phoneLat.ToString()), true);
                     }
                     catch (Exception e)
                     {
                         Console.WriteLine("appReport failed to connect: " + e.ToString());
-                        jsonResult = "";
+                        xmlResult = "";
                     }
 
-                    if (jsonResult != "")
+                    if (xmlResult != "")
                     {
-                        Console.WriteLine(jsonResult.ToString());
-                        xmlParserReport(jsonResult);
+                        Console.WriteLine(xmlResult.ToString());
+                        xmlParserReport(xmlResult);
                         break;
                     }
                 }
 
-                if (jsonResult == "" || jsonResult == null)
+                if (xmlResult == "" || xmlResult == null)
                 {
                     displayCustomAlert("Cannot connect to the Internet", "Please verify your connection and try again.\n" + "\n" + "Code: 10003");
                 }
@@ -522,7 +521,7 @@ namespace RALNONO
                             {
                                 if (reader.Name == "Branch_Name")
                                 {
-                                    String branchName = reader.ReadString();
+                                    reader.ReadString();
                                 }
                                 else if (reader.Name == "BranchID")
                                 {
@@ -534,15 +533,15 @@ namespace RALNONO
                                 }
                                 else if (reader.Name == "Latitude")
                                 {
-                                    String LatitudeStr = reader.ReadString();
+                                    reader.ReadString();
                                 }
                                 else if (reader.Name == "Longitude")
                                 {
-                                    String LongitudeStr = reader.ReadString();
+                                    reader.ReadString();
                                 }
                                 else if (reader.Name == "Change_Time")
                                 {
-                                    String StaticBuild = reader.ReadString();
+                                    reader.ReadString();
                                 }
                                 else if (reader.Name == "Clear_Code")
                                 {

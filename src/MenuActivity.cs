@@ -399,8 +399,7 @@ namespace RALNONO
                         });
                     }
 
-                    string seedvalue = GetSharedPreferences("Registration", FileCreationMode.Private).GetString("RegistrationKey", "");
-                    _Key = seedvalue;
+                    _Key = GetSharedPreferences("Registration", FileCreationMode.Private).GetString("RegistrationKey", "");
                     //  Get shared preferences for date comparison
                     lastDate = GetSharedPreferences("LastDate", FileCreationMode.Private);
                     dateUpdated = lastDate.GetString("LastDate", "");
@@ -806,7 +805,7 @@ namespace RALNONO
                     Type = data.GetStringExtra("Type") ?? "";
                 }
 
-                if (requestCode == 1)
+                if (requestCode == RequestCheckSettings)
                 {
                     // This is the request code for the location settings check.
                     if (resultCode == Result.Ok)
@@ -1267,8 +1266,8 @@ namespace RALNONO
                                 }
                                 else if (reader.Name == "Last_Exit_Failed")
                                 {
-                                    string val1 = reader.ReadString();
-                                    if (val1 != "0" && !inRange)
+                                    string lastExitFailed = reader.ReadString();
+                                    if (lastExitFailed != "0" && !inRange)
                                     {
                                         status = "Last Exit Failed";
                                     }
@@ -1331,8 +1330,7 @@ namespace RALNONO
                         //  get gps network
                         string networkDebugText = NetworkDebugText;
 
-                        bool checkConnection = canConnectToServer();
-                        if (checkConnection)
+                        if (canConnectToServer())
                         {
                             if (PromptAfterLunch(PromptType.Leave))
                             {
@@ -1620,8 +1618,7 @@ namespace RALNONO
 
                         WriteDiagLog("", "OnResume", false, true);
 
-                        var canConnectToServerVal = canConnectToServer();
-                        if (canConnectToServerVal)
+                        if (canConnectToServer())
                         {
                             DisableButtonsByFlags();
 
@@ -1767,7 +1764,7 @@ namespace RALNONO
         {
             try
             {
-                string valid = "";
+                string institutionCode = "";
                 XmlReader reader = XmlReader.Create(new MemoryStream(Encoding.ASCII.GetBytes(val)));
 
                 using (reader)
@@ -1779,7 +1776,7 @@ namespace RALNONO
                         {
                             if (reader.Name == "InstitutionCode")
                             {
-                                valid = reader.ReadString();
+                                institutionCode = reader.ReadString();
                             }
                             else if (reader.Name == "Institution_Name")
                             {
@@ -1884,21 +1881,15 @@ namespace RALNONO
                             }
                             else if (reader.Name.Equals("AckEventPromptText"))
                             {
-                                string aPrompt = reader.ReadString();
-
-                                AckEventPromptText = aPrompt;
+                                AckEventPromptText = reader.ReadString();
                             }
                             else if (reader.Name.Equals("AckEventPromptAgreeVal"))
                             {
-                                string aPrompt = reader.ReadString();
-
-                                AckEventAgreeVal = aPrompt;
+                                AckEventAgreeVal = reader.ReadString();
                             }
                             else if (reader.Name.Equals("AckEventPromptDisagreeVal"))
                             {
-                                string aPrompt = reader.ReadString();
-
-                                AckEventDisagreeVal = aPrompt;
+                                AckEventDisagreeVal = reader.ReadString();
                             }
                             else
                             {
@@ -2096,14 +2087,14 @@ namespace RALNONO
                     float[] results = new float[1];
                     System.Double latDbl = Double.Parse(row["Latitude"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
                     System.Double longDbl = Double.Parse(row["Longitude"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
-                    double rangee = Double.Parse(row["GPSRange"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
+                    double range = Double.Parse(row["GPSRange"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
 
                     Android.Locations.Location.DistanceBetween(latDbl, longDbl, sendLat, sendLong, results);
 
                     foreach (float result in results)
                     {
                         //  Check if result is within the branch range
-                        if (result <= rangee)
+                        if (result <= range)
                         {
                             numInRange++;
                         }
@@ -2248,8 +2239,7 @@ namespace RALNONO
                         string networkDebugText = NetworkDebugText;
 
                         //  check Connection to the internet
-                        bool checkConnection = canConnectToServer();
-                        if (checkConnection)
+                        if (canConnectToServer())
                         {
                             if (PromptAfterLunch(PromptType.Close) && empClose == "1")
                             {
@@ -2448,8 +2438,7 @@ namespace RALNONO
                         string networkDebugText = NetworkDebugText;
 
                         //  check Connection to the internet
-                        bool checkConnection = canConnectToServer();
-                        if (checkConnection)
+                        if (canConnectToServer())
                         {
                             exitActivities();
                         }
@@ -2547,48 +2536,48 @@ namespace RALNONO
         private void errorReturnReader(String val)
         {
             string messageOut = "Please verify the information you have entered or check with your coordinator.";
-            string title = "";
+            string message = "";
 
             switch (val)
             {
 
                 case "NO_KEY":
-                    title = messageOut;
+                    message = messageOut;
                     break;
 
                 case "NO_EMP":
-                    title = "Employee Not Authorized.";
+                    message = "Employee Not Authorized.";
                     break;
 
                 case "NO_INST":
-                    title = messageOut;
+                    message = messageOut;
                     break;
 
                 case "NO_BRANCH":
-                    title = messageOut;
+                    message = messageOut;
                     break;
 
                 case "EMP_EXCL":
-                    title = "Employee Not Authorized.";
+                    message = "Employee Not Authorized.";
                     break;
 
                 case "NO_STAT":
-                    title = messageOut;
+                    message = messageOut;
                     break;
 
                 case "NO_RESPONSE":
-                    title = messageOut;
+                    message = messageOut;
                     break;
 
                 case "NO_COMM":
-                    title = messageOut;
+                    message = messageOut;
                     break;
 
                 case "OUT_RANGE":
-                    title = "Out of Range, Return";
+                    message = "Out of Range, Return";
                     break;
             }
-            displayPopUp(title);
+            displayPopUp(message);
         }
 
         //  Network Not Available Popup
@@ -2762,8 +2751,7 @@ namespace RALNONO
                             string networkDebugText = NetworkDebugText;
 
                             //  check Connection to the internet
-                            bool checkConnection = canConnectToServer();
-                            if (checkConnection)
+                            if (canConnectToServer())
                             {
                                 bool onlySelectReset = false;
                                 if (open)
@@ -2946,10 +2934,10 @@ namespace RALNONO
                             }
                             else if (reader.Name == "Last_Exit_Failed")
                             {
-                                string val1 = reader.ReadString();
-                                if (val1 != "0")
+                                string lastExitFailed = reader.ReadString();
+                                if (lastExitFailed != "0")
                                 {
-                                    if (val1.Equals("1"))
+                                    if (lastExitFailed.Equals("1"))
                                     {
                                         status = "Timer Expired";
                                     }
@@ -3805,7 +3793,7 @@ namespace RALNONO
         {
             try
             {
-                string tempID = "";
+                string branchID = "";
 
                 XmlReader reader = XmlReader.Create(new MemoryStream(Encoding.ASCII.GetBytes(val)));
 
@@ -3826,8 +3814,8 @@ namespace RALNONO
                             }
                             else if (reader.Name == "BranchID")
                             {
-                                tempID = reader.ReadString();
-                                if (tempID == "")
+                                branchID = reader.ReadString();
+                                if (branchID == "")
                                 {
 
                                     if (status == "EMP_EXCL" || status == "NO_EMP")
@@ -3879,23 +3867,23 @@ namespace RALNONO
                                 {
                                     case "NONE":
                                         currInFlightTrans = InFlightTransaction.None;
-                                        _BranchID = tempID;
+                                        _BranchID = branchID;
                                         break;
                                     case "Safe_Entry":
                                         currInFlightTrans = InFlightTransaction.SafeEntry;
-                                        _BranchID = tempID;
+                                        _BranchID = branchID;
                                         break;
                                     case "Safe_Exit":
                                         currInFlightTrans = InFlightTransaction.SaveExit;
-                                        _BranchID = tempID;
+                                        _BranchID = branchID;
                                         break;
                                     case "In_Process_Open":
                                         currInFlightTrans = InFlightTransaction.Open;
-                                        _BranchID = tempID;
+                                        _BranchID = branchID;
                                         break;
                                     case "In_Process_Close":
                                         currInFlightTrans = InFlightTransaction.Close;
-                                        _BranchID = tempID;
+                                        _BranchID = branchID;
                                         break;
                                     default:
                                         currInFlightTrans = InFlightTransaction.None;
@@ -4114,13 +4102,13 @@ namespace RALNONO
                     float[] results = new float[1];
                     System.Double latDbl = Double.Parse(row["Latitude"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
                     System.Double longDbl = Double.Parse(row["Longitude"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
-                    double rangee = Double.Parse(row["GPSRange"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
+                    double range = Double.Parse(row["GPSRange"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
                     Android.Locations.Location.DistanceBetween(
                         latDbl, longDbl, (System.Convert.ToDouble(checkLat)), (System.Convert.ToDouble(checkLong)), results);
 
                     foreach (float result in results)
                     {
-                        if (result <= rangee)
+                        if (result <= range)
                         {
                             string bID = row["BranchID"].ToString();
                             string bName = row["BranchName"].ToString();
@@ -4313,8 +4301,7 @@ namespace RALNONO
                         string networkDebugText = NetworkDebugText;
 
                         //  check Connection to the internet
-                        bool checkConnection = canConnectToServer();
-                        if (checkConnection)
+                        if (canConnectToServer())
                         {
                             locationsList();
 
@@ -4515,8 +4502,7 @@ namespace RALNONO
 
         public void ActiveShooter_Click()
         {
-            DateTime timeNow = DateTime.Now;
-            if ((timeNow - whenPanicClicked).TotalSeconds <= 4)
+            if ((DateTime.Now - whenPanicClicked).TotalSeconds <= 4)
             {
                 whenPanicClicked = DateTime.Now.AddHours(-1);
 
@@ -4592,8 +4578,7 @@ namespace RALNONO
                     string networkDebugText = NetworkDebugText;
 
                     //  check Connection to the internet
-                    bool checkConnection = canConnectToServer();
-                    if (checkConnection)
+                    if (canConnectToServer())
                     {
                         activeShooterWebService();
 
@@ -4865,7 +4850,7 @@ namespace RALNONO
                     try
                     {
                         helper.LogOutput(_Key, _Key + _BranchID + Decimal.Parse(sendLong.ToString()) + Decimal.Parse(sendLat.ToString()) + Int32.Parse(phoneAccuracy.ToString()));
-                        val = webServ.App_Out_Of_Range_1_0(_Key, dt.Rows[0].ItemArray[0].ToString(), Convert.ToDecimal(lg), Convert.ToDecimal(lt), acc);
+                        val = webServ.App_Out_Of_Range_1_0(_Key, dt.Rows[0].ItemArray[0].ToString(), lg, lt, acc);
 
                     }
                     catch
@@ -5795,8 +5780,7 @@ namespace RALNONO
                                 }
                                 else if (reader.Name == "Clear_Code")
                                 {
-                                    string clear_code = reader.ReadString();
-                                    branchClearCode = clear_code;
+                                    branchClearCode = reader.ReadString();
                                 }
                                 else
                                 {
@@ -6096,7 +6080,7 @@ namespace RALNONO
                 if (location != null)
                 {
                     gpsSignal = DateTime.Now;
-                    phoneAccuracy = Math.Round((double)location.Accuracy, 0);
+                    phoneAccuracy = Math.Round(location.Accuracy, 0);
                     sendLat = location.Latitude;
                     sendLong = location.Longitude;
 
