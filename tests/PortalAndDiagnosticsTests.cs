@@ -180,6 +180,21 @@ namespace RALNONO.Tests
                 Assert.Contains("Message: " + Environment.NewLine + message, email);
         }
 
+        // An entry added as WriteDiagLog adds it is read at once by a new DiagInfo, as MenuActivity.OnResume makes one,
+        // with the earlier entries: the read waits for the queued write instead of taking a file half written.
+        [Fact]
+        public void ANewDiagInfoReadsTheEntryJustAddedWithTheEarlierOnes()
+        {
+            EarlierEntries(3);
+            var service = new JalreZa.Service();
+            var written = new DiagInfo(service, Harbor, false);
+            written.InitDiagEntries();
+            written.AddDiagInfoSkipUpload("Fresh entry", false);
+            var read = new DiagInfo(service, Harbor, false);
+            read.InitDiagEntries();
+            Assert.Equal(new[] { "Fresh entry", "Old entry 3", "Old entry 2", "Old entry 1" }, read.Entries.Select(e => e.MessageText));
+        }
+
         /// <summary>Stands between the app and the server, passing each call on, but answers App_DiagnosticErrorTrack
         /// with text that is not XML, as a failing backend's error page is. Returns the count of those answers.</summary>
         static Func<int> DiagnosticRepliesNotXml(HttpListener listener, int serverPort)

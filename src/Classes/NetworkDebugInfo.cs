@@ -317,6 +317,7 @@ namespace RALNONO
          string rs = "";
          try
          {
+            Task.WhenAny(diagFileWrite).Wait();
             diagnosticFilename = Path.Combine(path, "DiagFile.txt");
             if (File.Exists(diagnosticFilename))
             {
